@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace NorbeRia.Tools
+{
+    /// <summary>
+    /// Format choice for serialized output: binary or a text document.
+    /// </summary>
+    public enum SerializedFormat
+    {
+        Binary,
+        Document
+    }
+}
