@@ -167,7 +167,7 @@ namespace NorbeRia
                         // database; on a missing one they would have nothing to act on.
                         if (dbExists)
                             MyPatches.RunPatches();
-                        MyConnection.RunTransaction(MyConnection.ConString(), MyConnection.Query());
+                        MyConnection.RunTransaction(MyConnection.ConString(false), MyConnection.Query());
                         MyPatches.RunPatches();
                         // The version is saved only after the script and the patches succeed, so a
                         // failed upgrade is tried again on the next start.

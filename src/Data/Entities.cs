@@ -7,7 +7,7 @@ namespace NorbeRia.Data
 /// <summary>
 /// Database-first context; the model comes from the connection string named Entities.
 /// </summary>
-public class Entities : DbContext
+public class Entities : System.Data.Entity.DbContext
 {
     public Entities()
         : base("name=Entities")

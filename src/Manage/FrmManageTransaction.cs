@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Controls;
 using System.Linq;
 using DevExpress.XtraPrinting;
 using NorbeRia.Data;
-using NorbeRia.Tools.MyTypes;
+using static NorbeRia.Tools.MyTypes;
 
 namespace NorbeRia.Manage
 {
@@ -249,7 +249,7 @@ namespace NorbeRia.Manage
 
                 _transactionId = _ctx.transaction.Local[0].Id;
 
-                MyInformation.FrmMain.RefreshData(addVehicleData: true, addStatusData: true);
+                MyInformation.FrmMain.RefreshData(transactions: true, alerts: true);
             }
             catch (DbEntityValidationException ex)
             {

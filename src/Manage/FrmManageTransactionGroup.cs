@@ -22,8 +22,8 @@ namespace NorbeRia.Manage
 
 			InitializeComponent();
 
-			MyStyles.ApplyGridStyle(gvwTransactions, Name, "Transactions", allowBandMoving: true, allowFiltering: true, orderByDisplayText: true, readOnly: true,
-			fullDateTimeFormat: true, allowBandCustomize: true, bdgAllTransactions, false);
+			MyStyles.ApplyGridStyle(gvwTransactions, Name, "Transactions", true, true, true, true,
+			true, true, bdgAllTransactions, false);
 
 			MyStyles.ApplyFormStyle(this, false, false);
 

@@ -16,7 +16,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml;
-using CodeTecLib;
+using ElveVoLib;
 using NorbeRia.Data;
 using NorbeRia.Localizer;
 using NorbeRia.Properties;
@@ -73,8 +73,8 @@ namespace NorbeRia.Tools
                 for (var i = 0; i <= columns.Count - 1; i++)
                 {
                     var name = columns[i].ChildNodes.Item(0)?.InnerText.Trim();
-                    var width = CodeTecNumbers.GetIntegerNumber(columns[i].ChildNodes.Item(1)?.InnerText.Trim() ?? string.Empty);
-                    var index = CodeTecNumbers.GetIntegerNumber(columns[i].ChildNodes.Item(2)?.InnerText.Trim() ?? string.Empty);
+                    var width = ElveVoNumbers.GetIntegerNumber(columns[i].ChildNodes.Item(1)?.InnerText.Trim() ?? string.Empty);
+                    var index = ElveVoNumbers.GetIntegerNumber(columns[i].ChildNodes.Item(2)?.InnerText.Trim() ?? string.Empty);
                     // Convert.ToBoolean accepts the "True"/"False" text written by bool.ToString;
                     // a null from a missing child gives false, so the column is hidden.
                     var visible = Convert.ToBoolean(columns[i].ChildNodes.Item(3)?.InnerText.Trim());
@@ -263,7 +263,7 @@ namespace NorbeRia.Tools
             try
             {
                 var value = MyInformation.OptionList.FirstOrDefault(s => s.Id == (int)options)?.Value;
-                return CodeTecNumbers.GetIntegerNumber(value) == 1 || value == "True";
+                return ElveVoNumbers.GetIntegerNumber(value) == 1 || value == "True";
             }
             catch
             {
@@ -278,7 +278,7 @@ namespace NorbeRia.Tools
         {
             try
             {
-                return CodeTecNumbers.GetIntegerNumber(MyInformation.OptionList.FirstOrDefault(s => s.Id == (int)options)?.Value);
+                return ElveVoNumbers.GetIntegerNumber(MyInformation.OptionList.FirstOrDefault(s => s.Id == (int)options)?.Value);
             }
             catch
             {
@@ -424,7 +424,7 @@ namespace NorbeRia.Tools
                 // hold mysql.exe; an empty binPath falls back to the MySQL bin path lookup.
                 var startInfo = new ProcessStartInfo("cmd.exe")
                 {
-                    WorkingDirectory = binPath == "" ? CodeTecFunctions.GetMySqlBinPath() : binPath,
+                    WorkingDirectory = binPath == "" ? ElveVoFunctions.GetMySqlBinPath() : binPath,
                     RedirectStandardInput = true,
                     RedirectStandardOutput = true,
                     UseShellExecute = false,

@@ -38,7 +38,7 @@ namespace NorbeRia.Uc
                     ? new List<int>()
                     : selected.Split(',').Select(int.Parse).ToList();
 
-                using (var db = new Data.DbContext())
+                using (var db = new DbContext())
                 {
                     // The status and definition links are loaded here because the context is
                     // disposed before the grid reads them. The columns bind to status.Name,
@@ -61,11 +61,11 @@ namespace NorbeRia.Uc
             try
             {
                 MyExtensions.MyInitialize(repositoryItemSearchLookUpColor, MyExtensions.Type.Status,
-                    new Data.DbContext(), include3Or5: true);
+                    new DbContext(), include3Or5: true);
                 repositoryItemSearchLookUpColor.DisplayMember = "BgColor";
 
                 chkStatus.Properties.DataSource =
-                    new Data.DbContext().status.Where(s => s.Type == 1).ToList();
+                    new DbContext().status.Where(s => s.Type == 1).ToList();
                 chkStatus.Properties.DisplayMember = "Name";
                 chkStatus.Properties.ValueMember = "Id";
 
@@ -221,7 +221,7 @@ namespace NorbeRia.Uc
                     .ShowQuestionMessage(Resources.msg_AreYouSure, System.Windows.Forms.MessageBoxButtons.YesNo);
                 if (dResult != System.Windows.Forms.DialogResult.Yes) return;
 
-                using (var db = new Data.DbContext())
+                using (var db = new DbContext())
                 {
                     var upd = db.account.FirstOrDefault(s => s.Id == account.Id);
                     if (upd == null) return;

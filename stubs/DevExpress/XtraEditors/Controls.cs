@@ -1,0 +1,268 @@
+// Stand-in for DevExpress.XtraEditors forms and simple controls: XtraForm, XtraUserControl, SimpleButton, CheckEdit, PictureEdit, WindowsFormsSettings.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+
+    /// <summary>Application-wide defaults of the suite: the font new forms and editors start with.</summary>
+    public static class WindowsFormsSettings
+    {
+        static Font font = new Font("Tahoma", 8.25f), menuFont = new Font("Tahoma", 8.25f);
+        public static Font DefaultFont { get => font; set => font = value ?? font; }
+        public static Font DefaultMenuFont { get => menuFont; set => menuFont = value ?? menuFont; }
+        public static void SetDPIAware() { }
+        public static void EnableFormSkins() { }
+    }
+
+    /// <summary>A form's icon: Icon, or Image turned into the window icon.</summary>
+    public class FormIconOptions
+    {
+        readonly Form form; Icon icon; Image image;
+        public FormIconOptions(Form form) { this.form = form; }
+        public Icon Icon { get => icon; set { icon = value; if (value != null) form.Icon = value; } }
+        public Image Image { get => image; set { image = value; if (icon == null && value is Bitmap b) try { form.Icon = Icon.FromHandle(b.GetHicon()); } catch (Exception) { } } }
+        public Image LargeImage { get; set; }
+        public bool ShowIcon { get => form.ShowIcon; set => form.ShowIcon = value; }
+    }
+
+    /// <summary>A form that takes the default font and the skin's colours.</summary>
+    public class XtraForm : Form
+    {
+        bool ownBack;
+        public XtraForm()
+        {
+            Font = WindowsFormsSettings.DefaultFont;
+            IconOptions = new FormIconOptions(this);
+            Appearance.Changed += (_, _) => { Appearance.ApplyTo(this); if (Appearance.Options.UseBackColor) ownBack = true; };
+            SkinStyle.Changed += OnSkin;
+            OnSkin(null, EventArgs.Empty);
+        }
+        public FormIconOptions IconOptions { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
+        public override Color BackColor { get => base.BackColor; set { ownBack = true; base.BackColor = value; } }
+        void OnSkin(object s, EventArgs e) { if (!ownBack) base.BackColor = SkinStyle.FormBack; ForeColor = SkinStyle.FormFore; }
+        /// <summary>Validates the focused editor, so what was typed reaches its bound data (Mono's own Validate does nothing).</summary>
+        public new bool Validate() => ValidateFocused(this);
+        internal static bool ValidateFocused(ContainerControl c)
+        {
+            Control a = c.ActiveControl;
+            while (a is ContainerControl cc && cc.ActiveControl != null) a = cc.ActiveControl;
+            for (; a != null && a != c; a = a.Parent) if (a is BaseEdit e) return e.DoValidate();
+            return true;
+        }
+        protected override void Dispose(bool disposing) { if (disposing) SkinStyle.Changed -= OnSkin; base.Dispose(disposing); }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public XtraUserControl() { Font = WindowsFormsSettings.DefaultFont; }
+        public new bool Validate() => XtraForm.ValidateFocused(this);
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Image settings of a SimpleButton.</summary>
+    public class SimpleButtonImageOptions
+    {
+        readonly SimpleButton b; ImageAlignToText align; ImageLocation location;
+        public SimpleButtonImageOptions(SimpleButton b) { this.b = b; }
+        public Image Image { get => b.Image; set { b.Image = value; Apply(); } }
+        public ImageAlignToText ImageToTextAlignment { get => align; set { align = value; Apply(); } }
+        public ImageLocation Location { get => location; set { location = value; Apply(); } }
+        public int ImageToTextIndent { get; set; } = 4;
+        public ImageList Images { get => b.ImageList; set => b.ImageList = value; }
+        public int ImageIndex { get => b.ImageIndex; set => b.ImageIndex = value; }
+        void Apply()
+        {
+            var a = align.ToString();
+            b.TextImageRelation = align == ImageAlignToText.None ? TextImageRelation.Overlay
+                : a.StartsWith("Left") ? TextImageRelation.ImageBeforeText : a.StartsWith("Right") ? TextImageRelation.TextBeforeImage
+                : a.StartsWith("Top") ? TextImageRelation.ImageAboveText : TextImageRelation.TextAboveImage;
+            b.ImageAlign = location switch
+            {
+                ImageLocation.TopCenter => ContentAlignment.TopCenter, ImageLocation.TopLeft => ContentAlignment.TopLeft, ImageLocation.TopRight => ContentAlignment.TopRight,
+                ImageLocation.MiddleLeft => ContentAlignment.MiddleLeft, ImageLocation.MiddleRight => ContentAlignment.MiddleRight,
+                ImageLocation.BottomCenter => ContentAlignment.BottomCenter, ImageLocation.BottomLeft => ContentAlignment.BottomLeft, ImageLocation.BottomRight => ContentAlignment.BottomRight,
+                _ => ContentAlignment.MiddleCenter
+            };
+            if (b.TextImageRelation == TextImageRelation.ImageBeforeText && location == ImageLocation.Default) b.ImageAlign = ContentAlignment.MiddleLeft;
+        }
+    }
+
+    /// <summary>A push button painted in the skin's colours unless its Appearance says otherwise.</summary>
+    public class SimpleButton : Button
+    {
+        public SimpleButton()
+        {
+            Font = WindowsFormsSettings.DefaultFont;
+            ImageOptions = new SimpleButtonImageOptions(this);
+            FlatStyle = FlatStyle.Flat;
+            Appearance.Changed += (_, _) => ApplyLook();
+            SkinStyle.Changed += OnSkin;
+            ApplyLook();
+        }
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public SimpleButtonImageOptions ImageOptions { get; }
+        public IStyleController StyleController { get; set; }
+        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
+        void OnSkin(object s, EventArgs e) => ApplyLook();
+        void ApplyLook()
+        {
+            var a = Appearance;
+            try { BackColor = a.Options.UseBackColor && !a.BackColor.IsEmpty ? a.BackColor : SkinStyle.ButtonBack; } catch (ArgumentException) { }
+            ForeColor = a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : SkinStyle.ButtonFore;
+            if (a.Options.UseFont && a.Font != null) Font = a.Font;
+            FlatAppearance.BorderColor = a.Options.UseBorderColor && a.BorderColor.A == 255 ? a.BorderColor : SkinStyle.Border;
+            TextAlign = TextOptions.ToContent(a.HAlignment, ContentAlignment.MiddleCenter);
+        }
+        protected override void Dispose(bool disposing) { if (disposing) SkinStyle.Changed -= OnSkin; base.Dispose(disposing); }
+    }
+
+    /// <summary>A check box; EditValue is ValueChecked/ValueUnchecked (true/false), Checked the same as a bool.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        readonly CheckBox box = new CheckBox { Dock = DockStyle.Fill, AutoEllipsis = true };
+        public CheckEdit()
+        {
+            Controls.Add(box);
+            box.CheckedChanged += (_, _) => { if (!Syncing) { IsModified = true; SetEditValue(box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked, false); } };
+            Forward(box);
+            SetEditValue(Properties.ValueUnchecked, true);
+        }
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
+        protected override Control FocusTarget => box;
+        public bool Checked { get => IsChecked(EditValue); set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
+        public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
+        public event EventHandler CheckedChanged;
+        public event EventHandler CheckStateChanged;
+        bool IsChecked(object v) => Equals(v, Properties.ValueChecked) || (v is bool b && b && Properties.ValueChecked is bool);
+        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            CheckedChanged?.Invoke(this, EventArgs.Empty);
+            CheckStateChanged?.Invoke(this, EventArgs.Empty);
+        }
+        protected internal override void UpdateDisplay()
+        {
+            Syncing = true;
+            try { box.Checked = IsChecked(EditValue); box.Text = Properties.Caption; box.AutoCheck = !Properties.ReadOnly; ApplyAppearance(box, true); }
+            finally { Syncing = false; }
+        }
+    }
+
+    /// <summary>Shows an image; EditValue is an Image, or a byte[] with PictureStoreMode.ByteArray (or when bound to one).
+    /// Its context menu loads, saves, copies, pastes and clears the picture.</summary>
+    public class PictureEdit : BaseEdit
+    {
+        readonly PictureBox pic = new PictureBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle };
+        Image image;
+        public PictureEdit()
+        {
+            Controls.Add(pic);
+            Forward(pic);
+            pic.MouseDown += (_, _) => pic.Focus();
+            var menu = new ContextMenuStrip();
+            menu.Opening += (_, e) => { if (!Properties.ShowMenu) { e.Cancel = true; return; } BuildMenu(menu); };
+            pic.ContextMenuStrip = menu;
+            Size = new Size(100, 96);
+        }
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
+        public event EventHandler ImageChanged;
+
+        /// <summary>The picture shown; setting it sets EditValue (as bytes in ByteArray mode).</summary>
+        public Image Image
+        {
+            get => image;
+            set { IsModified = true; EditValue = value == null ? null : Properties.PictureStoreMode == PictureStoreMode.ByteArray || EditValue is byte[] ? ToBytes(value) : value; }
+        }
+
+        public static byte[] ToBytes(Image img)
+        {
+            using var ms = new MemoryStream();
+            var fmt = img.RawFormat.Guid == ImageFormat.Jpeg.Guid ? ImageFormat.Jpeg : ImageFormat.Png;
+            using (var copy = new Bitmap(img)) copy.Save(ms, fmt);
+            return ms.ToArray();
+        }
+        static Image FromValue(object v)
+        {
+            if (v is Image i) return i;
+            if (v is byte[] b && b.Length > 0) try { return Image.FromStream(new MemoryStream(b)); } catch (ArgumentException) { }
+            return null;
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            image = FromValue(EditValue);
+            base.OnEditValueChanged();
+            ImageChanged?.Invoke(this, EventArgs.Empty);
+        }
+        protected internal override void UpdateDisplay()
+        {
+            if (pic == null) return;
+            image = FromValue(EditValue);
+            pic.Image = image;
+            pic.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            pic.SizeMode = Properties.SizeMode switch
+            {
+                PictureSizeMode.Stretch or PictureSizeMode.StretchHorizontal or PictureSizeMode.StretchVertical => PictureBoxSizeMode.StretchImage,
+                PictureSizeMode.Zoom => PictureBoxSizeMode.Zoom,
+                PictureSizeMode.Squeeze => image != null && (image.Width > pic.ClientSize.Width || image.Height > pic.ClientSize.Height) ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage,
+                _ => PictureBoxSizeMode.Normal
+            };
+            ApplyAppearance(pic, true);
+            if (Properties.Appearance.Options.UseBackColor && Properties.Appearance.BackColor == Color.Transparent) pic.BackColor = Color.Transparent;
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Properties.SizeMode == PictureSizeMode.Squeeze) UpdateDisplay(); }
+
+        void BuildMenu(ContextMenuStrip menu)
+        {
+            menu.Items.Clear();
+            bool ro = Properties.ReadOnly, has = image != null;
+            Add(menu, StringId.PictureEditMenuCut, has && !ro, () => { Clipboard.SetImage(image); Image = null; });
+            Add(menu, StringId.PictureEditMenuCopy, has, () => Clipboard.SetImage(image));
+            Add(menu, StringId.PictureEditMenuPaste, !ro && Clipboard.ContainsImage(), () => Image = Clipboard.GetImage());
+            Add(menu, StringId.PictureEditMenuDelete, has && !ro, () => Image = null);
+            menu.Items.Add(new ToolStripSeparator());
+            Add(menu, StringId.PictureEditMenuLoad, !ro, LoadImage);
+            Add(menu, StringId.PictureEditMenuSave, has, SaveImage);
+        }
+        static void Add(ContextMenuStrip m, StringId id, bool enabled, Action a) { var i = m.Items.Add(Localizer.Text(id)); i.Enabled = enabled; i.Click += (_, _) => a(); }
+
+        /// <summary>Asks for a picture file and shows it.</summary>
+        public void LoadImage()
+        {
+            using var dlg = new OpenFileDialog { Title = Localizer.Text(StringId.PictureEditOpenFileTitle), Filter = Localizer.Text(StringId.PictureEditOpenFileFilter) };
+            if (dlg.ShowDialog(FindForm()) != DialogResult.OK) return;
+            using var img = Image.FromFile(dlg.FileName);
+            Image = new Bitmap(img);
+        }
+        public void SaveImage()
+        {
+            if (image == null) return;
+            using var dlg = new SaveFileDialog { Title = Localizer.Text(StringId.PictureEditSaveFileTitle), Filter = Localizer.Text(StringId.PictureEditSaveFileFilter) };
+            if (dlg.ShowDialog(FindForm()) != DialogResult.OK) return;
+            var fmt = dlg.FilterIndex == 2 ? ImageFormat.Jpeg : dlg.FilterIndex == 3 ? ImageFormat.Bmp : ImageFormat.Png;
+            image.Save(dlg.FileName, fmt);
+        }
+        public void ClearImage() => Image = null;
+    }
+}
