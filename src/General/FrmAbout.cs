@@ -85,6 +85,9 @@ namespace NorbeRia.General
             tblMain.ColumnCount = 2;
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+            tblMain.RowCount = 6;
+            for (var i = 0; i < 5; i++) tblMain.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tblMain.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tblMain.Controls.Add(picLogo, 0, 0);
             tblMain.SetRowSpan(picLogo, 3);
             tblMain.Controls.Add(lblProduct, 1, 0);
@@ -95,6 +98,7 @@ namespace NorbeRia.General
             tblMain.Controls.Add(btnClose, 1, 4);
             // FrmAbout
             CancelButton = btnClose;
+            ActiveControl = btnClose;
             ClientSize = new Size(420, 200);
             Controls.Add(tblMain);
             FormBorderStyle = FormBorderStyle.FixedDialog;

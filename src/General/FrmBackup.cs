@@ -87,6 +87,9 @@ namespace NorbeRia.General
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+            tblMain.RowCount = 6;
+            for (var i = 0; i < 5; i++) tblMain.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tblMain.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tblMain.Controls.Add(lblType, 0, 0);
             tblMain.Controls.Add(radEncrypted, 1, 0);
             tblMain.Controls.Add(radSql, 2, 0);

@@ -111,6 +111,9 @@ namespace NorbeRia.General
             tblMain.ColumnCount = 2;
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+            tblMain.RowCount = 4;
+            for (var i = 0; i < 3; i++) tblMain.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tblMain.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tblMain.Controls.Add(lblOld, 0, 0);
             tblMain.Controls.Add(txtOld, 1, 0);
             tblMain.Controls.Add(lblNew, 0, 1);

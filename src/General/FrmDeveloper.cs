@@ -92,6 +92,7 @@ namespace NorbeRia.General
             btnClose.ImageOptions.Image = Resources.cancel_16x16;
             // FrmDeveloper
             CancelButton = btnClose;
+            ActiveControl = btnClose;
             ClientSize = new Size(620, 520);
             Controls.Add(memInfo);
             Controls.Add(btnClose);

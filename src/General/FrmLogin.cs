@@ -138,6 +138,9 @@ namespace NorbeRia.General
             tblMain.ColumnCount = 2;
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+            tblMain.RowCount = 4;
+            for (var i = 0; i < 3; i++) tblMain.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tblMain.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tblMain.Controls.Add(lblTitle, 0, 0);
             tblMain.SetColumnSpan(lblTitle, 2);
             tblMain.Controls.Add(lblUsername, 0, 1);

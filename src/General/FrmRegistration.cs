@@ -109,6 +109,9 @@ namespace NorbeRia.General
             tblMain.ColumnCount = 2;
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+            tblMain.RowCount = 4;
+            for (var i = 0; i < 3; i++) tblMain.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tblMain.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tblMain.Controls.Add(lblSerial, 0, 0);
             tblMain.Controls.Add(txtSerial, 1, 0);
             tblMain.Controls.Add(lblKey, 0, 1);
@@ -138,6 +141,7 @@ namespace NorbeRia.General
             // FrmRegistration
             AcceptButton = btnRegister;
             CancelButton = btnClose;
+            ActiveControl = txtKey;
             ClientSize = new Size(460, 170);
             Controls.Add(tblMain);
             Controls.Add(pnlBottom);

@@ -142,14 +142,17 @@ namespace NorbeRia.List
 			BdgAccountType = new BindingSource(components) { DataSource = typeof(account_type) };
 			repositoryItemColor = new RepositoryItemColorPickEdit { AutomaticColor = Color.Black };
 			repositoryItemColorChoose = new RepositoryItemColorEdit();
-			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, DataSource = BdgAccountType };
+			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemColor, repositoryItemColorChoose });
-			gridView1 = new GridView { GridControl = gridControl1 };
-			gridControl1.MainView = gridView1;
+			gridView1 = new GridView();
 			colId = Column("Id", "Id");
-			Column("Name", "Name");
+			Column("Name", "Name").Width = 250;
 			colBgColor = Column("BgColor", "Colour", repositoryItemColor);
 			colChangeColor = Column("BgColor", "Change colour", repositoryItemColorChoose);
+			// The columns come first: a view bound with no columns makes one for every property.
+			gridView1.GridControl = gridControl1;
+			gridControl1.MainView = gridView1;
+			gridControl1.DataSource = BdgAccountType;
 
 			btnClose = Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
 			btnClose.DialogResult = DialogResult.Cancel;

@@ -121,12 +121,15 @@ namespace NorbeRia.List
 		{
 			components = new System.ComponentModel.Container();
 			BdgPrivilege = new BindingSource(components) { DataSource = typeof(privilege) };
-			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, DataSource = BdgPrivilege };
-			gridView1 = new GridView { GridControl = gridControl1 };
-			gridControl1.MainView = gridView1;
+			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
+			gridView1 = new GridView();
 			colId = Column("ID", "Id");
-			Column("NameEn", "Name (English)");
-			Column("NameAr", "Name (Arabic)");
+			Column("NameEn", "Name (English)").Width = 200;
+			Column("NameAr", "Name (Arabic)").Width = 200;
+			// The columns come first: a view bound with no columns makes one for every property.
+			gridView1.GridControl = gridControl1;
+			gridControl1.MainView = gridView1;
+			gridControl1.DataSource = BdgPrivilege;
 
 			btnClose = Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
 			btnClose.DialogResult = DialogResult.Cancel;

@@ -122,14 +122,17 @@ namespace NorbeRia.List
 			ctxUser.Items.Add("Edit", Resources.editname_16x16, BtnEdit_Click);
 			ctxUser.Items.Add("Refresh", Resources.refresh2_16x16, BtnRefresh_Click);
 
-			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, DataSource = BdgUser, ContextMenuStrip = ctxUser };
-			gridView1 = new GridView { GridControl = gridControl1 };
-			gridControl1.MainView = gridView1;
+			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ContextMenuStrip = ctxUser };
+			gridView1 = new GridView();
 			Column("Id", "Id");
-			Column("Name", "Name");
+			Column("Name", "Name").Width = 250;
 			Column("Username", "Username");
 			Column("Active", "Active");
 			Column("LastConnection", "Last connection");
+			// The columns come first: a view bound with no columns makes one for every property.
+			gridView1.GridControl = gridControl1;
+			gridControl1.MainView = gridView1;
+			gridControl1.DataSource = BdgUser;
 			gridView1.DoubleClick += BtnEdit_Click;
 
 			Controls.Add(gridControl1);

@@ -141,7 +141,8 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() { Box.AutoSize = false; Box.Multiline = true; Box.ScrollBars = ScrollBars.Vertical; Box.AcceptsReturn = true; Size = new Size(100, 96); }
+        public MemoEdit() { Size = new Size(100, 96); }
+        protected override TextBox CreateBox() => new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
@@ -177,11 +178,12 @@ namespace DevExpress.XtraEditors
             if (buttons == null) return;
             base.OnPropertiesChanged();
             var style = Properties.TextEditStyle;
-            Box.Visible = style != TextEditStyles.HideTextEditor;
+            var showText = style != TextEditStyles.HideTextEditor;
+            Box.Visible = showText;
             if (style == TextEditStyles.DisableTextEditor) Box.ReadOnly = true;
             var list = new System.Collections.Generic.List<EditorButton>();
             foreach (EditorButton eb in Properties.Buttons) if (eb.Visible) list.Add(eb);
-            var sig = string.Join("|", list.ConvertAll(b => b.Kind + b.Caption + b.Enabled)) + Box.Visible + Properties.ReadOnly + LookAndFeel.SkinStyle.ButtonBack;
+            var sig = string.Join("|", list.ConvertAll(b => b.Kind + b.Caption + b.Enabled)) + showText + Properties.ReadOnly + LookAndFeel.SkinStyle.ButtonBack;
             if (sig == shownButtons) return;
             shownButtons = sig;
             foreach (Control c in new System.Collections.ArrayList(buttons.Controls)) c.Dispose();
@@ -194,9 +196,9 @@ namespace DevExpress.XtraEditors
                 buttons.Controls.Add(b);
                 x += w;
             }
-            buttons.Dock = Box.Visible ? DockStyle.Right : DockStyle.Fill;
+            buttons.Dock = showText ? DockStyle.Right : DockStyle.Fill;
             buttons.Width = x;
-            if (!Box.Visible && list.Count == 1) buttons.Controls[0].Dock = DockStyle.Fill;
+            if (!showText && list.Count == 1) buttons.Controls[0].Dock = DockStyle.Fill;
         }
 
         protected virtual bool OpensPopup(EditorButton b) => false;

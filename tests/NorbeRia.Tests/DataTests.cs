@@ -1,0 +1,118 @@
+using System;
+using System.Data.Entity.Infrastructure;
+using System.Linq;
+using NorbeRia.Data;
+using NorbeRia.Tools;
+using NorbeRia.Uc;
+using Xunit;
+
+namespace NorbeRia.Tests
+{
+    public class DataTests
+    {
+        public DataTests() => TestDb.Use(nameof(DataTests));
+
+        [Fact]
+        public void SchemaScriptCreatesAndSeedsTheDatabase()
+        {
+            Assert.True(MyPatches.DbExists(Properties.Settings.Default.DbName));
+            Assert.True(MyPatches.TableExists("vehicle"));
+            Assert.False(MyPatches.TableExists("nothing_here"));
+            using (var db = new DbContext())
+            {
+                Assert.True(db.Database.Exists());
+                Assert.Equal(new[] { 10, 11, 12, 20, 21, 22, 30, 31 }, db.status.OrderBy(s => s.Id).Select(s => s.Id).ToArray());
+                Assert.Equal("admin", db.user.Single(u => u.Id == 1).Username);
+                Assert.True(db.option.Any());
+            }
+        }
+
+        [Fact]
+        public void InsertGetsItsIdAndWritesTheAuditTrail()
+        {
+            using (var db = new DbContext())
+            {
+                var site = new definition { Did = (int)MyTypes.DefinitionGroup.Site, Name = "North" };
+                db.definition.Add(site);
+                db.SaveChanges();
+                Assert.True(site.Id > 0);
+                Assert.Equal("admin", site.CreatedBy);
+
+                site.Name = "South";
+                db.SaveChanges();
+
+                var audits = db.audit.Include("auditentry").Where(a => a.TableName == "definition" && a.TableId == site.Id).OrderBy(a => a.Id).ToList();
+                Assert.Equal(new[] { "Added", "Modified" }, audits.Select(a => a.Action).ToArray());
+                Assert.Contains(audits[0].auditentry, e => e.ColumnName == "Name" && e.OldValue == null && e.NewValue == "North");
+                Assert.Contains(audits[1].auditentry, e => e.ColumnName == "Name" && e.OldValue == "North" && e.NewValue == "South");
+                Assert.DoesNotContain(audits[1].auditentry, e => e.ColumnName == "Did");
+            }
+        }
+
+        [Fact]
+        public void DeleteOfARowStillUsedFailsAsMySqlSays()
+        {
+            using (var db = new DbContext())
+            {
+                var site = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.Site, Name = "Used" });
+                db.vehicle.Add(new vehicle { Name = "V1", StatusId = 20, definition = site });
+                db.SaveChanges();
+            }
+
+            using (var db = new DbContext())
+            {
+                db.definition.Remove(db.definition.Single(d => d.Name == "Used"));
+                var ex = Assert.Throws<DbUpdateException>(() => db.SaveChanges());
+                Assert.Contains("foreign key constraint fails", ex.GetBaseException().Message);
+            }
+        }
+
+        [Fact]
+        public void VehicleListKeepsTheCheckedStatusesWithTheirNavigations()
+        {
+            using (var db = new DbContext())
+            {
+                var mark = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.Mark, Name = "Volvo" });
+                db.vehicle.Add(new vehicle { Name = "Active truck", StatusId = 20, definition2 = mark });
+                db.vehicle.Add(new vehicle { Name = "Idle truck", StatusId = 22 });
+                db.SaveChanges();
+            }
+
+            using (var uc = new UcVehicle())
+            {
+                Ui.Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(uc, "chkStatus").SetEditValue("20");
+                uc.LoadData();
+                var rows = ((System.Windows.Forms.BindingSource)Ui.Get<object>(uc, "BdgVehicle")).List.Cast<vehicle>().ToList();
+                var row = Assert.Single(rows);
+                Assert.Equal("Active truck", row.Name);
+                Assert.Equal("Volvo", row.definition2.Name);
+                Assert.Equal("VEHICLE STATUS ACTIVE", row.status.Name);
+            }
+        }
+
+        [Fact]
+        public void HomeChartsCountTransactionsByTypeAndByVehicle()
+        {
+            using (var db = new DbContext())
+            {
+                var fuel = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.TransactionType, Name = "Fuel" });
+                var oil = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.TransactionType, Name = "Oil" });
+                var a = db.vehicle.Add(new vehicle { Name = "A", StatusId = 20 });
+                var b = db.vehicle.Add(new vehicle { Name = "B", StatusId = 20 });
+                db.vehicle.Add(new vehicle { Name = "Unused", StatusId = 20 });
+                foreach (var (v, type) in new[] { (a, fuel), (b, fuel), (b, oil), (b, fuel) })
+                    db.transaction.Add(new transaction { Date = DateTime.Today, vehicle = v, definition = type, StatusId = 30 });
+                db.SaveChanges();
+            }
+
+            using (var uc = new UcHome())
+            {
+                Ui.Call(uc, "BackgroundWorker1_DoWork", uc, new System.ComponentModel.DoWorkEventArgs(null));
+                var byType = (System.Collections.Generic.List<UcHome.CountData>)Ui.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(uc, "chartTopTransactionsByVehicle").DataSource;
+                var byVehicle = (System.Collections.Generic.List<UcHome.CountData>)Ui.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(uc, "chartTopVehicleByTransactions").DataSource;
+                Assert.Equal(new[] { "Fuel:3", "Oil:1" }, byType.Select(c => c.Name + ":" + c.Count).OrderBy(s => s).ToArray());
+                Assert.Equal(new[] { "B:3", "A:1" }, byVehicle.Select(c => c.Name + ":" + c.Count).ToArray());
+            }
+        }
+    }
+}
