@@ -98,7 +98,7 @@ namespace NorbeRia.General
             tblMain.Controls.Add(btnClose, 1, 4);
             // FrmAbout
             CancelButton = btnClose;
-            ActiveControl = btnClose;
+            Shown += (_, _) => btnClose.Focus();
             ClientSize = new Size(420, 200);
             Controls.Add(tblMain);
             FormBorderStyle = FormBorderStyle.FixedDialog;

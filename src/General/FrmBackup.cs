@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using NorbeRia.Properties;
@@ -54,7 +55,10 @@ namespace NorbeRia.General
 
         private void BtnExport_Click(object sender, EventArgs e)
         {
-            // Only an encrypted backup can be exported; MyBackup writes its SQL to the desktop.
+            // Only an encrypted backup can be exported; MyBackup writes its SQL to the desktop,
+            // a folder a Linux account may not have yet.
+            try { Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)); }
+            catch (Exception) { /* MyBackup reports the failed write itself */ }
             MyBackup.RestoreByFileDialog(this, true, true, true);
         }
 

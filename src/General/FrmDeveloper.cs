@@ -92,7 +92,7 @@ namespace NorbeRia.General
             btnClose.ImageOptions.Image = Resources.cancel_16x16;
             // FrmDeveloper
             CancelButton = btnClose;
-            ActiveControl = btnClose;
+            Shown += (_, _) => btnClose.Focus();
             ClientSize = new Size(620, 520);
             Controls.Add(memInfo);
             Controls.Add(btnClose);

@@ -141,7 +141,7 @@ namespace NorbeRia.General
             // FrmRegistration
             AcceptButton = btnRegister;
             CancelButton = btnClose;
-            ActiveControl = txtKey;
+            Shown += (_, _) => txtKey.Focus();
             ClientSize = new Size(460, 170);
             Controls.Add(tblMain);
             Controls.Add(pnlBottom);

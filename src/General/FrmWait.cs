@@ -12,8 +12,7 @@ namespace NorbeRia.General
     {
         public FrmWait()
         {
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(246, 66);
@@ -24,8 +23,10 @@ namespace NorbeRia.General
                 Font = new Font(Font.FontFamily, 10f, FontStyle.Bold)
             };
             var lblDescription = new Label { Text = @"Loading ...", Dock = DockStyle.Fill, TextAlign = ContentAlignment.TopCenter };
-            Controls.Add(lblDescription);
-            Controls.Add(lblCaption);
+            var pnlBorder = new Panel { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle };
+            pnlBorder.Controls.Add(lblDescription);
+            pnlBorder.Controls.Add(lblCaption);
+            Controls.Add(pnlBorder);
         }
     }
 }

@@ -146,6 +146,7 @@ namespace NorbeRia.List
 			gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemColor, repositoryItemColorChoose });
 			gridView1 = new GridView();
 			colId = Column("Id", "Id");
+			colId.Width = 50;
 			Column("Name", "Name").Width = 250;
 			colBgColor = Column("BgColor", "Colour", repositoryItemColor);
 			colChangeColor = Column("BgColor", "Change colour", repositoryItemColorChoose);

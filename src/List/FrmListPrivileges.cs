@@ -124,6 +124,7 @@ namespace NorbeRia.List
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridView1 = new GridView();
 			colId = Column("ID", "Id");
+			colId.Width = 50;
 			Column("NameEn", "Name (English)").Width = 200;
 			Column("NameAr", "Name (Arabic)").Width = 200;
 			// The columns come first: a view bound with no columns makes one for every property.

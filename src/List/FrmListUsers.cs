@@ -124,7 +124,7 @@ namespace NorbeRia.List
 
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ContextMenuStrip = ctxUser };
 			gridView1 = new GridView();
-			Column("Id", "Id");
+			Column("Id", "Id").Width = 50;
 			Column("Name", "Name").Width = 250;
 			Column("Username", "Username");
 			Column("Active", "Active");

@@ -150,8 +150,10 @@ namespace NorbeRia.List
 			gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemColor, repositoryItemColorChoose });
 			gridView1 = new GridView();
 			colId = Column("Id", "Id");
+			colId.Width = 50;
 			Column("Name", "Name").Width = 250;
 			colType = Column("Type", "Type");
+			colType.Width = 50;
 			colBgColor = Column("BgColor", "Colour", repositoryItemColor);
 			colChangeColor = Column("BgColor", "Change colour", repositoryItemColorChoose);
 			// The columns come first: a view bound with no columns makes one for every property.

@@ -24,7 +24,6 @@ namespace NorbeRia.Localizer
             {
                 case GridStringId.FindControlFindButton: return "Rechercher";
                 case GridStringId.FindControlClearButton: return "Effacer";
-                case GridStringId.FindNullPrompt: return "Entrez le texte à rechercher...";
                 case GridStringId.GroupPanelText: return "Clic droit sur un en-tête de colonne puis Grouper par cette colonne";
                 case GridStringId.GroupPanelGroupedBy: return "Groupé par : {0}";
                 case GridStringId.MenuColumnSortAscending: return "Tri croissant";

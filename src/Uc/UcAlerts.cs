@@ -114,7 +114,7 @@ namespace NorbeRia.Uc
 				tblHeader.Controls.Add(button);
 			}
 
-			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, DataSource = BdgAlerts };
+			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridView1 = new GridView { GridControl = gridControl1 };
 			gridControl1.MainView = gridView1;
 			foreach (var (field, caption) in new[]
@@ -127,6 +127,7 @@ namespace NorbeRia.Uc
 				gridView1.Columns.AddRange(new[] { new GridColumn { FieldName = field, Caption = caption, Visible = true } });
 			gridView1.DoubleClick += BtnEdit_Click;
 
+			gridControl1.DataSource = BdgAlerts;
 			Controls.Add(gridControl1);
 			Controls.Add(tblHeader);
 			Name = "UcAlerts";

@@ -254,7 +254,7 @@ namespace NorbeRia.Uc
 			ctxTransaction.Items.Add("Delete", Resources.delete_16x16, BtnDelete_Click);
 			ctxTransaction.Items.Add("Refresh", Resources.refresh2_16x16, BtnRefresh_Click);
 
-			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, DataSource = BdgTransaction, ContextMenuStrip = ctxTransaction };
+			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ContextMenuStrip = ctxTransaction };
 			gridView1 = new GridView { GridControl = gridControl1 };
 			gridControl1.MainView = gridView1;
 			Column("Id", "Id");
@@ -272,6 +272,7 @@ namespace NorbeRia.Uc
 			gridView1.RowCellStyle += GridView1_RowCellStyle;
 			gridView1.DoubleClick += BtnEdit_Click;
 
+			gridControl1.DataSource = BdgTransaction;
 			Controls.Add(gridControl1);
 			Controls.Add(tblHeader);
 			Name = "UcTransaction";

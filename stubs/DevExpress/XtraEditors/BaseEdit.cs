@@ -193,6 +193,13 @@ namespace DevExpress.XtraEditors
             OnValidating(e);
             if (!e.Cancel) OnValidated(EventArgs.Empty);
         }
+        /// <summary>Writes EditValue to the data it is bound to now (after a choice made with the mouse: a popup, a check, a picture).</summary>
+        protected void PostEditValue()
+        {
+            foreach (Binding b in DataBindings)
+                if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never)
+                    try { b.WriteValue(); } catch (Exception) { }
+        }
         /// <summary>Turns pending typed text into EditValue.</summary>
         protected virtual void CommitText() { }
 

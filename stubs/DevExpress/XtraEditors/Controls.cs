@@ -18,7 +18,15 @@ namespace DevExpress.XtraEditors
     /// <summary>Application-wide defaults of the suite: the font new forms and editors start with.</summary>
     public static class WindowsFormsSettings
     {
-        static Font font = new Font("Tahoma", 8.25f), menuFont = new Font("Tahoma", 8.25f);
+        static Font font = Default(), menuFont = Default();
+        /// <summary>Tahoma 8.25 where installed; otherwise a face of about its width (Arial-like), so designer text sizes still fit.</summary>
+        static Font Default()
+        {
+            using (var installed = new System.Drawing.Text.InstalledFontCollection())
+                foreach (var name in new[] { "Tahoma", "Arial", "Liberation Sans", "Nimbus Sans" })
+                    if (Array.Exists(installed.Families, f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase))) return new Font(name, 8.25f);
+            return new Font(FontFamily.GenericSansSerif, 8.25f);
+        }
         public static Font DefaultFont { get => font; set => font = value ?? font; }
         public static Font DefaultMenuFont { get => menuFont; set => menuFont = value ?? menuFont; }
         public static void SetDPIAware() { }
@@ -138,7 +146,7 @@ namespace DevExpress.XtraEditors
         public CheckEdit()
         {
             Controls.Add(box);
-            box.CheckedChanged += (_, _) => { if (!Syncing) { IsModified = true; SetEditValue(box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked, false); } };
+            box.CheckedChanged += (_, _) => { if (!Syncing) { IsModified = true; SetEditValue(box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked, false); PostEditValue(); } };
             Forward(box);
             SetEditValue(Properties.ValueUnchecked, true);
         }
@@ -162,7 +170,13 @@ namespace DevExpress.XtraEditors
         protected internal override void UpdateDisplay()
         {
             Syncing = true;
-            try { box.Checked = IsChecked(EditValue); box.Text = Properties.Caption; box.AutoCheck = !Properties.ReadOnly; ApplyAppearance(box, true); }
+            try
+            {
+                box.Checked = IsChecked(EditValue); box.Text = Properties.Caption; box.AutoCheck = !Properties.ReadOnly;
+                ApplyAppearance(box, true);
+                if (!Properties.Appearance.Options.UseBackColor) box.ResetBackColor();
+                if (!Properties.Appearance.Options.UseForeColor) box.ForeColor = SkinStyle.FormFore;
+            }
             finally { Syncing = false; }
         }
     }
@@ -245,7 +259,7 @@ namespace DevExpress.XtraEditors
             Add(menu, StringId.PictureEditMenuLoad, !ro, LoadImage);
             Add(menu, StringId.PictureEditMenuSave, has, SaveImage);
         }
-        static void Add(ContextMenuStrip m, StringId id, bool enabled, Action a) { var i = m.Items.Add(Localizer.Text(id)); i.Enabled = enabled; i.Click += (_, _) => a(); }
+        void Add(ContextMenuStrip m, StringId id, bool enabled, Action a) { var i = m.Items.Add(Localizer.Text(id)); i.Enabled = enabled; i.Click += (_, _) => { a(); PostEditValue(); }; }
 
         /// <summary>Asks for a picture file and shows it.</summary>
         public void LoadImage()

@@ -66,9 +66,9 @@ namespace DevExpress.XtraEditors
             panel.Controls.Add(grid);
             if (Searchable)
             {
-                var top = new Panel { Dock = DockStyle.Top, Height = 26, Padding = new Padding(3) };
+                var top = new Panel { Dock = DockStyle.Top, Height = 30, Padding = new Padding(3) };
                 search = new TextBox { Dock = DockStyle.Fill };
-                var clear = new Button { Dock = DockStyle.Right, Width = 60, Text = Localizer.Text(StringId.SearchForClear), FlatStyle = FlatStyle.System };
+                var clear = new Button { Dock = DockStyle.Right, Width = 70, Text = Localizer.Text(StringId.SearchForClear) };
                 var hint = new ToolTip();
                 hint.SetToolTip(search, Localizer.Text(StringId.SearchForColumn));
                 clear.Click += (_, _) => { search.Text = ""; search.Focus(); };
@@ -233,7 +233,7 @@ namespace DevExpress.XtraEditors
         string Join(IEnumerable<object> values) { var s = string.Join(Properties.SeparatorChar + " ", values.Select(v => Convert.ToString(v))); return s.Length == 0 ? null : s; }
 
         protected override PopupHost CreatePopupHost(Control content) => new CheckedPopupContainerForm(this, content);
-        protected override Control CreatePopupControl() { list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.None }; return list; }
+        protected override Control CreatePopupControl() { list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.None, BackColor = SystemColors.Window }; return list; }
         protected override Size PopupSize(Control content) => new Size(Math.Max(Width, 180), Math.Min(12, Math.Max(3, items.Count + 1)) * 18 + 40);
         public override void ShowPopup() { items = Properties.GetItems(); base.ShowPopup(); }
         protected override void OnPopupShown()

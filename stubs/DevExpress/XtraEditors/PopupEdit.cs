@@ -123,7 +123,7 @@ namespace DevExpress.XtraEditors
             closedAt = DateTime.Now;
             var e = new CloseUpEventArgs(value, accept);
             RaiseCloseUp(e);
-            if (e.AcceptValue) { IsModified = true; SetEditValue(e.Value, true); }
+            if (e.AcceptValue) { IsModified = true; if (SetEditValue(e.Value, true)) PostEditValue(); }
             Closed?.Invoke(this, EventArgs.Empty);
             Properties.RaiseClosed(this);
             if (!IsDisposed && Visible) Box.Focus();
@@ -139,7 +139,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A date typed in its mask pattern or picked from a calendar; DateTime reads it (MinValue when empty).</summary>
     public class DateEdit : PopupBaseEdit
     {
-        MonthCalendar calendar;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
@@ -160,27 +159,77 @@ namespace DevExpress.XtraEditors
         }
         protected override Control CreatePopupControl()
         {
-            var panel = new Panel { BackColor = SystemColors.Window };
-            calendar = new MonthCalendar { MaxSelectionCount = 1, Location = Point.Empty };
-            var clear = new Button { Text = Localizer.Text(StringId.DateEditClear), AutoSize = true, FlatStyle = FlatStyle.System };
-            var today = new Button { Text = Localizer.Text(StringId.DateEditToday), AutoSize = true, FlatStyle = FlatStyle.System };
-            panel.Controls.AddRange(new Control[] { calendar, today, clear });
-            today.Location = new Point(4, calendar.Bottom + 4);
-            clear.Location = new Point(today.Right + 8, calendar.Bottom + 4);
-            panel.Size = new Size(calendar.Width, clear.Bottom + 4);
-            calendar.DateSelected += (_, _) => ClosePopupCore(true);
-            today.Click += (_, _) => { calendar.SetDate(DateTime.Today); ClosePopupCore(true); };
-            clear.Click += (_, _) => { picked = null; clearing = true; ClosePopupCore(true); };
-            return panel;
+            calendar = new DateCalendar();
+            calendar.DatePicked += (_, _) => ClosePopupCore(true);
+            calendar.Cleared += (_, _) => { clearing = true; ClosePopupCore(true); };
+            return calendar;
         }
-        object picked; bool clearing;
-        protected override Size PopupSize(Control content) => new Size(content.Width + 2, content.Height + 2);
-        protected override void OnPopupShown() { clearing = false; if (EditValue is DateTime d && d >= calendar.MinDate && d <= calendar.MaxDate) calendar.SetDate(d); calendar.Focus(); }
+        DateCalendar calendar;
+        bool clearing;
+        protected override Size PopupSize(Control content) => new Size(DateCalendar.W + 2, DateCalendar.H + 2);
+        protected override void OnPopupShown() { clearing = false; calendar.Value = EditValue is DateTime d ? d.Date : DateTime.Today; calendar.Focus(); }
         protected override object GetPopupValue()
         {
-            if (clearing) return picked;
-            var sel = calendar.SelectionStart.Date;
-            return EditValue is DateTime d ? sel + d.TimeOfDay : sel;
+            if (clearing) return null;
+            return EditValue is DateTime d ? calendar.Value.Date + d.TimeOfDay : calendar.Value.Date;
+        }
+    }
+
+    /// <summary>A month of days to click, with previous/next month arrows and Today and Clear buttons.</summary>
+    public class DateCalendar : Control
+    {
+        public const int W = 7 * 30 + 8, H = 28 + 20 + 6 * 22 + 34;
+        DateTime value = DateTime.Today, month;
+        public event EventHandler DatePicked, Cleared;
+        public DateCalendar()
+        {
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            BackColor = SystemColors.Window; Size = new Size(W, H);
+            var today = new Button { Text = Localizer.Text(StringId.DateEditToday), Bounds = new Rectangle(8, H - 30, 90, 24), FlatStyle = FlatStyle.System };
+            var clear = new Button { Text = Localizer.Text(StringId.DateEditClear), Bounds = new Rectangle(W - 98, H - 30, 90, 24), FlatStyle = FlatStyle.System };
+            today.Click += (_, _) => { Value = DateTime.Today; DatePicked?.Invoke(this, EventArgs.Empty); };
+            clear.Click += (_, _) => Cleared?.Invoke(this, EventArgs.Empty);
+            Controls.Add(today); Controls.Add(clear);
+        }
+        public DateTime Value { get => value; set { this.value = value.Date; month = new DateTime(value.Year, value.Month, 1); Invalidate(); } }
+        DateTime FirstCell => month.AddDays(-(((int)month.DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
+        Rectangle Cell(int i) => new Rectangle(4 + i % 7 * 30, 48 + i / 7 * 22, 30, 22);
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var g = e.Graphics;
+            using (var hb = new SolidBrush(LookAndFeel.SkinStyle.Accent)) g.FillRectangle(hb, 0, 0, Width, 26);
+            TextRenderer.DrawText(g, month.ToString("MMMM yyyy"), new Font(Font, FontStyle.Bold), new Rectangle(0, 0, Width, 26), Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(g, "◄", Font, new Rectangle(0, 0, 26, 26), Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(g, "►", Font, new Rectangle(Width - 26, 0, 26, 26), Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            var names = CultureInfo.CurrentCulture.DateTimeFormat.AbbreviatedDayNames;
+            var first = (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+            for (int i = 0; i < 7; i++) TextRenderer.DrawText(g, names[(first + i) % 7], Font, new Rectangle(4 + i * 30, 28, 30, 18), SystemColors.GrayText, TextFormatFlags.HorizontalCenter);
+            var d = FirstCell;
+            for (int i = 0; i < 42; i++, d = d.AddDays(1))
+            {
+                var r = Cell(i);
+                if (d == value) using (var sb = new SolidBrush(LookAndFeel.SkinStyle.Accent)) g.FillRectangle(sb, r);
+                else if (d == DateTime.Today) using (var pen = new Pen(LookAndFeel.SkinStyle.Accent)) g.DrawRectangle(pen, r.X, r.Y, r.Width - 1, r.Height - 1);
+                var fore = d == value ? Color.White : d.Month == month.Month ? SystemColors.WindowText : SystemColors.GrayText;
+                TextRenderer.DrawText(g, d.Day.ToString(), Font, r, fore, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            }
+        }
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            if (e.Y < 26) { if (e.X < 26) Shift(-1); else if (e.X > Width - 26) Shift(1); return; }
+            for (int i = 0; i < 42; i++)
+                if (Cell(i).Contains(e.Location)) { Value = FirstCell.AddDays(i); DatePicked?.Invoke(this, EventArgs.Empty); return; }
+        }
+        void Shift(int months) { month = month.AddMonths(months); Invalidate(); }
+        protected override bool IsInputKey(Keys k) => k is Keys.Left or Keys.Right or Keys.Up or Keys.Down or Keys.Enter || base.IsInputKey(k);
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            var step = e.KeyCode switch { Keys.Left => -1, Keys.Right => 1, Keys.Up => -7, Keys.Down => 7, _ => 0 };
+            if (step != 0) { Value = value.AddDays(step); e.Handled = true; }
+            else if (e.KeyCode == Keys.Enter) { e.Handled = true; DatePicked?.Invoke(this, EventArgs.Empty); }
         }
     }
 
@@ -269,7 +318,7 @@ namespace DevExpress.XtraEditors
             var ok = dlg.ShowDialog(FindForm()) == DialogResult.OK;
             var e = new CloseUpEventArgs(dlg.Color, ok);
             RaiseCloseUp(e);
-            if (e.AcceptValue) { IsModified = true; EditValue = Properties.StoreColorAsInteger == ColorEditStoreMode.Integer && e.Value is Color c ? c.ToArgb() : e.Value; }
+            if (e.AcceptValue) { IsModified = true; EditValue = Properties.StoreColorAsInteger == ColorEditStoreMode.Integer && e.Value is Color c ? c.ToArgb() : e.Value; PostEditValue(); }
         }
         protected override object ParseText(string text) => text.Length == 0 ? null : FromText(text) is var c && !c.IsEmpty ? c : EditValue;
     }

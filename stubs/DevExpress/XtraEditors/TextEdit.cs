@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors
                 var empty = EditValue == null || EditValue is DBNull;
                 string text = editing ? GetEditText() : empty ? Properties.NullText : Properties.GetDisplayText(EditValue);
                 if (Box.Text != text) Box.Text = text;
-                if (!editing) ApplyAppearance(Box);
+                ApplyAppearance(Box);
                 if (!editing && empty && Properties.NullText.Length > 0) Box.ForeColor = SystemColors.GrayText;
             }
             finally { Syncing = false; }

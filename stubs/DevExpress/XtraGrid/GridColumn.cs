@@ -14,7 +14,6 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
-        public bool ReadOnly { get; set; }
     }
 
     /// <summary>A grid column: reads FieldName (a property path such as "status.Name") from each row.</summary>
@@ -29,7 +28,7 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(true); } }
         public string Caption { get => caption; set { caption = value; Changed(false); } }
         /// <summary>The caption shown: Caption, else the field name split into words.</summary>
-        [Browsable(false)] public string GetCaption() => !string.IsNullOrEmpty(caption) ? caption : SplitName(fieldName);
+        internal string GetCaption() => !string.IsNullOrEmpty(caption) ? caption : SplitName(fieldName);
         public bool Visible
         {
             get => visible;
@@ -52,8 +51,7 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public object Tag { get; set; }
-        [Browsable(false)] public ColumnView View => view;
+        internal ColumnView View => view;
         public override string ToString() => GetCaption();
 
         /// <summary>Sizes the column to its caption and the display text of the rows shown.</summary>
@@ -83,12 +81,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnCollection(ColumnView view) { this.view = view; }
         public int Count => list.Count;
         public GridColumn this[int index] => list[index];
-        /// <summary>The column bound to a field name (or with that Name), else null.</summary>
-        public GridColumn this[string fieldName] => list.Find(c => c.FieldName == fieldName) ?? list.Find(c => c.Name == fieldName);
-        public GridColumn ColumnByFieldName(string fieldName) => list.Find(c => c.FieldName == fieldName);
-        public GridColumn ColumnByName(string name) => list.Find(c => c.Name == name);
         public int IndexOf(GridColumn c) => list.IndexOf(c);
-        public GridColumn Add() => Add(new GridColumn());
         public GridColumn Add(GridColumn c)
         {
             if (c.view != null && c.view != view) c.view.Columns.Remove(c);
@@ -97,14 +90,15 @@ namespace DevExpress.XtraGrid.Columns
             view.OnColumnChanged(c, true);
             return c;
         }
-        public GridColumn AddVisible(string fieldName, string caption = null)
-        {
-            var c = Add(new GridColumn { FieldName = fieldName, Caption = caption, Name = "col" + fieldName });
-            c.Visible = true; return c;
-        }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public void Remove(GridColumn c) { if (list.Remove(c)) { c.view = null; view.OnColumnChanged(c, true); } }
-        public void Clear() { foreach (var c in list) c.view = null; list.Clear(); view.OnColumnChanged(null, true); }
+        public void Clear()
+        {
+            var old = list.ToArray();
+            list.Clear();
+            foreach (var c in old) { c.view = null; view.OnColumnRemoved(c); }
+            view.OnColumnChanged(null, true);
+        }
+        internal void Remove(GridColumn c) { if (list.Remove(c)) { c.view = null; view.OnColumnRemoved(c); view.OnColumnChanged(null, true); } }
         public IEnumerator<GridColumn> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }

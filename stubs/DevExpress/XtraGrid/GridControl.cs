@@ -14,8 +14,7 @@ namespace DevExpress.XtraGrid
     /// <summary>Shows its MainView over DataSource (a BindingSource, a list or an IListSource).</summary>
     public class GridControl : UserControl, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
+        internal const int InvalidRowHandle = int.MinValue;
         object dataSource; BaseView mainView; bool useNavigator; int initCount;
         internal readonly DataGridView Grid = new GridDataGridView();
         internal readonly Label CaptionLabel = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 24, Visible = false, Padding = new Padding(4, 0, 4, 0) };
@@ -38,8 +37,9 @@ namespace DevExpress.XtraGrid
             Controls.Add(EmbeddedNavigator.Panel);
             Grid.Dock = DockStyle.Fill;
             Size = new Size(400, 200);
-            Grid.DoubleClick += (_, e) => OnDoubleClick(e);
-            Grid.MouseDoubleClick += (_, e) => OnMouseDoubleClick(Translate(e));
+            // A double click on an editable cell goes to its editor, as in the original grid.
+            Grid.DoubleClick += (_, e) => { if (!((mainView as GridView)?.EditsAtLastMouseDown ?? false)) OnDoubleClick(e); };
+            Grid.MouseDoubleClick += (_, e) => { if (!((mainView as GridView)?.EditsAt(e.Location) ?? false)) OnMouseDoubleClick(Translate(e)); };
             Grid.Click += (_, e) => OnClick(e);
             Grid.MouseDown += (_, e) => OnMouseDown(Translate(e));
             Grid.MouseUp += (_, e) => OnMouseUp(Translate(e));
@@ -60,7 +60,6 @@ namespace DevExpress.XtraGrid
         /// <summary>The rows shown: a BindingSource, an IList or an IListSource.</summary>
         [AttributeProvider(typeof(IListSource))]
         public object DataSource { get => dataSource; set { if (dataSource == value) return; dataSource = value; mainView?.DataSourceChanged(); } }
-        public string DataMember { get; set; } = "";
 
         public BaseView MainView
         {
@@ -75,13 +74,10 @@ namespace DevExpress.XtraGrid
                 value.Attach(this);
             }
         }
-        [Browsable(false)] public BaseView FocusedView => mainView;
-        [Browsable(false)] public BaseView DefaultView => mainView;
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         /// <summary>Editor settings used by the columns' ColumnEdit.</summary>
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public object MenuManager { get; set; }
-        public object ExternalRepository { get; set; }
 
         public bool UseEmbeddedNavigator { get => useNavigator; set { useNavigator = value; EmbeddedNavigator.Panel.Visible = value; EmbeddedNavigator.UpdateButtons(); } }
         public ControlNavigator EmbeddedNavigator { get; }
@@ -89,19 +85,14 @@ namespace DevExpress.XtraGrid
         /// <summary>True: the grid prints through System.Drawing.Printing (preview needs no printer).</summary>
         [Browsable(false)] public bool IsPrintingAvailable => true;
 
-        public void ShowPrintPreview() => (mainView as GridView)?.ShowPrintPreview();
-        public void ShowRibbonPrintPreview() => (mainView as GridView)?.ShowRibbonPrintPreview();
-        public void ExportToXlsx(string filePath) => (mainView as GridView)?.ExportToXlsx(filePath);
-        public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) => (mainView as GridView)?.ExportToXlsx(filePath, options);
-        /// <summary>Reads the data source again.</summary>
-        public void RefreshDataSource() => mainView?.DataSourceChanged();
-        public void ForceInitialize() => mainView?.Attach(this);
 
         protected override void OnContextMenuStripChanged(EventArgs e)
         {
             base.OnContextMenuStripChanged(e);
             EmbeddedNavigator.Panel.ContextMenuStrip = ContextMenuStrip;
         }
+
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); (mainView as GridView)?.OnControlCreated(); }
 
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); Grid.Font = Font; }
     }
@@ -132,8 +123,6 @@ namespace DevExpress.XtraGrid
         internal ControlNavigator Owner;
         public bool Visible { get => visible; set { visible = value; Owner.UpdateButtons(); } }
         public bool Enabled { get => Button.Enabled; set => Button.Enabled = value; }
-        public string Hint { get; set; }
-        public int ImageIndex { get; set; } = -1;
     }
 
     public class NavigatorButtons
@@ -179,8 +168,6 @@ namespace DevExpress.XtraGrid
             Panel.Controls.Add(position);
         }
         public NavigatorButtons Buttons { get; }
-        public bool Visible { get => grid.UseEmbeddedNavigator; set => grid.UseEmbeddedNavigator = value; }
-        public string TextStringFormat { get; set; }
 
         /// <summary>Shows the wanted buttons, enabled as the focused row and the view's options allow.</summary>
         internal void UpdateButtons()
@@ -188,11 +175,11 @@ namespace DevExpress.XtraGrid
             if (Buttons == null) return;
             var v = grid.MainView as GridView;
             int count = v?.RowCount ?? 0, focused = v?.FocusedRowHandle ?? -1;
-            bool editable = v != null && v.OptionsBehavior.Editable && !v.OptionsBehavior.ReadOnly;
+            bool editable = v != null && v.OptionsBehavior.Editable;
             foreach (var b in Buttons.All)
             {
                 b.Button.Visible = b.Visible;
-                var hint = b.Hint ?? GridLocalizer.Active.GetLocalizedString((GridStringId)b.Button.Tag);
+                var hint = GridLocalizer.Active.GetLocalizedString((GridStringId)b.Button.Tag);
                 tip.SetToolTip(b.Button, hint);
             }
             Buttons.First.Button.Enabled = Buttons.Prev.Button.Enabled = focused > 0;
@@ -201,7 +188,7 @@ namespace DevExpress.XtraGrid
             Buttons.Remove.Button.Enabled = v != null && v.OptionsBehavior.AllowDeleteRows != DevExpress.Utils.DefaultBoolean.False && focused >= 0;
             Buttons.Edit.Button.Enabled = editable && focused >= 0;
             Buttons.EndEdit.Button.Enabled = Buttons.CancelEdit.Button.Enabled = editable;
-            position.Text = string.Format(TextStringFormat ?? GridLocalizer.Active.GetLocalizedString(GridStringId.NavigatorTextStringFormat), focused + 1, count);
+            position.Text = string.Format(GridLocalizer.Active.GetLocalizedString(GridStringId.NavigatorTextStringFormat), focused + 1, count);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace DevExpress.XtraGrid.Localization
 {
     public enum GridStringId
     {
-        FindControlFindButton, FindControlClearButton, FindNullPrompt, GroupPanelText, GroupPanelGroupedBy,
+        FindControlFindButton, FindControlClearButton, GroupPanelText, GroupPanelGroupedBy,
         MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup,
         MenuColumnRemoveColumn, MenuColumnShowColumn, MenuColumnBestFit, MenuColumnBestFitAllColumns,
         MenuColumnFilter, MenuColumnClearFilter, MenuColumnFindFilterShow, MenuColumnFindFilterHide, FilterPrompt,
@@ -24,7 +24,6 @@ namespace DevExpress.XtraGrid.Localization
         static readonly Dictionary<GridStringId, string> english = new Dictionary<GridStringId, string>
         {
             [GridStringId.FindControlFindButton] = "Find", [GridStringId.FindControlClearButton] = "Clear",
-            [GridStringId.FindNullPrompt] = "Enter text to search...",
             [GridStringId.GroupPanelText] = "Right-click a column header and choose Group By This Column",
             [GridStringId.GroupPanelGroupedBy] = "Grouped by: {0}",
             [GridStringId.MenuColumnSortAscending] = "Sort Ascending", [GridStringId.MenuColumnSortDescending] = "Sort Descending",

@@ -62,6 +62,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             for (int i = 0; i < visibleOrder.Count; i++) visibleOrder[i].SetVisibleIndex(i);
         }
 
+        internal override void OnColumnRemoved(GridColumn c)
+        {
+            visibleOrder.Remove(c); columnFilters.Remove(c);
+            if (sortColumn == c) sortColumn = null;
+            if (groupColumn == c) groupColumn = null;
+        }
+
         internal override void OnColumnChanged(GridColumn c, bool structure)
         {
             if (IsLoading || building || dgv == null) return;
@@ -77,11 +84,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>The columns shown, left to right (left-fixed first, right-fixed last).</summary>
-        public List<GridColumn> VisibleColumns => visibleOrder.Where(c => c.Fixed == FixedStyle.Left)
+        internal List<GridColumn> VisibleColumns => visibleOrder.Where(c => c.Fixed == FixedStyle.Left)
             .Concat(visibleOrder.Where(c => c.Fixed == FixedStyle.None)).Concat(visibleOrder.Where(c => c.Fixed == FixedStyle.Right)).ToList();
 
         /// <summary>Adds a visible column for each simple property of the rows.</summary>
-        public void PopulateColumns()
+        internal void PopulateColumns()
         {
             PropertyDescriptorCollection props;
             try { props = ListBindingHelper.GetListItemProperties(DataList); } catch { return; }
@@ -89,8 +96,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var t = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
                 if (!(t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan) || t == typeof(byte[]))) continue;
-                if (Columns.ColumnByFieldName(pd.Name) != null) continue;
-                Columns.AddVisible(pd.Name, pd.DisplayName);
+                if (Columns.Any(c => c.FieldName == pd.Name)) continue;
+                Columns.Add(new GridColumn { FieldName = pd.Name, Caption = pd.DisplayName, Name = "col" + pd.Name, Visible = true });
             }
         }
 
@@ -128,7 +135,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellBeginEdit += OnCellBeginEdit;
             dgv.CellMouseDown += (_, e) => clickedCurrent = e.Button == MouseButtons.Left && e.RowIndex >= 0 && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex;
             dgv.CellClick += (_, e) => { if (clickedCurrent && e.RowIndex >= 0 && CanEdit(ColumnAt(e.ColumnIndex))) dgv.BeginEdit(true); };
-            dgv.CurrentCellDirtyStateChanged += (_, _) => { if (dgv.IsCurrentCellDirty && dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            dgv.CellMouseClick += (_, e) => { if (e.Button == MouseButtons.Left) ToggleCheck(e.RowIndex, e.ColumnIndex); };
             dgv.DataError += (_, e) => { e.ThrowException = false; MessageBox.Show(e.Exception?.Message ?? L.GetLocalizedString(GridStringId.InvalidValue)); };
             dgv.CurrentCellChanged += (_, _) => OnCurrentCellChanged();
             dgv.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
@@ -136,11 +143,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.ColumnDisplayIndexChanged += (_, _) => { if (!building) BeginInvokeSafe(ReadDisplayOrder); };
             dgv.Scroll += (_, _) => CloseInplaceEditor(true);
             dgv.MouseUp += OnGridMouseUp;
-            dgv.DoubleClick += (_, e) => RaiseDoubleClick(e);
-            dgv.Click += (_, e) => RaiseClick(e);
-            dgv.MouseDown += (_, e) => RaiseMouseDown(e);
+            dgv.DoubleClick += (_, e) => { if (!EditsAt(lastMouseDown)) RaiseDoubleClick(e); };
+            dgv.MouseDown += (_, e) => lastMouseDown = e.Location;
             dgv.KeyDown += OnGridKeyDown;
-            dgv.KeyPress += (_, e) => RaiseKeyPress(e);
             gc.FindBox.TextChanged += (_, _) => { findTimer ??= NewFindTimer(); findTimer.Stop(); findTimer.Start(); };
             gc.FindBox.KeyDown += (_, e) => { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; ApplyFindFilter(gc.FindBox.Text); } else if (e.KeyCode == Keys.Down) dgv.Focus(); };
             gc.FindButton.Click += (_, _) => ApplyFindFilter(gc.FindBox.Text);
@@ -148,6 +153,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             gc.GroupPanel.Click += (_, _) => { if (groupColumn != null) GroupBy(null); };
         }
         bool clickedCurrent;
+        Point lastMouseDown = new Point(-1, -1);
+
+        /// <summary>True when a (double) click at the point goes to a cell editor, so the grid itself sees no double click.</summary>
+        internal bool EditsAt(Point p)
+        {
+            if (dgv == null) return false;
+            var hit = dgv.HitTest(p.X, p.Y);
+            return hit.Type == DataGridViewHitTestType.Cell && GetRow(hit.RowIndex) != null && CanEdit(ColumnAt(hit.ColumnIndex));
+        }
+        internal bool EditsAtLastMouseDown => EditsAt(lastMouseDown);
 
         Timer NewFindTimer()
         {
@@ -169,10 +184,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (boundSource != null) { boundSource.ListChanged += OnListChanged; boundSource.PositionChanged += OnPositionChanged; }
             if (boundList != null) boundList.ListChanged += OnListChanged;
             checkedRows.Clear(); addedRows.Clear();
-            if (Columns.Count == 0) PopulateColumns();
+            EnsureColumns();
             RebuildColumns();
             RefreshRows();
         }
+
+        /// <summary>A view without columns gets one per simple property once its control is shown.</summary>
+        bool EnsureColumns()
+        {
+            if (Columns.Count > 0 || GridControl == null || !GridControl.IsHandleCreated) return false;
+            PopulateColumns();
+            return Columns.Count > 0;
+        }
+
+        internal void OnControlCreated() { if (dgv != null && EnsureColumns()) { RebuildColumns(); RefreshRows(); } }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
@@ -198,7 +223,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     break;
                 case ListChangedType.Reset:
                     checkedRows.Clear(); addedRows.Clear();
-                    if (Columns.Count == 0) { PopulateColumns(); RebuildColumns(); }
+                    if (EnsureColumns()) RebuildColumns();
                     RefreshRows();
                     break;
                 default:
@@ -242,7 +267,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal bool CanEdit(GridColumn c)
         {
-            if (c == null || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) return false;
+            if (c == null || !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit) return false;
             if (c.ColumnEdit != null && c.ColumnEdit.ReadOnly) return false;
             return IsWritable(c.FieldName);
         }
@@ -280,7 +305,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 bool autoWidth = OptionsView.ColumnAutoWidth;
                 dgv.AutoSizeColumnsMode = autoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 if (CheckMode)
-                    dgv.Columns.Add(new DataGridViewCheckBoxColumn { Name = CheckColumnName, HeaderText = "", ToolTipText = L.GetLocalizedString(GridStringId.CheckboxSelectorColumnCaption), Width = 30, MinimumWidth = 30, Frozen = true, AutoSizeMode = DataGridViewAutoSizeColumnMode.None, SortMode = DataGridViewColumnSortMode.NotSortable });
+                    dgv.Columns.Add(new DataGridViewCheckBoxColumn { Name = CheckColumnName, ReadOnly = true, HeaderText = "", ToolTipText = L.GetLocalizedString(GridStringId.CheckboxSelectorColumnCaption), Width = 30, MinimumWidth = 30, Frozen = true, AutoSizeMode = DataGridViewAutoSizeColumnMode.None, SortMode = DataGridViewColumnSortMode.NotSortable });
                 foreach (var c in VisibleColumns)
                 {
                     var t = ColumnType(c);
@@ -295,7 +320,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.Width = Math.Max(dc.MinimumWidth, c.Width);
                     dc.FillWeight = Math.Max(1, c.Width);
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    dc.ReadOnly = !CanEdit(c);
+                    dc.ReadOnly = dc is DataGridViewCheckBoxColumn || !CanEdit(c);
                     dc.Frozen = c.Fixed == FixedStyle.Left;
                     var align = c.ColumnEdit?.Appearance.HAlignment ?? HorzAlignment.Default;
                     if (align == HorzAlignment.Default && t != null && (Nullable.GetUnderlyingType(t) ?? t).IsPrimitive && !IsBool(t) && !(c.ColumnEdit is RepositoryItemLookUpEditBase)) align = HorzAlignment.Far;
@@ -304,15 +329,23 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dgv.Columns.Add(dc);
                 }
                 dgv.ReadOnly = false;
-                dgv.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-                dgv.RowHeadersVisible = OptionsView.ShowIndicator;
                 dgv.MultiSelect = OptionsSelection.MultiSelect;
                 dgv.SelectionMode = OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
                     ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
                 if (gc != null) UpdateChrome(gc);
+                SyncRowCount();
             }
             finally { building = false; }
             if (keep >= 0 && keep < rows.Count) FocusedRowHandle = keep;
+        }
+
+        /// <summary>One DataGridView row per row shown (none while there is no column: the DataGridView refuses rows then).</summary>
+        void SyncRowCount()
+        {
+            int want = dgv.ColumnCount == 0 ? 0 : rows.Count;
+            if (dgv.RowCount == want) return;
+            dgv.CurrentCell = null;
+            dgv.RowCount = want;
         }
 
         /// <summary>Caption, group panel, find panel, footer and navigator, as the options ask.</summary>
@@ -346,7 +379,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         #region Rows: find, filter, sort, group
 
         /// <summary>Reads the data source again and shows the rows that pass the find text and column filters, sorted and grouped.</summary>
-        public void RefreshRows()
+        internal void RefreshRows()
         {
             var list = DataList;
             object keepRow = focused >= 0 && focused < rows.Count ? rows[focused] : null;
@@ -378,7 +411,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             building = true;
             try
             {
-                if (dgv.RowCount != rows.Count) { dgv.CurrentCell = null; dgv.RowCount = rows.Count; }
+                SyncRowCount();
                 dgv.Invalidate();
             }
             finally { building = false; }
@@ -414,19 +447,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Filters the rows to those whose visible cells contain the text (what the find panel does).</summary>
-        public void ApplyFindFilter(string text)
+        internal void ApplyFindFilter(string text)
         {
             findText = (text ?? "").Trim();
             if (GridControl != null && GridControl.FindBox.Text.Trim() != findText) GridControl.FindBox.Text = findText;
             addedRows.Clear();
             RefreshRows();
         }
-        public string FindFilterText { get => findText; set => ApplyFindFilter(value); }
-        public void ShowFindPanel() { findPanelShown = true; if (GridControl != null) { UpdateChrome(GridControl); GridControl.FindBox.Focus(); } }
-        public void HideFindPanel() { findPanelShown = false; ApplyFindFilter(""); if (GridControl != null) UpdateChrome(GridControl); }
+        internal void ShowFindPanel() { findPanelShown = true; if (GridControl != null) { UpdateChrome(GridControl); GridControl.FindBox.Focus(); } }
+        internal void HideFindPanel() { findPanelShown = false; ApplyFindFilter(""); if (GridControl != null) UpdateChrome(GridControl); }
 
         /// <summary>Keeps only the rows whose display text in the column contains the text (null or empty removes the filter).</summary>
-        public void SetColumnFilter(GridColumn column, string text)
+        internal void SetColumnFilter(GridColumn column, string text)
         {
             if (string.IsNullOrEmpty(text)) columnFilters.Remove(column); else columnFilters[column] = text;
             addedRows.Clear();
@@ -434,7 +466,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public void ClearColumnsFilter() { columnFilters.Clear(); RefreshRows(); }
 
-        public void SortBy(GridColumn column, bool descending)
+        internal void SortBy(GridColumn column, bool descending)
         {
             sortColumn = column; sortDescending = descending;
             RebuildColumns(); RefreshRows();
@@ -462,7 +494,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The number of rows shown (group rows included).</summary>
         public int RowCount => rows.Count;
-        public int DataRowCount => rows.Count(r => !(r is GroupRow));
+        internal int DataRowCount => rows.Count(r => !(r is GroupRow));
 
         public int FocusedRowHandle
         {
@@ -506,27 +538,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             }
             GridControl?.EmbeddedNavigator.UpdateButtons();
-            RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(prev, now));
         }
 
         /// <summary>The row object of a handle (null for a group row or an invalid handle).</summary>
-        public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count && !(rows[rowHandle] is GroupRow) ? rows[rowHandle] : null;
-        public object GetFocusedRow() => GetRow(focused);
-        public int GetRowHandle(int dataSourceIndex)
-        {
-            var list = DataList;
-            return dataSourceIndex >= 0 && dataSourceIndex < list.Count ? rows.IndexOf(list[dataSourceIndex]) : GridControl.InvalidRowHandle;
-        }
-        public bool IsGroupRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count && rows[rowHandle] is GroupRow;
-        public bool IsDataRow(int rowHandle) => GetRow(rowHandle) != null;
+        internal object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count && !(rows[rowHandle] is GroupRow) ? rows[rowHandle] : null;
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GridDataHelper.GetValue(GetRow(rowHandle), column.FieldName);
-        public object GetRowCellValue(int rowHandle, string fieldName) => GridDataHelper.GetValue(GetRow(rowHandle), fieldName);
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focused, column);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focused, fieldName);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) { var r = GetRow(rowHandle); return r == null || column == null ? "" : GetDisplayText(r, column); }
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
-        public string GetFocusedDisplayText() => dgv?.CurrentCell == null ? "" : GetRowCellDisplayText(focused, ColumnAt(dgv.CurrentCell.ColumnIndex));
 
         /// <summary>Writes a value to the row object's member (converted to its type) and shows it.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
@@ -537,10 +555,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var index = boundSource?.IndexOf(row) ?? -1;
             if (index >= 0) boundSource.ResetItem(index);
             else if (dgv != null && rowHandle < dgv.RowCount) dgv.InvalidateRow(rowHandle);
-            RaiseCellValueChanged(new CellValueChangedEventArgs(rowHandle, column, GridDataHelper.GetValue(row, column.FieldName)));
         }
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns[fieldName], value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focused, column, value);
 
         /// <summary>The text a cell shows: the lookup's DisplayMember, the column's DisplayFormat or the editor's format.</summary>
         internal string GetDisplayText(object row, GridColumn c)
@@ -571,16 +586,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var result = set.Where(i => i >= 0 && i < rows.Count).Distinct().OrderBy(i => i).ToArray();
             return result.Length == 0 && focused >= 0 ? new[] { focused } : result;
         }
-        public int SelectedRowsCount => GetSelectedRows().Length;
-        public void SelectRow(int rowHandle) { var r = GetRow(rowHandle); if (r == null) return; if (CheckMode) checkedRows.Add(r); else if (dgv != null && rowHandle < dgv.RowCount) dgv.Rows[rowHandle].Selected = true; dgv?.InvalidateRow(rowHandle); }
-        public void UnselectRow(int rowHandle) { var r = GetRow(rowHandle); if (r == null) return; checkedRows.Remove(r); if (dgv != null && rowHandle < dgv.RowCount) { dgv.Rows[rowHandle].Selected = false; dgv.InvalidateRow(rowHandle); } }
-        public void ClearSelection() { checkedRows.Clear(); dgv?.ClearSelection(); dgv?.Invalidate(); }
-        public void SelectAll() { if (CheckMode) { foreach (var r in rows) if (!(r is GroupRow)) checkedRows.Add(r); dgv?.Invalidate(); } else dgv?.SelectAll(); }
 
-        public void MoveFirst() => FocusedRowHandle = FirstDataRow();
-        public void MoveLast() => FocusedRowHandle = rows.Count - 1;
-        public void MoveNext() { if (focused < rows.Count - 1) FocusedRowHandle = focused + 1; }
-        public void MovePrev() { if (focused > 0) FocusedRowHandle = focused - 1; }
+        internal void MoveFirst() => FocusedRowHandle = FirstDataRow();
+        internal void MoveLast() => FocusedRowHandle = rows.Count - 1;
+        internal void MoveNext() { if (focused < rows.Count - 1) FocusedRowHandle = focused + 1; }
+        internal void MovePrev() { if (focused > 0) FocusedRowHandle = focused - 1; }
 
         #endregion
 
@@ -603,7 +613,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             FocusedRowHandle = rows.IndexOf(row);
         }
 
-        public void DeleteRow(int rowHandle)
+        internal void DeleteRow(int rowHandle)
         {
             var row = GetRow(rowHandle);
             if (row == null) return;
@@ -611,7 +621,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (boundSource != null) boundSource.Remove(row);
             else { DataList.Remove(row); if (boundList == null) RefreshRows(); }
         }
-        public void DeleteSelectedRows() { foreach (var r in GetSelectedRows().Select(GetRow).Where(r => r != null).ToList()) DeleteRow(rows.IndexOf(r)); }
         internal void DeleteFocusedRowAsked()
         {
             if (GetRow(focused) == null) return;
@@ -619,25 +628,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DeleteRow(focused);
         }
 
-        public bool IsEditing => inplaceEditor != null || (dgv?.IsCurrentCellInEditMode ?? false);
-        public GridColumn FocusedColumn
-        {
-            get => dgv?.CurrentCell == null ? null : ColumnAt(dgv.CurrentCell.ColumnIndex);
-            set
-            {
-                if (dgv == null || value == null || focused < 0) return;
-                var dc = dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Tag == value);
-                if (dc != null) dgv.CurrentCell = dgv[dc.Index, focused];
-            }
-        }
-
         /// <summary>Opens the editor of the focused cell.</summary>
-        public void ShowEditor() { if (dgv?.CurrentCell != null && CanEdit(ColumnAt(dgv.CurrentCell.ColumnIndex))) { dgv.Focus(); dgv.BeginEdit(true); } }
+        internal void ShowEditor() { if (dgv?.CurrentCell != null && CanEdit(ColumnAt(dgv.CurrentCell.ColumnIndex))) { dgv.Focus(); dgv.BeginEdit(true); } }
         /// <summary>Writes the open editor's value to the row and closes it.</summary>
-        public void PostEditor() { CloseInplaceEditor(true); if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit(); boundSource?.EndEdit(); }
-        public void CloseEditor() => PostEditor();
-        public bool UpdateCurrentRow() { PostEditor(); return true; }
-        public void CancelUpdateCurrentRow() { CloseInplaceEditor(false); dgv?.CancelEdit(); boundSource?.CancelEdit(); dgv?.Invalidate(); }
+        internal void PostEditor() { CloseInplaceEditor(true); if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit(); boundSource?.EndEdit(); }
+        internal void CancelUpdateCurrentRow() { CloseInplaceEditor(false); dgv?.CancelEdit(); boundSource?.CancelEdit(); dgv?.Invalidate(); }
 
         void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
@@ -666,15 +661,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
             var dc = dgv.Columns[e.ColumnIndex];
-            if (dc.Name == CheckColumnName)
-            {
-                if (e.Value is bool b && b) checkedRows.Add(rows[e.RowIndex]); else checkedRows.Remove(rows[e.RowIndex]);
-                return;
-            }
             if (!(dc.Tag is GridColumn c)) return;
             try { SetRowCellValue(e.RowIndex, c, e.Value); }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException || ex.InnerException is FormatException)
             { MessageBox.Show(L.GetLocalizedString(GridStringId.InvalidValue) + ": " + e.Value, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+        }
+
+        /// <summary>A click or Space on a check cell: selects the row (check column) or flips the bool value; check cells never open an editor.</summary>
+        bool ToggleCheck(int rowHandle, int columnIndex)
+        {
+            if (columnIndex < 0 || columnIndex >= dgv.ColumnCount || !(dgv.Columns[columnIndex] is DataGridViewCheckBoxColumn dc) || !(GetRow(rowHandle) is object row)) return false;
+            if (dc.Name == CheckColumnName) { if (!checkedRows.Remove(row)) checkedRows.Add(row); dgv.InvalidateRow(rowHandle); return true; }
+            if (!(dc.Tag is GridColumn c) || !CanEdit(c)) return false;
+            SetRowCellValue(rowHandle, c, !(GridDataHelper.GetValue(row, c.FieldName) is bool b && b));
+            return true;
         }
 
         void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -708,8 +708,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             var ed = inplaceEditor;
             if (ed == null) return false;
             inplaceEditor = null;
-            if (post && ed.Tag is object[] a && GetRow((int)a[0]) != null && !Equals(ed.EditValue, GetRowCellValue((int)a[0], (GridColumn)a[1])))
+            var a = ed.Tag as object[];
+            if (post && a != null && GetRow((int)a[0]) != null && !Equals(ed.EditValue, GetRowCellValue((int)a[0], (GridColumn)a[1])))
                 SetRowCellValue((int)a[0], (GridColumn)a[1], ed.EditValue);
+            if (a != null && ((GridColumn)a[1]).ColumnEdit is RepositoryItem item && item.OwnerEdit == ed) item.OwnerEdit = null;
             ed.Parent?.Controls.Remove(ed);
             ed.Dispose();
             dgv?.Focus();
@@ -747,8 +749,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Handled) return;
             if (e.Control && e.KeyCode == Keys.F) { ShowFindPanel(); e.Handled = true; }
             else if (e.Control && e.KeyCode == Keys.Delete && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True) { DeleteFocusedRowAsked(); e.Handled = true; }
-            else if (e.KeyCode == Keys.Space && CheckMode && GetRow(focused) is object r && !dgv.IsCurrentCellInEditMode)
-            { if (!checkedRows.Remove(r)) checkedRows.Add(r); dgv.InvalidateRow(focused); e.Handled = true; }
+            else if (e.KeyCode == Keys.Space && dgv.CurrentCell != null && !dgv.IsCurrentCellInEditMode)
+                e.Handled = ToggleCheck(dgv.CurrentCell.RowIndex, CheckMode ? dgv.Columns[CheckColumnName].Index : dgv.CurrentCell.ColumnIndex);
         }
 
         void OnGridMouseUp(object sender, MouseEventArgs e)
@@ -834,13 +836,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         sealed class GroupRow { public string Text; }
 
         /// <summary>Groups the rows by a column's value (null removes grouping); a header row precedes each group.</summary>
-        public void GroupBy(GridColumn column)
+        internal void GroupBy(GridColumn column)
         {
             groupColumn = column;
             if (GridControl != null) UpdateChrome(GridControl);
             RefreshRows();
         }
-        public GridColumn GroupedColumn => groupColumn;
 
         void BuildGroups()
         {

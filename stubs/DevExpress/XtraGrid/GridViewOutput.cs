@@ -23,10 +23,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         #region Layout
 
         /// <summary>Writes the columns' order, visibility, widths and fixing, the sort, the group column and the auto width option.</summary>
-        public void SaveLayoutToXml(string path) => SaveLayoutToStream(null, path);
-        public void SaveLayoutToStream(Stream stream) => SaveLayoutToStream(stream, null);
-
-        void SaveLayoutToStream(Stream stream, string path)
+        public void SaveLayoutToXml(string path)
         {
             var root = new XElement("GridLayout",
                 new XAttribute("ColumnAutoWidth", OptionsView.ColumnAutoWidth),
@@ -37,8 +34,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     new XAttribute("Name", c.Name ?? ""), new XAttribute("FieldName", c.FieldName),
                     new XAttribute("Visible", c.Visible), new XAttribute("VisibleIndex", c.VisibleIndex),
                     new XAttribute("Width", c.Width), new XAttribute("Fixed", c.Fixed))));
-            var doc = new XDocument(root);
-            if (stream != null) doc.Save(stream); else doc.Save(path);
+            new XDocument(root).Save(path);
         }
 
         static string Key(GridColumn c) => string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
@@ -47,11 +43,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             string.IsNullOrEmpty(key) ? null : Columns.FirstOrDefault(c => c.Name == key) ?? Columns.FirstOrDefault(c => c.FieldName == key);
 
         /// <summary>Applies a layout written by SaveLayoutToXml; columns are matched by Name, else FieldName.</summary>
-        public void RestoreLayoutFromXml(string path) { using (var s = File.OpenRead(path)) RestoreLayoutFromStream(s); }
-
-        public void RestoreLayoutFromStream(Stream stream)
+        public void RestoreLayoutFromXml(string path)
         {
-            var root = XDocument.Load(stream).Root;
+            var root = XDocument.Load(path).Root;
             if (root == null) return;
             BeginInit();
             try
@@ -95,7 +89,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             using (var wb = new XLWorkbook())
             {
                 var ws = wb.Worksheets.Add(name);
-                ws.ShowGridLines = options?.ShowGridLines ?? true;
                 int r = 1;
                 if (ex == null || ex.ShowColumnHeaders != DefaultBoolean.False)
                 {
@@ -150,7 +143,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Opens a print preview of the visible columns and rows, after PrintInitialize has set the page; returns when it closes.</summary>
         public void ShowPrintPreview()
         {
-            var ps = new PrintingSystem { DocumentName = ViewCaption };
+            var ps = new PrintingSystem();
             var link = new LinkBase(ps);
             RaisePrintInitialize(new PrintInitializeEventArgs(ps, link));
             var printer = new GridPrinter(this, link.PageHeaderFooter as PageHeaderFooter);
@@ -175,7 +168,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         static PrintDocument CreatePrintDocument(PrintingSystemBase ps, GridPrinter printer)
         {
             var s = ps.PageSettings;
-            var doc = new PrintDocument { DocumentName = string.IsNullOrEmpty(ps.DocumentName) ? "Grid" : ps.DocumentName };
+            var doc = new PrintDocument { DocumentName = "Grid" };
             try
             {
                 doc.DefaultPageSettings.Landscape = s.Landscape;
@@ -279,7 +272,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     var reportFooter = (view.OptionsPrint.RtfReportFooter ?? "").Trim();
                     float titleH = showTitle ? title.GetHeight(g) + 8 : 0;
                     float top0 = m.Top + (hasHeader ? lineH + 4 : 0), bottom = m.Bottom - (hasFooter ? lineH + 4 : 0);
-                    float headH = view.OptionsPrint.PrintHeader ? lineH : 0;
+                    float headH = lineH;
                     if (page == 0)
                     {
                         int first = (int)((bottom - top0 - titleH - headH) / lineH), other = (int)((bottom - top0 - headH) / lineH);
@@ -350,7 +343,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     var v = GridDataHelper.GetValue(row, c.FieldName);
                     var app = view.CellAppearance(h, c, v);
                     if (!app.BackColor.IsEmpty && app.BackColor.A > 0) using (var b = new SolidBrush(app.BackColor)) g.FillRectangle(b, r);
-                    if (view.OptionsPrint.PrintHorzLines || view.OptionsPrint.PrintVertLines) g.DrawRectangle(Pens.LightGray, r.X, r.Y, r.Width, r.Height);
+                    g.DrawRectangle(Pens.LightGray, r.X, r.Y, r.Width, r.Height);
                     if (v is bool bv && c.ColumnEdit == null)
                     {
                         var s = (int)Math.Min(r.Height - 4, 12);
@@ -382,12 +375,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             /// <summary>Content[0] left, [1] centre, [2] right, with the page placeholders filled in.</summary>
             void DrawArea(Graphics g, PageArea area, Font font, RectangleF r)
             {
-                var f = area.Font ?? font;
+                var f = font;
                 var aligns = new[] { StringAlignment.Near, StringAlignment.Center, StringAlignment.Far };
                 var line = area.LineAlignment == BrickAlignment.Near ? StringAlignment.Near : area.LineAlignment == BrickAlignment.Far ? StringAlignment.Far : StringAlignment.Center;
-                for (int i = 0; i < Math.Min(3, area.Content.Count); i++)
+                // Handlers added again on each print add their texts again: the last three are the newest.
+                var content = area.Content.Skip(Math.Max(0, area.Content.Count - 3)).ToList();
+                for (int i = 0; i < content.Count; i++)
                 {
-                    var text = Fill(area.Content[i]);
+                    var text = Fill(content[i]);
                     g.DrawString(text, f, Brushes.Black, r, new StringFormat(StringFormatFlags.NoWrap) { Alignment = aligns[i], LineAlignment = line });
                 }
             }

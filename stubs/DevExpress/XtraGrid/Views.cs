@@ -26,24 +26,17 @@ namespace DevExpress.XtraGrid.Views.Base
             set { if (gridControl == value) return; gridControl = value; if (value != null && value.MainView == null) value.MainView = this; }
         }
         internal void SetGridControl(GridControl gc) { gridControl = gc; }
-        [Browsable(false)] public bool IsLoading => initCount > 0 || (gridControl?.IsInitializing ?? false);
+        internal bool IsLoading => initCount > 0 || (gridControl?.IsInitializing ?? false);
         public event EventHandler DoubleClick;
-        public event EventHandler Click;
         public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
-        public event MouseEventHandler MouseDown;
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
-        internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
-        internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
-        internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
         public virtual void BeginInit() { initCount++; }
         public virtual void EndInit() { if (initCount > 0 && --initCount == 0) OnEndInit(); }
         protected virtual void OnEndInit() { }
         /// <summary>Called by the control when its data source or layout changes.</summary>
         protected internal abstract void Attach(GridControl control);
         protected internal abstract void DataSourceChanged();
-        public virtual void RefreshData() => DataSourceChanged();
     }
 
     public class PrintInitializeEventArgs : EventArgs
@@ -54,23 +47,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);
 
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object Value { get; }
-    }
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-
-    public class FocusedRowChangedEventArgs : EventArgs
-    {
-        public FocusedRowChangedEventArgs(int prev, int focused) { PrevFocusedRowHandle = prev; FocusedRowHandle = focused; }
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
-    }
-    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
-
     /// <summary>Options whose change makes the view show itself again.</summary>
     public abstract class ViewOptionsBase
     {
@@ -80,9 +56,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsBehavior : ViewOptionsBase
     {
-        bool editable = true, readOnly; DefaultBoolean addRows, deleteRows;
+        bool editable = true; DefaultBoolean addRows, deleteRows;
         public bool Editable { get => editable; set => Set(ref editable, value); }
-        public bool ReadOnly { get => readOnly; set => Set(ref readOnly, value); }
         public DefaultBoolean AllowAddRows { get => addRows; set => Set(ref addRows, value); }
         public DefaultBoolean AllowDeleteRows { get => deleteRows; set => Set(ref deleteRows, value); }
         public DevExpress.XtraGrid.Views.Grid.GridEditingMode EditingMode { get; set; }
@@ -93,7 +68,6 @@ namespace DevExpress.XtraGrid.Views.Base
         bool alwaysVisible, highlight = true;
         public bool AlwaysVisible { get => alwaysVisible; set => Set(ref alwaysVisible, value); }
         public bool HighlightFindResults { get => highlight; set => Set(ref highlight, value); }
-        public string FindNullPrompt { get; set; }
     }
 
     public class ColumnViewOptionsSelection : ViewOptionsBase
@@ -126,6 +100,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal abstract void OnColumnVisibilityChanged(GridColumn column, int visibleIndex);
         internal abstract void OnColumnChanged(GridColumn column, bool structure);
+        internal abstract void OnColumnRemoved(GridColumn column);
         internal abstract void BestFitColumn(GridColumn column);
 
         /// <summary>The data source's rows (a BindingSource's list, an IList or an IListSource's list).</summary>
@@ -227,11 +202,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsView : ColumnViewOptionsView
     {
-        bool groupPanel = true, footer, indicator = true, headers = true, autoWidth = true;
+        bool groupPanel = true, footer, autoWidth = true;
         public bool ShowGroupPanel { get => groupPanel; set => Set(ref groupPanel, value); }
         public bool ShowFooter { get => footer; set => Set(ref footer, value); }
-        public bool ShowIndicator { get => indicator; set => Set(ref indicator, value); }
-        public bool ShowColumnHeaders { get => headers; set => Set(ref headers, value); }
         public bool ColumnAutoWidth { get => autoWidth; set => Set(ref autoWidth, value); }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
     }
@@ -245,25 +218,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
-        public string RtfReportHeader { get; set; } = "";
+        /// <summary>Text printed after the last row.</summary>
         public string RtfReportFooter { get; set; } = "";
-        public string RtfPageHeader { get; set; } = "";
-        public string RtfPageFooter { get; set; } = "";
     }
 
     public class GridViewAppearances
     {
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 
     public class RowCellStyleEventArgs : EventArgs
@@ -301,19 +262,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public int RowHeight { get; set; } = -1;
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event PrintInitializeEventHandler PrintInitialize;
-        public event CellValueChangedEventHandler CellValueChanged;
-        public event FocusedRowChangedEventHandler FocusedRowChanged;
 
         internal bool HasRowCellStyle => RowCellStyle != null;
         internal void RaiseRowCellStyle(RowCellStyleEventArgs e) => RowCellStyle?.Invoke(this, e);
         internal void RaisePopupMenuShowing(PopupMenuShowingEventArgs e) => PopupMenuShowing?.Invoke(this, e);
         internal void RaisePrintInitialize(PrintInitializeEventArgs e) => PrintInitialize?.Invoke(this, e);
-        internal void RaiseCellValueChanged(CellValueChangedEventArgs e) => CellValueChanged?.Invoke(this, e);
-        internal void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e) => FocusedRowChanged?.Invoke(this, e);
     }
 }

@@ -263,6 +263,7 @@ namespace DevExpress.XtraLayout
             var ch = KeepsHeight(c) ? Math.Min(c.Height, Math.Max(inner.Height, c.Height)) : inner.Height;
             if (c.Parent != this) Controls.Add(c);
             c.SetBounds(cx, inner.Y, Math.Max(0, inner.Right - cx), ch);
+            c.PerformLayout();
             c.Visible = true;
             if (textW > 0) item.TextBounds = new Rectangle(inner.X, inner.Y, textW, Math.Min(ch, Math.Max(20, item.TextSize.Height)));
         }

@@ -22,7 +22,6 @@ namespace DevExpress.XtraPrinting
     public class PrintingSystemBase
     {
         public XtraPageSettings PageSettings { get; } = new XtraPageSettings();
-        public string DocumentName { get; set; } = "";
     }
 
     public class PrintingSystem : PrintingSystemBase { }
@@ -32,7 +31,6 @@ namespace DevExpress.XtraPrinting
     {
         public List<string> Content { get; } = new List<string>();
         public BrickAlignment LineAlignment { get; set; }
-        public Font Font { get; set; }
     }
     public class PageHeaderArea : PageArea { }
     public class PageFooterArea : PageArea { }
@@ -49,13 +47,11 @@ namespace DevExpress.XtraPrinting
         public PrintingSystemBase PrintingSystem { get; }
         /// <summary>A PageHeaderFooter whose texts print at the top and bottom of each page.</summary>
         public object PageHeaderFooter { get; set; } = new PageHeaderFooter();
-        public bool Landscape { get => PrintingSystem.PageSettings.Landscape; set => PrintingSystem.PageSettings.Landscape = value; }
     }
 
     public class XlsxExportOptions
     {
         public string SheetName { get; set; } = "Sheet";
-        public bool ShowGridLines { get; set; } = true;
     }
 
     /// <summary>Options of a grid's .xlsx export: ShowColumnHeaders writes the caption row, SheetName names the sheet.</summary>

@@ -19,7 +19,6 @@ namespace DevExpress.XtraVerticalGrid
     public class PGridOptionsView
     {
         public DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
-        public bool ShowRootCategories { get; set; } = true;
     }
 
     /// <summary>Lists the properties of SelectedObject (one row each, edited in its type) with a find panel above them.</summary>
@@ -54,9 +53,8 @@ namespace DevExpress.XtraVerticalGrid
             set { viewType = value; Grid.PropertySort = value == PropertyGridView.Office ? PropertySort.NoSort : PropertySort.CategorizedAlphabetical; }
         }
         /// <summary>One row per property of the selected object.</summary>
-        [Browsable(false)] public List<BaseRow> Rows { get; } = new List<BaseRow>();
-        [Browsable(false)] public BaseRow FocusedRow { get; private set; }
-        public bool OptionsFindVisible => findPanel.Visible;
+        internal List<BaseRow> Rows { get; } = new List<BaseRow>();
+        internal BaseRow FocusedRow { get; private set; }
 
         /// <summary>The object shown; its properties (through TypeDescriptor, so an ICustomTypeDescriptor's too) are the rows.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -64,7 +62,6 @@ namespace DevExpress.XtraVerticalGrid
 
         public event CellValueChangedEventHandler CellValueChanged;
         public event GetCustomRowCellEditEventHandler CustomRecordCellEdit;
-        public event EventHandler FocusedRowChanged;
 
         /// <summary>Makes the rows from the selected object's properties.</summary>
         public void RetrieveFields()
@@ -72,20 +69,19 @@ namespace DevExpress.XtraVerticalGrid
             Rows.Clear();
             if (selected == null) return;
             foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(selected))
-                if (pd.IsBrowsable) Rows.Add(new EditorRow(pd, selected));
+                if (pd.IsBrowsable) Rows.Add(new EditorRow(pd));
         }
-        public BaseRow GetRowByFieldName(string fieldName) => Rows.FirstOrDefault(r => r.Properties.FieldName == fieldName);
+        internal BaseRow GetRowByFieldName(string fieldName) => Rows.FirstOrDefault(r => r.Properties.FieldName == fieldName);
 
         /// <summary>Focuses the grid so the focused row's value can be edited.</summary>
         public void ShowEditor() { Grid.Focus(); }
         public void ShowFindPanel() { findPanel.Visible = true; findBox.Focus(); }
-        public void HideFindPanel() { findPanel.Visible = false; findBox.Text = ""; }
-        public string FindFilterText { get => findBox.Text; set => findBox.Text = value ?? ""; }
 
         void ShowObject()
         {
             var text = findBox.Text.Trim();
             Grid.SelectedObject = selected == null ? null : text.Length == 0 ? selected : new FilteredObject(selected, text);
+            OnFocusedItemChanged(Grid.SelectedGridItem);
         }
 
         void OnPropertyValueChanged(object s, PropertyValueChangedEventArgs e)
@@ -101,7 +97,6 @@ namespace DevExpress.XtraVerticalGrid
         {
             FocusedRow = GetRowByFieldName(item?.PropertyDescriptor?.Name);
             if (FocusedRow != null) CustomRecordCellEdit?.Invoke(this, new GetCustomRowCellEditEventArgs(FocusedRow, 0, null));
-            FocusedRowChanged?.Invoke(this, EventArgs.Empty);
             Description?.Invalidate();
         }
 
@@ -171,27 +166,20 @@ namespace DevExpress.XtraVerticalGrid.Rows
 {
     public class RowProperties
     {
-        readonly PropertyDescriptor pd; readonly object owner;
-        internal RowProperties(PropertyDescriptor pd, object owner) { this.pd = pd; this.owner = owner; FieldName = pd.Name; Caption = pd.DisplayName; }
+        readonly PropertyDescriptor pd;
+        internal RowProperties(PropertyDescriptor pd) { this.pd = pd; FieldName = pd.Name; Caption = pd.DisplayName; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public string Description => pd.Description;
-        public Type RowType => pd.PropertyType;
-        public bool ReadOnly => pd.IsReadOnly;
-        /// <summary>The row's current value, read from the selected object.</summary>
-        public object Value => pd.GetValue(owner is ICustomTypeDescriptor c ? c.GetPropertyOwner(pd) ?? owner : owner);
-        public RepositoryItem RowEdit { get; set; }
     }
 
     public class BaseRow
     {
-        internal BaseRow(PropertyDescriptor pd, object owner) { Properties = new RowProperties(pd, owner); }
+        internal BaseRow(PropertyDescriptor pd) { Properties = new RowProperties(pd); }
         public RowProperties Properties { get; }
-        public string Name => Properties.FieldName;
-        public bool Visible { get; set; } = true;
     }
 
-    public class EditorRow : BaseRow { internal EditorRow(PropertyDescriptor pd, object owner) : base(pd, owner) { } }
+    public class EditorRow : BaseRow { internal EditorRow(PropertyDescriptor pd) : base(pd) { } }
 }
 
 namespace DevExpress.XtraVerticalGrid.Events

@@ -8,10 +8,8 @@ namespace DevExpress.Utils.Menu
 {
     public class DXMenuItem
     {
-        public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
-        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
         public string Caption { get; set; }
         public Image Image { get; set; }
         public bool Enabled { get; set; } = true;
@@ -35,12 +33,9 @@ namespace DevExpress.Utils.Menu
     public class DXMenuCheckItem : DXMenuItem
     {
         bool isChecked;
-        public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string caption) : base(caption) { }
-        public DXMenuCheckItem(string caption, bool check) : base(caption) { isChecked = check; }
-        public DXMenuCheckItem(string caption, bool check, Image image, EventHandler checkedChanged) : base(caption, null, image)
+        public DXMenuCheckItem(string caption, bool check, Image image, EventHandler checkedChanged) : base(caption)
         {
-            isChecked = check;
+            isChecked = check; Image = image;
             if (checkedChanged != null) CheckedChanged += checkedChanged;
         }
         public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
@@ -56,7 +51,6 @@ namespace DevExpress.Utils.Menu
 
     public class DXSubMenuItem : DXMenuItem
     {
-        public DXSubMenuItem() { }
         public DXSubMenuItem(string caption) : base(caption) { }
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
         internal override ToolStripItem ToToolStripItem()
@@ -67,15 +61,11 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuItemCollection : List<DXMenuItem>
-    {
-        public void Insert(DXMenuItem item, int index) => base.Insert(index, item);
-    }
+    public class DXMenuItemCollection : List<DXMenuItem> { }
 
     public class DXPopupMenu : DXSubMenuItem
     {
-        public DXPopupMenu() { }
-        public DXPopupMenu(string caption) : base(caption) { }
+        public DXPopupMenu() : base(null) { }
 
         internal static void Fill(ToolStripItemCollection target, IEnumerable<DXMenuItem> items)
         {

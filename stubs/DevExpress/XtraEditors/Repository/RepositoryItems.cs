@@ -260,7 +260,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (editValue == null || editValue is DBNull) return NullText;
             var row = GetRowByKeyValue(editValue);
-            return row == null ? Convert.ToString(editValue) : GetRowText(row);
+            return row == null ? "" : GetRowText(row);
         }
     }
 
