@@ -132,6 +132,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValueNeeded += OnCellValueNeeded;
             dgv.CellValuePushed += OnCellValuePushed;
             dgv.CellFormatting += OnCellFormatting;
+            dgv.CellPainting += (_, e) =>
+            {
+                // A group row is one band across the row: its cells paint only the background, the text comes after.
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || !(rows[e.RowIndex] is GroupRow)) return;
+                using (var b = new SolidBrush(SystemColors.ControlLight)) e.Graphics.FillRectangle(b, e.CellBounds);
+                e.Handled = true;
+            };
+            dgv.RowPostPaint += (_, e) =>
+            {
+                if (e.RowIndex >= rows.Count || !(rows[e.RowIndex] is GroupRow g)) return;
+                var r = e.RowBounds; int left = dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0;
+                r = Rectangle.FromLTRB(r.Left + left + 4, r.Top, r.Right, r.Bottom - 1);
+                using (var bold = new Font(dgv.Font, FontStyle.Bold))
+                    TextRenderer.DrawText(e.Graphics, g.Text, bold, r, SystemColors.ControlText, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                e.Graphics.DrawLine(SystemPens.ControlDark, r.Left - 4, r.Bottom, r.Right, r.Bottom);
+            };
             dgv.CellBeginEdit += OnCellBeginEdit;
             dgv.CellMouseDown += (_, e) => clickedCurrent = e.Button == MouseButtons.Left && e.RowIndex >= 0 && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex;
             dgv.CellClick += (_, e) => { if (clickedCurrent && e.RowIndex >= 0 && CanEdit(ColumnAt(e.ColumnIndex))) dgv.BeginEdit(true); };
@@ -639,7 +655,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
             var row = rows[e.RowIndex];
             var dc = dgv.Columns[e.ColumnIndex];
-            if (row is GroupRow g) { e.Value = dc.Index == FirstDisplayedColumn() || dc.Tag == null && dc is DataGridViewCheckBoxColumn ? null : (dc.Index == FirstTextColumn() ? g.Text : null); return; }
+            if (row is GroupRow) return;
             if (dc.Name == CheckColumnName) { e.Value = checkedRows.Contains(row); return; }
             if (!(dc.Tag is GridColumn c)) return;
             if (dc is DataGridViewCheckBoxColumn) e.Value = GridDataHelper.GetValue(row, c.FieldName);
@@ -647,7 +663,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             else e.Value = GetDisplayText(row, c);
         }
 
-        int FirstTextColumn() { foreach (DataGridViewColumn c in dgv.Columns.Cast<DataGridViewColumn>().OrderBy(x => x.DisplayIndex)) if (c is DataGridViewTextBoxColumn) return c.Index; return -1; }
 
         readonly System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image> images = new System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image>();
         Image ToImage(object v)
@@ -726,7 +741,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
             var row = rows[e.RowIndex];
-            if (row is GroupRow) { e.CellStyle.BackColor = SystemColors.ControlLight; e.CellStyle.Font = new Font(dgv.Font, FontStyle.Bold); return; }
+            if (row is GroupRow) return;
             var c = ColumnAt(e.ColumnIndex);
             if (c == null) return;
             var app = new AppearanceObject();
