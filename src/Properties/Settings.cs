@@ -7,6 +7,17 @@ namespace NorbeRia.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>
+        /// Mono's settings provider writes an empty value for every setting not read or set in this
+        /// run; touching each one first keeps the saved values.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSetting]
         [global::System.Configuration.DefaultSettingValue("127.0.0.1")]
         public string DbIP

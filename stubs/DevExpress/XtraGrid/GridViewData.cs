@@ -122,7 +122,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             wired = true;
             dgv.VirtualMode = true;
             dgv.AllowUserToAddRows = dgv.AllowUserToDeleteRows = false;
-            dgv.AllowUserToOrderColumns = true;
+            dgv.AllowUserToOrderColumns = false;
             dgv.AllowUserToResizeRows = false;
             dgv.BackgroundColor = SystemColors.Window;
             dgv.BorderStyle = BorderStyle.None;
@@ -156,11 +156,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CurrentCellChanged += (_, _) => OnCurrentCellChanged();
             dgv.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             dgv.ColumnWidthChanged += (_, e) => { if (!building && e.Column.Tag is GridColumn c && !OptionsView.ColumnAutoWidth) { building = true; c.Width = e.Column.Width; building = false; } };
-            dgv.ColumnDisplayIndexChanged += (_, _) => { if (!building) BeginInvokeSafe(ReadDisplayOrder); };
+            dgv.MouseMove += (_, e) =>
+            {
+                if (dragColumn == null || e.Button != MouseButtons.Left || Math.Abs(e.X - lastMouseDown.X) < 8) return;
+                dragging = true; dgv.Cursor = Cursors.SizeWE;
+            };
+            dgv.MouseUp += (_, e) => { if (dragging) DropColumn(e.Location); dragColumn = null; dgv.Cursor = Cursors.Default; };
             dgv.Scroll += (_, _) => CloseInplaceEditor(true);
             dgv.MouseUp += OnGridMouseUp;
             dgv.DoubleClick += (_, e) => { if (!EditsAt(lastMouseDown)) RaiseDoubleClick(e); };
-            dgv.MouseDown += (_, e) => lastMouseDown = e.Location;
+            dgv.MouseDown += (_, e) =>
+            {
+                lastMouseDown = e.Location; dragging = false;
+                var hit = dgv.HitTest(e.X, e.Y);
+                dragColumn = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.ColumnHeader ? ColumnAt(hit.ColumnIndex) : null;
+            };
             dgv.KeyDown += OnGridKeyDown;
             gc.FindBox.TextChanged += (_, _) => { findTimer ??= NewFindTimer(); findTimer.Stop(); findTimer.Start(); };
             gc.FindBox.KeyDown += (_, e) => { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; ApplyFindFilter(gc.FindBox.Text); } else if (e.KeyCode == Keys.Down) dgv.Focus(); };
@@ -491,17 +501,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left || !(ColumnAt(e.ColumnIndex) is GridColumn c)) return;
+            if (e.Button != MouseButtons.Left || dragging || !(ColumnAt(e.ColumnIndex) is GridColumn c)) return;
             SortBy(c, sortColumn == c && !sortDescending);
         }
 
-        void ReadDisplayOrder()
+        GridColumn dragColumn; bool dragging;
+
+        /// <summary>A column header dragged onto another column takes that column's place (the DataGridView's own reordering is off: Mono has none).</summary>
+        void DropColumn(Point p)
         {
-            if (dgv == null || building) return;
-            var order = dgv.Columns.Cast<DataGridViewColumn>().OrderBy(d => d.DisplayIndex).Select(d => d.Tag).OfType<GridColumn>().ToList();
-            if (order.SequenceEqual(VisibleColumns)) return;
-            visibleOrder.Clear(); visibleOrder.AddRange(order);
-            Renumber();
+            var hit = dgv.HitTest(p.X, p.Y);
+            var target = ColumnAt(hit.ColumnIndex);
+            if (target == null && p.X > 0 && visibleOrder.Count > 0) target = VisibleColumns.Last();
+            if (target != null && target != dragColumn) dragColumn.VisibleIndex = target.VisibleIndex;
         }
 
         #endregion

@@ -22,7 +22,7 @@ namespace DevExpress.XtraVerticalGrid
     }
 
     /// <summary>Lists the properties of SelectedObject (one row each, edited in its type) with a find panel above them.</summary>
-    public class PropertyGridControl : UserControl
+    public class PropertyGridControl : UserControl, ISupportInitialize
     {
         internal readonly PropertyGrid Grid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false, PropertySort = PropertySort.NoSort };
         readonly Panel findPanel = new Panel { Dock = DockStyle.Top, Height = 30, Visible = false };
@@ -45,6 +45,8 @@ namespace DevExpress.XtraVerticalGrid
             Grid.SelectedGridItemChanged += (_, e) => OnFocusedItemChanged(e.NewSelection);
         }
 
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
         public PGridOptionsView OptionsView { get; } = new PGridOptionsView();
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public PropertyGridView ActiveViewType
