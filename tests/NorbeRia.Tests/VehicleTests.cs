@@ -274,9 +274,12 @@ namespace NorbeRia.Tests
             using (var form = Ui.Open(new FrmImportVehicles()))
             {
                 Ui.Get<OpenFileDialog>(form, "ofdExcel").FileName = path;
-                OnDialog<Form>(d => { if (!(d is FrmImportVehicles)) d.DialogResult = DialogResult.OK; });
+                var seen = "";
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) => { seen += string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().FullName + f.Visible + f.Modal)) + ";"; if (seen.Length > 2000) { t.Stop(); foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; } };
+                t.Start();
                 Ui.Call(form, "BtnImportFromExcel_Click");
-                Assert.Equal(new string[0], ElveVoMessages.Shown);
+                Assert.Equal("", seen);
                 var rows = Ui.Get<BindingSource>(form, "BdgVehicle").List.Cast<vehicle>().ToList();
                 Assert.Equal(new[] { "Truck 1", "Truck 2" }, rows.Select(r => r.Name));
                 Assert.Equal(("P-1", "CH1", north, (int?)null, volvo, "first"), (rows[0].Plaque, rows[0].Chassis, rows[0].SiteId.Value, rows[0].TypeId, rows[0].MarkId.Value, rows[0].Notes));
