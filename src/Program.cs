@@ -16,6 +16,12 @@ namespace NorbeRia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             MyFunctions.SetCulture();
+            // Mono's Application.Exit called inside a dialog (the setup wizard) closes every form but
+            // leaves the main loop running: the program ends once no form is left.
+            Application.Idle += (_, _) => { if (Application.OpenForms.Count == 0) Environment.Exit(0); };
+            // As on .NET, an error a handler leaves uncaught is shown and the program goes on (Mono
+            // would end it).
+            Application.ThreadException += (_, e) => MyInformation.Msg.ShowErrorMessageWithLog(e.Exception);
             Application.Run(new FrmMainSplash());
         }
     }

@@ -69,7 +69,7 @@ namespace NorbeRia.General
 
         private void FrmWizard_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (_exitOnClose)
+            if (_exitOnClose && e.CloseReason != CloseReason.ApplicationExitCall)
                 Application.Exit();
         }
 

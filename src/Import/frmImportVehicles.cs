@@ -102,22 +102,21 @@ namespace NorbeRia.Import
                     // Fast lookup using list
                     if (!string.IsNullOrEmpty(siteCell))
                     {
-                        // Site, type and make all search the same definition list by name only,
-                        // without filtering by group, so the first definition with that name wins
-                        // whatever its group. A name that matches nothing leaves the id null.
-                        var site = definitions.FirstOrDefault(s => s.Name == siteCell);
+                        // Each name is looked up among the definitions of its own group (site,
+                        // type, make). A name that matches nothing leaves the id null.
+                        var site = definitions.FirstOrDefault(s => s.Did == 3 && s.Name == siteCell);
                         if (site != null) siteId = site.Id;
                     }
 
                     if (!string.IsNullOrEmpty(typeCell))
                     {
-                        var type = definitions.FirstOrDefault(s => s.Name == typeCell);
+                        var type = definitions.FirstOrDefault(s => s.Did == 2 && s.Name == typeCell);
                         if (type != null) typeId = type.Id;
                     }
 
                     if (!string.IsNullOrEmpty(markCell))
                     {
-                        var mark = definitions.FirstOrDefault(s => s.Name == markCell);
+                        var mark = definitions.FirstOrDefault(s => s.Did == 1 && s.Name == markCell);
                         if (mark != null) markId = mark.Id;
                     }
 

@@ -60,20 +60,28 @@ namespace NorbeRia.Tests
             }
         }
 
-        /// <summary>Runs act on the dialog of type T as soon as it shows, then closes it if still open.</summary>
-        internal static void OnDialog<T>(Action<T> act) where T : Form
+        /// <summary>
+        /// Runs open (a click that shows a dialog) and, once a dialog of type T shows, act on it; the
+        /// dialog is then closed if still open. Fails when no such dialog showed.
+        /// </summary>
+        internal static void Dialog<T>(Action open, Action<T> act, int wait = 50) where T : Form
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            var shown = false;
+            using (var timer = new Timer { Interval = wait })
             {
-                var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                timer.Dispose();
-                try { act(form); }
-                finally { if (!form.IsDisposed && form.Visible) form.Close(); }
-            };
-            timer.Start();
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (form == null) return;
+                    timer.Stop();
+                    shown = true;
+                    try { act(form); }
+                    finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+                };
+                timer.Start();
+                open();
+            }
+            Assert.True(shown, typeof(T).Name + " did not show");
         }
 
         private static void Fill(FrmManageAccount f, string name, string phone = null)
@@ -91,8 +99,7 @@ namespace NorbeRia.Tests
             var workers = View(TypeAccount.Worker);
             Settings.Default.CloseOnSave = true;
             var closed = false;
-            OnDialog<FrmManageAccount>(f => { Fill(f, "Wanda", "555"); closed = !f.Visible; });
-            Ui.Call(workers, "BtnAdd_Click");
+            Dialog<FrmManageAccount>(() => Ui.Call(workers, "BtnAdd_Click"), f => { Fill(f, "Wanda", "555"); closed = !f.Visible; });
 
             Assert.True(closed);
             using (var db = new DbContext())
@@ -111,8 +118,7 @@ namespace NorbeRia.Tests
             var drivers = View(TypeAccount.Driver);
             Focus(drivers, "Dan");
             Settings.Default.CloseOnSave = false;
-            OnDialog<FrmManageAccount>(f => Fill(f, "Danny", "777"));
-            Ui.Call(drivers, "BtnEdit_Click");
+            Dialog<FrmManageAccount>(() => Ui.Call(drivers, "BtnEdit_Click"), f => Fill(f, "Danny", "777"));
 
             Assert.Contains("Done successfully.", ElveVoMessages.Shown);
             using (var db = new DbContext())

@@ -52,12 +52,7 @@ namespace NorbeRia.Tests
             }
         }
 
-        private static T Edit<T>(object form, string name, object value) where T : BaseEdit
-        {
-            var edit = Ui.Get<T>(form, name);
-            edit.EditValue = value;
-            return edit;
-        }
+        private static void Edit(object form, string name, object value) => Ui.Get<BaseEdit>(form, name).EditValue = value;
 
         private static FrmMain MainWithTransactionsOpen()
         {
@@ -80,10 +75,10 @@ namespace NorbeRia.Tests
             {
                 using (var frm = Ui.Open(new FrmManageTransaction(0, _a)))
                 {
-                    Edit<BaseEdit>(frm, "TransactionTypeIdSearchLookUpEdit", _fuel);
-                    Edit<BaseEdit>(frm, "CompanyIdSearchLookUpEdit", _shell);
-                    Edit<BaseEdit>(frm, "PriceTextEdit", price);
-                    Edit<BaseEdit>(frm, "ExpiryDateDateEdit", DateTime.Today.AddDays(5));
+                    Edit(frm, "TransactionTypeIdSearchLookUpEdit", _fuel);
+                    Edit(frm, "CompanyIdSearchLookUpEdit", _shell);
+                    Edit(frm, "PriceTextEdit", price);
+                    Edit(frm, "ExpiryDateDateEdit", DateTime.Today.AddDays(5));
                     if (picture != null) Ui.Get<PictureEdit>(frm, "imgImage").Image = picture;
                     Ui.Call(frm, "BtnSave_Click");
                     return Ui.Get<int>(frm, "_transactionId");
@@ -146,10 +141,10 @@ namespace NorbeRia.Tests
             using (var frm = Ui.Open(new FrmManageTransactionGroup(_fuel, _a)))
             {
                 Assert.Equal(2, Rows<transaction>(frm, "bdgAllTransactions").Count);
-                Edit<BaseEdit>(frm, "VehicleIdSearchLookUpEdit", _b);
-                Edit<BaseEdit>(frm, "CompanyIdSearchLookUpEdit", _shell);
-                Edit<BaseEdit>(frm, "VehicleStateIdSearchLookUpEdit", _damaged);
-                Edit<BaseEdit>(frm, "DateDateEdit", new DateTime(2024, 3, 9, 14, 30, 0));
+                Edit(frm, "VehicleIdSearchLookUpEdit", _b);
+                Edit(frm, "CompanyIdSearchLookUpEdit", _shell);
+                Edit(frm, "VehicleStateIdSearchLookUpEdit", _damaged);
+                Edit(frm, "DateDateEdit", new DateTime(2024, 3, 9, 14, 30, 0));
                 Ui.Call(frm, "BtnSave_Click");
 
                 // The Image menu opens the current saved row in the single form.
@@ -213,11 +208,13 @@ namespace NorbeRia.Tests
             var open = Add(_a, _oil, 1, 31);
             var ofB = Add(_b, _fuel, 1, 31);
             UcSettings.Default.UcStatusTransaction = "31";
-            using (var uc = new UcTransaction(0))
+            using (var form = new Form())
             using (var ofA = new UcTransaction(_a))
             {
+                var uc = new UcTransaction(0) { Dock = DockStyle.Fill };
+                form.Controls.Add(uc);
+                Ui.Open(form); // the view's Load reads the saved status filter
                 int[] Ids(UcTransaction u) => Rows<transaction>(u, "BdgTransaction").Select(t => t.Id).OrderBy(i => i).ToArray();
-                Ui.Call(uc, "UcTransaction_Load");
                 Assert.Equal(new[] { open, ofB }, Ids(uc));
                 Ui.Call(uc, "BtnClearAllFilter_Click");
                 Assert.Equal(new[] { closed, open, ofB }, Ids(uc));
@@ -234,8 +231,10 @@ namespace NorbeRia.Tests
                 ofA.LoadData();
                 Assert.Equal(new[] { closed, open }, Ids(ofA));
 
+                // The last row is the one deleted: the shorter list that follows must not trip the grid.
                 var bdg = Ui.Get<BindingSource>(uc, "BdgTransaction");
-                bdg.Position = bdg.List.Cast<transaction>().ToList().FindIndex(t => t.Id == open);
+                bdg.Position = bdg.Count - 1;
+                var victim = ((transaction)bdg.Current).Id;
                 ElveVoMessages.Answers.Enqueue(DialogResult.No);
                 Ui.Call(uc, "BtnDelete_Click");
                 Assert.Equal(3, Ids(uc).Length);
@@ -252,11 +251,13 @@ namespace NorbeRia.Tests
 
                 MyInformation.User.Privileges = "403";
                 using (var db = new DbContext()) { db.user.Single(u => u.Username == "clerk").Privileges = "403"; db.SaveChanges(); }
+                ElveVoMessages.Shown.Clear();
                 Ui.Call(uc, "BtnDelete_Click");
-                Assert.Equal(new[] { closed, ofB }, Ids(uc));
+                Assert.Equal(new[] { closed, open, ofB }.Where(i => i != victim), Ids(uc));
+                Assert.Equal(new[] { Resources.msg_AreYouSure }, ElveVoMessages.Shown);
+                using (var db = new DbContext())
+                    Assert.False(db.transaction.Any(t => t.Id == victim));
             }
-            using (var db = new DbContext())
-                Assert.False(db.transaction.Any(t => t.Id == open));
         }
 
         [Fact]

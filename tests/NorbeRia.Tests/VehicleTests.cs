@@ -70,7 +70,9 @@ namespace NorbeRia.Tests
             }
         }
 
-        private static void OnDialog<T>(Action<T> act) where T : Form => AccountTests.OnDialog(act);
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        private static void Dialog<T>(Action open, Action<T> act, int wait = 50) where T : Form => AccountTests.Dialog(open, act, wait);
 
         [Fact]
         public void AddEditAndAddNewSaveVehiclesWithTheirLookupsAndTheListShowsThem()
@@ -84,7 +86,7 @@ namespace NorbeRia.Tests
             }
             var uc = View();
             Settings.Default.CloseOnSave = true;
-            OnDialog<FrmManageVehicle>(f =>
+            Dialog<FrmManageVehicle>(() => Ui.Call(uc, "BtnAdd_Click"), f =>
             {
                 Ui.Get<TextEdit>(f, "NameTextEdit").EditValue = "T1";
                 Ui.Get<SearchLookUpEdit>(f, "SiteIdSearchLookUpEdit").EditValue = site;
@@ -93,7 +95,6 @@ namespace NorbeRia.Tests
                 Ui.Get<SearchLookUpEdit>(f, "Status2IdSearchLookUpEdit").EditValue = ready;
                 Ui.Call(f, "BtnSave_Click");
             });
-            Ui.Call(uc, "BtnAdd_Click");
             var grid = Ui.Get<GridView>(uc, "gridView1");
             var cells = grid.Columns.Where(c => c.FieldName.EndsWith(".Name")).OrderBy(c => c.FieldName).Select(c => grid.GetRowCellDisplayText(0, c));
             Assert.Equal(new[] { "North", "Truck", "Volvo", "Ready", "VEHICLE STATUS ACTIVE" }, cells);
@@ -101,19 +102,17 @@ namespace NorbeRia.Tests
             // Edit it (the form stays open without CloseOnSave), then Add new from the same form.
             Settings.Default.CloseOnSave = false;
             Focus(uc, "T1");
-            OnDialog<FrmManageVehicle>(f =>
+            Dialog<FrmManageVehicle>(() => Ui.Call(uc, "BtnEdit_Click"), f =>
             {
                 Ui.Get<TextEdit>(f, "NameTextEdit").EditValue = "T1 renamed";
                 Ui.Get<SearchLookUpEdit>(f, "MarkIdSearchLookUpEdit").EditValue = null;
                 Ui.Call(f, "BtnSave_Click");
-                OnDialog<FrmManageVehicle>(n =>
+                Dialog<FrmManageVehicle>(() => Ui.Call(f, "BtnAddNew_Click"), n =>
                 {
                     Ui.Get<TextEdit>(n, "NameTextEdit").EditValue = "T2";
                     Ui.Call(n, "BtnSave_Click");
                 });
-                Ui.Call(f, "BtnAddNew_Click");
             });
-            Ui.Call(uc, "BtnEdit_Click");
             Assert.Equal(new[] { "T1 renamed:20", "T2:20" }, Rows(uc));
             using (var db = new DbContext())
             {
@@ -179,8 +178,7 @@ namespace NorbeRia.Tests
             Type Opened(string handler)
             {
                 Type seen = null;
-                OnDialog<Form>(f => seen = f.GetType());
-                Ui.Call(uc, handler);
+                Dialog<Form>(() => Ui.Call(uc, handler), f => seen = f.GetType());
                 return seen;
             }
             Settings.Default.DblClickToVehicleHistory = true;
@@ -212,14 +210,13 @@ namespace NorbeRia.Tests
                 Ui.Call(dgv, "OnKeyDown", new KeyEventArgs(Keys.Space));
             }
             Settings.Default.CloseOnSave = true;
-            OnDialog<FrmManageMultipleTransaction>(f =>
+            Dialog<FrmManageMultipleTransaction>(() => Ui.Call(uc, "BtnAdd_Click"), f =>
             {
                 Assert.Equal("A" + Environment.NewLine + "C", Ui.Get<MemoEdit>(f, "VehiclesMemoEdit").Text);
                 Ui.Get<SearchLookUpEdit>(f, "TransactionTypeIdSearchLookUpEdit").EditValue = oil;
                 Ui.Get<TextEdit>(f, "PriceTextEdit").EditValue = 12.5;
                 Ui.Call(f, "BtnSave_Click");
             });
-            Ui.Call(uc, "BtnAdd_Click");
             using (var db = new DbContext())
                 Assert.Equal(new[] { "A:12.5", "C:12.5" }, db.transaction.Where(t => t.TransactionTypeId == oil).Select(t => t.vehicle.Name + ":" + t.Price).OrderBy(s => s).ToArray());
         }
@@ -232,16 +229,14 @@ namespace NorbeRia.Tests
             var uc = View();
             Focus(uc, "A");
             string[] footer = null;
-            OnDialog<FrmTransactions>(f =>
+            Dialog<FrmTransactions>(() => Ui.Call(uc, "MnuHistory_Click"), f =>
             {
                 Assert.Equal(2, Ui.Get<BindingSource>(f, "BdgTransactions").Count);
                 Assert.Contains("2 transactions, total price 100", Ui.Get<Label>(f, "lblVehicle").Text);
                 LinkBase link = null;
                 Ui.Get<GridView>(f, "gridView1").PrintInitialize += (s, e) => link = e.Link;
-                OnDialog<Form>(p => footer = ((PageHeaderFooter)link.PageHeaderFooter).Footer.Content.ToArray());
-                Ui.Call(f, "BtnPrint_Click");
+                Dialog<Form>(() => Ui.Call(f, "BtnPrint_Click"), p => footer = ((PageHeaderFooter)link.PageHeaderFooter).Footer.Content.ToArray());
             });
-            Ui.Call(uc, "MnuHistory_Click");
             Assert.Equal(new[] { "2 rows", "$100", "[Page # of Pages #]" }, footer);
         }
 
@@ -257,7 +252,8 @@ namespace NorbeRia.Tests
                 db.SaveChanges();
                 (north, volvo) = (n.Id, v.Id);
             }
-            var path = Path.Combine(Path.GetTempPath(), "norberia_import_test.xlsx");
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "norberia_import_" + Guid.NewGuid().ToString("N"))).FullName;
+            var path = Path.Combine(dir, "vehicles.xlsx");
             using (var wb = new XLWorkbook())
             {
                 var ws = wb.AddWorksheet("Vehicles");
@@ -274,12 +270,9 @@ namespace NorbeRia.Tests
             using (var form = Ui.Open(new FrmImportVehicles()))
             {
                 Ui.Get<OpenFileDialog>(form, "ofdExcel").FileName = path;
-                var seen = "";
-                var t = new Timer { Interval = 50 };
-                t.Tick += (s, e) => { seen += string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().FullName + f.Visible + f.Modal)) + ";"; if (seen.Length > 2000) { t.Stop(); foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; } };
-                t.Start();
-                Ui.Call(form, "BtnImportFromExcel_Click");
-                Assert.Equal("", seen);
+                // Mono's file dialog makes thumbnails on a thread of its own: Open is pressed once it is done.
+                Dialog<Form>(() => Ui.Call(form, "BtnImportFromExcel_Click"), d => All(d).OfType<Button>().Single(b => b.Text == "Open").PerformClick(), 1000);
+                Assert.Empty(ElveVoMessages.Shown);
                 var rows = Ui.Get<BindingSource>(form, "BdgVehicle").List.Cast<vehicle>().ToList();
                 Assert.Equal(new[] { "Truck 1", "Truck 2" }, rows.Select(r => r.Name));
                 Assert.Equal(("P-1", "CH1", north, (int?)null, volvo, "first"), (rows[0].Plaque, rows[0].Chassis, rows[0].SiteId.Value, rows[0].TypeId, rows[0].MarkId.Value, rows[0].Notes));
@@ -291,7 +284,7 @@ namespace NorbeRia.Tests
                     Assert.Equal(new[] { "Truck 1:P-1:20", "Truck 2:P-22:20" }, db.vehicle.OrderBy(v => v.Name).ToList().Select(v => v.Name + ":" + v.Plaque + ":" + v.StatusId));
 
                 Ui.Call(form, "BtnClearAll_Click");
-                Assert.Equal(0, Ui.Get<BindingSource>(form, "BdgVehicle").Count);
+                Assert.Empty(Ui.Get<BindingSource>(form, "BdgVehicle"));
                 Ui.Call(form, "BtnLoadAll_Click");
                 Assert.Equal(2, Ui.Get<BindingSource>(form, "BdgVehicle").Count);
             }

@@ -19,7 +19,10 @@ namespace DevExpress.XtraEditors
     public class BaseControl : Control
     {
         IStyleController style;
-        public BaseControl() { Font = WindowsFormsSettings.DefaultFont; }
+        Font font;
+        public BaseControl() { base.Font = WindowsFormsSettings.DefaultFont; }
+        /// <summary>The font set on this control, else the current WindowsFormsSettings.DefaultFont.</summary>
+        public override Font Font { get => font ?? WindowsFormsSettings.DefaultFont; set { font = value; base.Font = value ?? WindowsFormsSettings.DefaultFont; } }
         public IStyleController StyleController { get => style; set { style = value; OnStyleChanged(); } }
         public string ToolTip { get; set; }
         protected virtual void OnStyleChanged() { }

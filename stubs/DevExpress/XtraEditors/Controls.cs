@@ -70,6 +70,8 @@ namespace DevExpress.XtraEditors
             for (; a != null && a != c; a = a.Parent) if (a is BaseEdit e) return e.DoValidate();
             return true;
         }
+        /// <summary>Mono keeps a removed MDI client and fails on the next Text change; as on .NET, the form then stops being an MDI container.</summary>
+        protected override void OnControlRemoved(ControlEventArgs e) { base.OnControlRemoved(e); if (e.Control is MdiClient && IsMdiContainer) IsMdiContainer = false; }
         protected override void Dispose(bool disposing) { if (disposing) SkinStyle.Changed -= OnSkin; base.Dispose(disposing); }
     }
 
@@ -127,6 +129,16 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         void OnSkin(object s, EventArgs e) => ApplyLook();
+        /// <summary>As on .NET, the Click handlers run before the button's DialogResult closes the form (Mono closes it first).</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            var result = DialogResult;
+            if (result == DialogResult.None) { base.OnClick(e); return; }
+            DialogResult = DialogResult.None;
+            try { base.OnClick(e); } finally { DialogResult = result; }
+            var form = FindForm();
+            if (form != null && !form.IsDisposed && form.Visible && form.DialogResult == DialogResult.None) form.DialogResult = result;
+        }
         void ApplyLook()
         {
             var a = Appearance;

@@ -559,7 +559,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (boundSource != null && now >= 0 && now < rows.Count && !(rows[now] is GroupRow))
             {
                 int index = boundSource.IndexOf(rows[now]);
-                if (index >= 0 && index != boundSource.Position)
+                // A position past the end of a list that just shrank is stale (Mono's currency manager
+                // moves it itself next); setting it now would throw.
+                if (index >= 0 && index != boundSource.Position && boundSource.Position < boundSource.Count)
                 {
                     syncingPosition = true;
                     try { boundSource.Position = index; } finally { syncingPosition = false; }

@@ -207,6 +207,20 @@ namespace DevExpress.XtraLayout
         internal void Relayout() { if (lockCount == 0 && !arranging) { PerformLayout(); Invalidate(); } }
         protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); Arrange(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); Relayout(); }
+        /// <summary>Items are placed in designer units: when the form scales them to its font, they scale with it.</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (root == null || factor == new SizeF(1, 1)) return;
+            lockCount++;
+            foreach (var i in Items.Cast<BaseLayoutItem>().Concat(new BaseLayoutItem[] { root }))
+            {
+                i.Location = new Point((int)Math.Round(i.Location.X * factor.Width), (int)Math.Round(i.Location.Y * factor.Height));
+                i.Size = new Size((int)Math.Round(i.Size.Width * factor.Width), (int)Math.Round(i.Size.Height * factor.Height));
+            }
+            lockCount--;
+            Relayout();
+        }
 
         /// <summary>Lays out the root group over the client area; widths follow the control's width in proportion to the designed root width.</summary>
         void Arrange()

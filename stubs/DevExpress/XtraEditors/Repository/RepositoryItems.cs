@@ -274,9 +274,9 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
         DevExpress.XtraGrid.Views.Grid.GridView view;
-        /// <summary>The grid view describing the drop-down's columns (its visible columns are shown).</summary>
-        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get => view; set => view = value; }
-        public DevExpress.XtraGrid.Views.Grid.GridView View { get => view; set => view = value; }
+        /// <summary>The grid view describing the drop-down's columns (its visible columns are shown); one is made when none is set.</summary>
+        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get => view ??= new DevExpress.XtraGrid.Views.Grid.GridView(); set => view = value; }
+        public DevExpress.XtraGrid.Views.Grid.GridView View { get => PopupView; set => view = value; }
         public bool ImmediatePopup { get; set; }
         public bool ShowClearButton { get; set; } = true;
         public bool ShowAddNewButton { get; set; }
