@@ -101,6 +101,7 @@ namespace NorbeRia.Manage
             var frm = new FrmManageAccount(_typeAccount, 0);
             Hide();
             frm.ShowDialog();
+            Close();
         }
 
         private void BtnSave_Click(object sender, EventArgs e)

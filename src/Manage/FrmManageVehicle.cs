@@ -107,9 +107,10 @@ namespace NorbeRia.Manage
                 return;
 
             var frm = new FrmManageVehicle();
-            // This form stays hidden after the new dialog closes.
+            // This form is hidden while the new dialog is open and closed after it.
             Hide();
             frm.ShowDialog();
+            Close();
         }
 
         private void BtnSave_Click(object sender, EventArgs e)

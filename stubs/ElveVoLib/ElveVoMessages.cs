@@ -28,11 +28,15 @@ namespace ElveVoLib
         public DialogResult ShowErrorMessage(string text) =>
             Show(text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-        // Writes the full exception to the log; the box shows its message, or all of it with details.
+        // Writes the full exception to the log; the box shows its message, or with details the
+        // messages of the whole chain of inner exceptions (the stack trace stays in the log).
         public DialogResult ShowErrorMessageWithLog(Exception ex, bool? showDetails = false)
         {
             WriteLog(ex);
-            return Show(showDetails == true ? ex?.ToString() : ex?.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            var text = ex?.Message;
+            for (var inner = ex?.InnerException; showDetails == true && inner != null; inner = inner.InnerException)
+                text += Environment.NewLine + inner.Message;
+            return Show(text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public DialogResult ShowWarningMessage(string text) =>

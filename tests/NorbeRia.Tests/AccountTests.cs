@@ -62,11 +62,13 @@ namespace NorbeRia.Tests
 
         /// <summary>
         /// Runs open (a click that shows a dialog) and, once a dialog of type T shows, act on it; the
-        /// dialog is then closed if still open. Fails when no such dialog showed.
+        /// dialog is then closed if still open. Fails when no such dialog showed; what act throws is
+        /// thrown here, not into the dialog's message loop.
         /// </summary>
         internal static void Dialog<T>(Action open, Action<T> act, int wait = 50) where T : Form
         {
             var shown = false;
+            Exception error = null;
             using (var timer = new Timer { Interval = wait })
             {
                 timer.Tick += (s, e) =>
@@ -76,11 +78,13 @@ namespace NorbeRia.Tests
                     timer.Stop();
                     shown = true;
                     try { act(form); }
+                    catch (Exception e2) { error = e2; }
                     finally { if (!form.IsDisposed && form.Visible) form.Close(); }
                 };
                 timer.Start();
                 open();
             }
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
             Assert.True(shown, typeof(T).Name + " did not show");
         }
 

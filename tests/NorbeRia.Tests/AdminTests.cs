@@ -202,10 +202,15 @@ namespace NorbeRia.Tests
             try
             {
                 Assert.False(MyFunctions.GetOptionBool(Options.ShowAlertsByDays));
+                Settings.Default.MyFont = new Font(FontFamily.GenericSansSerif, 9f);
                 using (var frm = new FrmSettings())
                 {
-                    frm.Shown += (_, _) =>
+                    // Driven from the dialog's own message loop, as the user's clicks are.
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    frm.Shown += (_, _) => timer.Start();
+                    timer.Tick += (_, _) =>
                     {
+                        timer.Stop();
                         // The user's edit of the option's row, as the property grid reports it.
                         var pgc = Ui.Get<DevExpress.XtraVerticalGrid.PropertyGridControl>(frm, "propertyGridControl1");
                         var grid = Ui.Get<PropertyGrid>(pgc, "Grid");
@@ -215,9 +220,10 @@ namespace NorbeRia.Tests
                         Ui.Call(pgc, "OnPropertyValueChanged", grid, new PropertyValueChangedEventArgs(item, false));
                         // A font picked in the font dialog is previewed as the default font; then OK.
                         WindowsFormsSettings.DefaultFont = new Font(FontFamily.GenericSerif, 10f);
-                        Ui.Get<SimpleButton>(frm, "btnOk").PerformClick();
+                        Ui.Call(Ui.Get<SimpleButton>(frm, "btnOk"), "OnClick", EventArgs.Empty);
                     };
                     Assert.Equal(DialogResult.OK, frm.ShowDialog());
+                    timer.Dispose();
                 }
                 Assert.True(MyFunctions.GetOptionBool(Options.ShowAlertsByDays));
                 using (var db = new DbContext())

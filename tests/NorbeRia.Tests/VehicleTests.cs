@@ -198,11 +198,10 @@ namespace NorbeRia.Tests
             Seed("B");
             Seed("C");
             int oil;
-            using (var db = new DbContext()) { oil = Def(db, DefinitionGroup.TransactionType, "Oil").Id; db.SaveChanges(); oil = db.definition.Single(d => d.Name == "Oil").Id; }
+            using (var db = new DbContext()) { var d = Def(db, DefinitionGroup.TransactionType, "Oil"); db.SaveChanges(); oil = d.Id; }
             var uc = View();
             Ui.Call(uc, "MnuMultipleTransaction_Click");
-            var grid = Ui.Get<GridView>(uc, "gridView1");
-            Assert.Equal(GridMultiSelectMode.CheckBoxRowSelect, grid.OptionsSelection.MultiSelectMode);
+            Assert.Equal(GridMultiSelectMode.CheckBoxRowSelect, Ui.Get<GridView>(uc, "gridView1").OptionsSelection.MultiSelectMode);
             var dgv = Ui.Get<DevExpress.XtraGrid.GridControl>(uc, "gridControl1").Controls.OfType<DataGridView>().Single();
             foreach (var row in new[] { 0, 2 })
             {
@@ -253,41 +252,45 @@ namespace NorbeRia.Tests
                 (north, volvo) = (n.Id, v.Id);
             }
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "norberia_import_" + Guid.NewGuid().ToString("N"))).FullName;
-            var path = Path.Combine(dir, "vehicles.xlsx");
-            using (var wb = new XLWorkbook())
+            try
             {
-                var ws = wb.AddWorksheet("Vehicles");
-                ws.Cell(1, 1).InsertData(new[]
+                var path = Path.Combine(dir, "vehicles.xlsx");
+                using (var wb = new XLWorkbook())
                 {
-                    new object[] { "Name", "Plaque", "Chassis", "Site", "Type", "Mark", "Notes" },
-                    new object[] { "Truck 1", "P-1", "CH1", "North", "Nowhere", "Volvo", "first" },
-                    new object[] { "Truck 2", "P-2", "", "South", "", "", "" }
-                });
-                wb.AddWorksheet("Other").Cell(2, 1).Value = "Not read";
-                wb.SaveAs(path);
+                    var ws = wb.AddWorksheet("Vehicles");
+                    ws.Cell(1, 1).InsertData(new[]
+                    {
+                        new object[] { "Name", "Plaque", "Chassis", "Site", "Type", "Mark", "Notes" },
+                        new object[] { "Truck 1", "P-1", "CH1", "North", "Nowhere", "Volvo", "first" },
+                        new object[] { "Truck 2", "P-2", "", "South", "", "", "" }
+                    });
+                    wb.AddWorksheet("Other").Cell(2, 1).Value = "Not read";
+                    wb.SaveAs(path);
+                }
+
+                using (var form = Ui.Open(new FrmImportVehicles()))
+                {
+                    Ui.Get<OpenFileDialog>(form, "ofdExcel").FileName = path;
+                    // Mono's file dialog makes thumbnails on a thread of its own: Open is pressed once it is done.
+                    Dialog<Form>(() => Ui.Call(form, "BtnImportFromExcel_Click"), d => All(d).OfType<Button>().Single(b => b.Text == "Open").PerformClick(), 1000);
+                    Assert.Empty(ElveVoMessages.Shown);
+                    var rows = Ui.Get<BindingSource>(form, "BdgVehicle").List.Cast<vehicle>().ToList();
+                    Assert.Equal(new[] { "Truck 1", "Truck 2" }, rows.Select(r => r.Name));
+                    Assert.Equal(("P-1", "CH1", north, (int?)null, volvo, "first"), (rows[0].Plaque, rows[0].Chassis, rows[0].SiteId.Value, rows[0].TypeId, rows[0].MarkId.Value, rows[0].Notes));
+                    Assert.Null(rows[1].SiteId);
+
+                    rows[1].Plaque = "P-22";
+                    Ui.Call(form, "BtnSave_Click");
+                    using (var db = new DbContext())
+                        Assert.Equal(new[] { "Truck 1:P-1:20", "Truck 2:P-22:20" }, db.vehicle.OrderBy(v => v.Name).ToList().Select(v => v.Name + ":" + v.Plaque + ":" + v.StatusId));
+
+                    Ui.Call(form, "BtnClearAll_Click");
+                    Assert.Empty(Ui.Get<BindingSource>(form, "BdgVehicle"));
+                    Ui.Call(form, "BtnLoadAll_Click");
+                    Assert.Equal(2, Ui.Get<BindingSource>(form, "BdgVehicle").Count);
+                }
             }
-
-            using (var form = Ui.Open(new FrmImportVehicles()))
-            {
-                Ui.Get<OpenFileDialog>(form, "ofdExcel").FileName = path;
-                // Mono's file dialog makes thumbnails on a thread of its own: Open is pressed once it is done.
-                Dialog<Form>(() => Ui.Call(form, "BtnImportFromExcel_Click"), d => All(d).OfType<Button>().Single(b => b.Text == "Open").PerformClick(), 1000);
-                Assert.Empty(ElveVoMessages.Shown);
-                var rows = Ui.Get<BindingSource>(form, "BdgVehicle").List.Cast<vehicle>().ToList();
-                Assert.Equal(new[] { "Truck 1", "Truck 2" }, rows.Select(r => r.Name));
-                Assert.Equal(("P-1", "CH1", north, (int?)null, volvo, "first"), (rows[0].Plaque, rows[0].Chassis, rows[0].SiteId.Value, rows[0].TypeId, rows[0].MarkId.Value, rows[0].Notes));
-                Assert.Null(rows[1].SiteId);
-
-                rows[1].Plaque = "P-22";
-                Ui.Call(form, "BtnSave_Click");
-                using (var db = new DbContext())
-                    Assert.Equal(new[] { "Truck 1:P-1:20", "Truck 2:P-22:20" }, db.vehicle.OrderBy(v => v.Name).ToList().Select(v => v.Name + ":" + v.Plaque + ":" + v.StatusId));
-
-                Ui.Call(form, "BtnClearAll_Click");
-                Assert.Empty(Ui.Get<BindingSource>(form, "BdgVehicle"));
-                Ui.Call(form, "BtnLoadAll_Click");
-                Assert.Equal(2, Ui.Get<BindingSource>(form, "BdgVehicle").Count);
-            }
+            finally { Directory.Delete(dir, true); }
         }
     }
 }

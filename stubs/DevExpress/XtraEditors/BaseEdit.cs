@@ -139,7 +139,7 @@ namespace DevExpress.XtraEditors
                     Controls.Add(errorIcon);
                     Controls.SetChildIndex(errorIcon, 0);
                 }
-                errorTip ??= new ToolTip();
+                errorTip ??= new ToolTip { ShowAlways = true };
                 errorTip.SetToolTip(errorIcon, errorText);
                 errorIcon.Visible = true;
                 errorIcon.BringToFront();

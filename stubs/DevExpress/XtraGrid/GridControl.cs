@@ -188,7 +188,7 @@ namespace DevExpress.XtraGrid
             Buttons.Remove.Button.Enabled = v != null && v.OptionsBehavior.AllowDeleteRows != DevExpress.Utils.DefaultBoolean.False && focused >= 0;
             Buttons.Edit.Button.Enabled = editable && focused >= 0;
             Buttons.EndEdit.Button.Enabled = Buttons.CancelEdit.Button.Enabled = editable;
-            position.Text = string.Format(GridLocalizer.Active.GetLocalizedString(GridStringId.NavigatorTextStringFormat), focused + 1, count);
+            position.Text = string.Format(GridLocalizer.Active.GetLocalizedString(GridStringId.NavigatorTextStringFormat), Math.Max(focused, -1) + 1, count);
         }
     }
 }
