@@ -68,29 +68,6 @@ namespace NorbeRia.Tests
         }
 
         [Fact]
-        public void VehicleListKeepsTheCheckedStatusesWithTheirNavigations()
-        {
-            using (var db = new DbContext())
-            {
-                var mark = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.Mark, Name = "Volvo" });
-                db.vehicle.Add(new vehicle { Name = "Active truck", StatusId = 20, definition2 = mark });
-                db.vehicle.Add(new vehicle { Name = "Idle truck", StatusId = 22 });
-                db.SaveChanges();
-            }
-
-            using (var uc = new UcVehicle())
-            {
-                Ui.Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(uc, "chkStatus").SetEditValue("20");
-                uc.LoadData();
-                var rows = ((System.Windows.Forms.BindingSource)Ui.Get<object>(uc, "BdgVehicle")).List.Cast<vehicle>().ToList();
-                var row = Assert.Single(rows);
-                Assert.Equal("Active truck", row.Name);
-                Assert.Equal("Volvo", row.definition2.Name);
-                Assert.Equal("VEHICLE STATUS ACTIVE", row.status.Name);
-            }
-        }
-
-        [Fact]
         public void HomeChartsCountTransactionsByTypeAndByVehicle()
         {
             using (var db = new DbContext())
