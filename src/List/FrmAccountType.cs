@@ -1,178 +1,30 @@
-using System;
 using System.Data.Entity;
-using System.Drawing;
 using System.Linq;
-using System.Windows.Forms;
 using NorbeRia.Data;
-using NorbeRia.Properties;
-using NorbeRia.Tools;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace NorbeRia.List
 {
 	/// <summary>
-	/// The account types (driver, worker): their names and colours are edited in the grid and
-	/// saved. The ids are fixed (the code looks types up by them), so rows are neither added nor
-	/// deleted here.
+	/// The account types (driver, worker): their names and colours are edited and saved as the
+	/// statuses are. The ids are fixed (the code looks types up by them), so rows are neither added
+	/// nor deleted here.
 	/// </summary>
-	public class FrmAccountType : XtraForm
+	public class FrmAccountType : FrmStatus
 	{
-		private DbContext _ctx;
-		private System.ComponentModel.IContainer components;
-		private BindingSource BdgAccountType;
-		private DevExpress.XtraGrid.GridControl gridControl1;
-		private GridView gridView1;
-		private GridColumn colId;
-		private GridColumn colBgColor;
-		private GridColumn colChangeColor;
-		private RepositoryItemColorPickEdit repositoryItemColor;
-		private RepositoryItemColorEdit repositoryItemColorChoose;
-		private Panel pnlBottom;
-		private SimpleButton btnSave;
-		private SimpleButton btnClose;
-
-		public FrmAccountType()
+		public FrmAccountType() : base("GvwAccountType", "Account types", typeof(account_type))
 		{
-			InitializeComponent();
-			MyStyles.ApplyFormStyle(this, false, true);
-			MyStyles.SetScreenSize(this, 60, 60);
-			MyStyles.ApplyGridStyle(gridView1, "GvwAccountType", "Account types", true, false, true, true, false, false);
 		}
 
-		private void FrmAccountType_Load(object sender, EventArgs e)
+		protected override System.Collections.IList LoadRows()
 		{
-			try
-			{
-				_ctx = new DbContext();
-				colId.OptionsColumn.AllowEdit = false;
-				colBgColor.OptionsColumn.AllowEdit = false;
-				repositoryItemColorChoose.ValidateOnEnterKey = false;
-				repositoryItemColorChoose.CloseUp += (_, args) =>
-				{
-					try
-					{
-						// Both colour columns bind to BgColor, which is kept as HTML text.
-						if (!(args.Value is Color color)) return;
-						gridView1.SetRowCellValue(BdgAccountType.Position, colBgColor, ColorTranslator.ToHtml(color));
-						gridView1.SetRowCellValue(BdgAccountType.Position, colChangeColor, ColorTranslator.ToHtml(color));
-					}
-					catch (Exception ex)
-					{
-						MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
-					}
-				};
-				_ctx.account_type.Load();
-				BdgAccountType.DataSource = _ctx.account_type.Local.OrderBy(s => s.Id).ToList();
-			}
-			catch (Exception ex)
-			{
-				MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
-			}
+			Ctx.account_type.Load();
+			return Ctx.account_type.Local.OrderBy(s => s.Id).ToList();
 		}
 
-		private void BtnSave_Click(object sender, EventArgs e)
+		protected override bool HasEmptyName() => Ctx.account_type.Local.Any(s => string.IsNullOrWhiteSpace(s.Name));
+
+		protected override void Saved()
 		{
-			try
-			{
-				Validate();
-				BdgAccountType.EndEdit();
-				if (_ctx.account_type.Local.Any(s => string.IsNullOrWhiteSpace(s.Name)))
-				{
-					MyInformation.Msg.ShowWarningMessage(Resources.msg_Required);
-					return;
-				}
-				_ctx.SaveChanges();
-				DialogResult = DialogResult.OK;
-				Close();
-			}
-			catch (System.Data.Entity.Validation.DbEntityValidationException exception)
-			{
-				MyInformation.Msg.ShowErrorMessageWithLog(new FormattedDbEntityValidationException(exception), true);
-			}
-			catch (Exception ex)
-			{
-				MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
-			}
-		}
-
-		private void FrmAccountType_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.Control && e.KeyCode == Keys.S) BtnSave_Click(sender, e);
-		}
-
-		private void FrmAccountType_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
-		{
-			MyInformation.Msg.ShowInfoMessage("Shortcuts: Ctrl+S : Save");
-			e.Cancel = true;
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				components?.Dispose();
-				_ctx?.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private GridColumn Column(string fieldName, string caption, RepositoryItem edit = null)
-		{
-			var column = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true, ColumnEdit = edit };
-			gridView1.Columns.AddRange(new[] { column });
-			return column;
-		}
-
-		private SimpleButton Button(string text, Image image, Color foreColor)
-		{
-			var button = new SimpleButton { Text = text, Dock = DockStyle.Right, Width = 110 };
-			button.Appearance.ForeColor = foreColor;
-			button.Appearance.Options.UseForeColor = true;
-			button.ImageOptions.Image = image;
-			button.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
-			return button;
-		}
-
-		private void InitializeComponent()
-		{
-			components = new System.ComponentModel.Container();
-			BdgAccountType = new BindingSource(components) { DataSource = typeof(account_type) };
-			repositoryItemColor = new RepositoryItemColorPickEdit { AutomaticColor = Color.Black };
-			repositoryItemColorChoose = new RepositoryItemColorEdit();
-			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
-			gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemColor, repositoryItemColorChoose });
-			gridView1 = new GridView();
-			colId = Column("Id", "Id");
-			colId.Width = 50;
-			Column("Name", "Name").Width = 250;
-			colBgColor = Column("BgColor", "Colour", repositoryItemColor);
-			colChangeColor = Column("BgColor", "Change colour", repositoryItemColorChoose);
-			// The columns come first: a view bound with no columns makes one for every property.
-			gridView1.GridControl = gridControl1;
-			gridControl1.MainView = gridView1;
-			gridControl1.DataSource = BdgAccountType;
-
-			btnClose = Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
-			btnClose.DialogResult = DialogResult.Cancel;
-			btnSave = Button("Save", Resources.save_16x16, Color.Green);
-			btnSave.Click += BtnSave_Click;
-			pnlBottom = new Panel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
-			pnlBottom.Controls.AddRange(new Control[] { btnSave, btnClose });
-
-			Controls.Add(gridControl1);
-			Controls.Add(pnlBottom);
-			CancelButton = btnClose;
-			IconOptions.Image = Resources.chartsshowlegend_16x16;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			Name = "FrmAccountType";
-			Text = "Account types";
-			Load += FrmAccountType_Load;
-			KeyDown += FrmAccountType_KeyDown;
-			HelpButtonClicked += FrmAccountType_HelpButtonClicked;
 		}
 	}
 }

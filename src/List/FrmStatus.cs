@@ -16,13 +16,13 @@ namespace NorbeRia.List
 	/// <summary>
 	/// The statuses of accounts, vehicles and transactions: their names and colours are edited in
 	/// the grid and saved. The ids and types are fixed (the code looks statuses up by them), so
-	/// rows are neither added nor deleted here.
+	/// rows are neither added nor deleted here. FrmAccountType edits the account types the same way.
 	/// </summary>
 	public class FrmStatus : XtraForm
 	{
 		private DbContext _ctx;
 		private System.ComponentModel.IContainer components;
-		private BindingSource BdgStatus;
+		private BindingSource BdgRows;
 		private DevExpress.XtraGrid.GridControl gridControl1;
 		private GridView gridView1;
 		private GridColumn colId;
@@ -35,13 +35,36 @@ namespace NorbeRia.List
 		private SimpleButton btnSave;
 		private SimpleButton btnClose;
 
-		public FrmStatus()
+		public FrmStatus() : this("GvwStatus", "Status", typeof(status))
+		{
+		}
+
+		protected FrmStatus(string layoutName, string caption, Type rowType)
 		{
 			InitializeComponent();
+			BdgRows.DataSource = rowType;
+			colType.Visible = rowType == typeof(status);
+			Name = "Frm" + rowType.Name;
+			Text = caption;
 			MyStyles.ApplyFormStyle(this, false, true);
 			MyStyles.SetScreenSize(this, 60, 60);
-			MyStyles.ApplyGridStyle(gridView1, "GvwStatus", "Status", true, false, true, true, false, false);
+			MyStyles.ApplyGridStyle(gridView1, layoutName, caption, true, false, true, true, false, false);
 		}
+
+		protected DbContext Ctx => _ctx;
+
+		protected virtual System.Collections.IList LoadRows()
+		{
+			_ctx.status.Load();
+			return _ctx.status.Local.OrderBy(s => s.Id).ToList();
+		}
+
+		protected virtual bool HasEmptyName() => _ctx.status.Local.Any(s => string.IsNullOrWhiteSpace(s.Name));
+
+		/// <summary>
+		/// The cached list paints the views, so it is reloaded with the new names and colours.
+		/// </summary>
+		protected virtual void Saved() => MyInformation.StatusList = _ctx.status.ToList();
 
 		private void FrmStatus_Load(object sender, EventArgs e)
 		{
@@ -58,16 +81,15 @@ namespace NorbeRia.List
 					{
 						// Both colour columns bind to BgColor, which is kept as HTML text.
 						if (!(args.Value is Color color)) return;
-						gridView1.SetRowCellValue(BdgStatus.Position, colBgColor, ColorTranslator.ToHtml(color));
-						gridView1.SetRowCellValue(BdgStatus.Position, colChangeColor, ColorTranslator.ToHtml(color));
+						gridView1.SetRowCellValue(BdgRows.Position, colBgColor, ColorTranslator.ToHtml(color));
+						gridView1.SetRowCellValue(BdgRows.Position, colChangeColor, ColorTranslator.ToHtml(color));
 					}
 					catch (Exception ex)
 					{
 						MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
 					}
 				};
-				_ctx.status.Load();
-				BdgStatus.DataSource = _ctx.status.Local.OrderBy(s => s.Id).ToList();
+				BdgRows.DataSource = LoadRows();
 			}
 			catch (Exception ex)
 			{
@@ -80,15 +102,14 @@ namespace NorbeRia.List
 			try
 			{
 				Validate();
-				BdgStatus.EndEdit();
-				if (_ctx.status.Local.Any(s => string.IsNullOrWhiteSpace(s.Name)))
+				BdgRows.EndEdit();
+				if (HasEmptyName())
 				{
 					MyInformation.Msg.ShowWarningMessage(Resources.msg_Required);
 					return;
 				}
 				_ctx.SaveChanges();
-				// The cached list paints the views, so it is reloaded with the new names and colours.
-				MyInformation.StatusList = _ctx.status.ToList();
+				Saved();
 				DialogResult = DialogResult.OK;
 				Close();
 			}
@@ -143,7 +164,7 @@ namespace NorbeRia.List
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
-			BdgStatus = new BindingSource(components) { DataSource = typeof(status) };
+			BdgRows = new BindingSource(components);
 			repositoryItemColor = new RepositoryItemColorPickEdit { AutomaticColor = Color.Black };
 			repositoryItemColorChoose = new RepositoryItemColorEdit();
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
@@ -159,7 +180,7 @@ namespace NorbeRia.List
 			// The columns come first: a view bound with no columns makes one for every property.
 			gridView1.GridControl = gridControl1;
 			gridControl1.MainView = gridView1;
-			gridControl1.DataSource = BdgStatus;
+			gridControl1.DataSource = BdgRows;
 
 			btnClose = Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
 			btnClose.DialogResult = DialogResult.Cancel;
@@ -174,8 +195,6 @@ namespace NorbeRia.List
 			IconOptions.Image = Resources.chartsshowlegend_16x16;
 			MaximizeBox = false;
 			MinimizeBox = false;
-			Name = "FrmStatus";
-			Text = "Status";
 			Load += FrmStatus_Load;
 			KeyDown += FrmStatus_KeyDown;
 			HelpButtonClicked += FrmStatus_HelpButtonClicked;

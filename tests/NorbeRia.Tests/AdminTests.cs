@@ -171,7 +171,7 @@ namespace NorbeRia.Tests
         {
             using (var frm = Ui.Open(new FrmStatus()))
             {
-                var active = Ui.Get<BindingSource>(frm, "BdgStatus").List.Cast<status>().Single(s => s.Id == (int)Status.VehicleStatusActive);
+                var active = Ui.Get<BindingSource>(frm, "BdgRows").List.Cast<status>().Single(s => s.Id == (int)Status.VehicleStatusActive);
                 active.Name = "";
                 Ui.Call(frm, "BtnSave_Click");
                 Assert.Equal(new[] { Resources.msg_Required }, ElveVoMessages.Shown);
@@ -183,7 +183,7 @@ namespace NorbeRia.Tests
 
             using (var frm = Ui.Open(new FrmAccountType()))
             {
-                Ui.Get<BindingSource>(frm, "BdgAccountType").List.Cast<account_type>().Single(t => t.Id == (int)TypeAccount.Driver).Name = "Chauffeur";
+                Ui.Get<BindingSource>(frm, "BdgRows").List.Cast<account_type>().Single(t => t.Id == (int)TypeAccount.Driver).Name = "Chauffeur";
                 Ui.Call(frm, "BtnSave_Click");
             }
             using (var db = new DbContext())

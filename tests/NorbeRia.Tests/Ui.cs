@@ -11,11 +11,19 @@ namespace NorbeRia.Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        public static T Get<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        public static T Get<T>(object owner, string name) => (T)Find(owner, t => t.GetField(name, Any)).GetValue(owner);
+
+        /// <summary>A member of the form's own class or of the class it derives from.</summary>
+        private static TMember Find<TMember>(object owner, Func<Type, TMember> member) where TMember : class
+        {
+            var type = owner.GetType();
+            while (member(type) == null) type = type.BaseType;
+            return member(type);
+        }
 
         public static object Call(object owner, string method, params object[] args)
         {
-            var info = owner.GetType().GetMethod(method, Any);
+            var info = Find(owner, t => t.GetMethod(method, Any));
             try
             {
                 return info.Invoke(owner, info.GetParameters().Length == 2 && args.Length == 0 ? new object[] { owner, EventArgs.Empty } : args);
