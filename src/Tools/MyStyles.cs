@@ -297,8 +297,7 @@ Date: " + DateTime.Now.ToLongDateString();
         /// </summary>
         public static void SetPrintParameters(this GridView gridView, double totalAmount, double totalRows, string title)
         {
-            gridView.PrintInitialize -= delegate { };
-            gridView.PrintInitialize += delegate (object s, PrintInitializeEventArgs e)
+            PrintInitializeEventHandler onPrintInitialize = delegate (object s, PrintInitializeEventArgs e)
             {
                 if (e.PrintingSystem is PrintingSystemBase printSystem)
                 {
@@ -333,7 +332,9 @@ Date: " + DateTime.Now.ToLongDateString();
                     });
                 }
             };
+            gridView.PrintInitialize += onPrintInitialize;
             gridView.ShowRibbonPrintPreview();
+            gridView.PrintInitialize -= onPrintInitialize;
         }
 
         /// <summary>

@@ -378,8 +378,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var f = font;
                 var aligns = new[] { StringAlignment.Near, StringAlignment.Center, StringAlignment.Far };
                 var line = area.LineAlignment == BrickAlignment.Near ? StringAlignment.Near : area.LineAlignment == BrickAlignment.Far ? StringAlignment.Far : StringAlignment.Center;
-                // Handlers added again on each print add their texts again: the last three are the newest.
-                var content = area.Content.Skip(Math.Max(0, area.Content.Count - 3)).ToList();
+                var content = area.Content.Take(3).ToList();
                 for (int i = 0; i < content.Count; i++)
                 {
                     var text = Fill(content[i]);
