@@ -29,10 +29,8 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         string skin = SkinManager.DefaultSkinName, palette = "";
         public string SkinName { get => skin; set => SetSkinStyle(value); }
-        public string ActiveSkinName => skin;
         public string ActiveSvgPaletteName => palette;
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public bool UseDefaultLookAndFeel { get; set; } = true;
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) => SetSkinStyle(skinName, "");
         public void SetSkinStyle(string skinName, string paletteName)

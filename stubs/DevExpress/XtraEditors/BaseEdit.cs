@@ -60,7 +60,6 @@ namespace DevExpress.XtraEditors
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
         public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
-        public bool InplaceMode { get; set; }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -146,7 +145,6 @@ namespace DevExpress.XtraEditors
                 PerformLayout();
             }
         }
-        public ErrorType ErrorIconAlignment { get; set; }
         static Image errorImage;
         static Image ErrorImage
         {
@@ -169,7 +167,6 @@ namespace DevExpress.XtraEditors
         protected virtual Control FocusTarget => null;
         public new bool Focus() { var t = FocusTarget; return t != null ? t.Focus() : base.Focus(); }
         public override bool Focused => base.Focused || (FocusTarget?.Focused ?? false);
-        public bool EditorContainsFocus => ContainsFocus;
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); FocusTarget?.Focus(); }
 
         /// <summary>Sends the inner control's keyboard, mouse and validation events out as this editor's own.</summary>
@@ -220,5 +217,4 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum ErrorType { Default, Critical, Warning, Information, None, User1, User2 }
 }

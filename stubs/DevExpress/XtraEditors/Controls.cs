@@ -29,7 +29,6 @@ namespace DevExpress.XtraEditors
         }
         public static Font DefaultFont { get => font; set => font = value ?? font; }
         public static Font DefaultMenuFont { get => menuFont; set => menuFont = value ?? menuFont; }
-        public static void SetDPIAware() { }
         public static void EnableFormSkins() { }
     }
 
@@ -90,7 +89,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get => b.Image; set { b.Image = value; Apply(); } }
         public ImageAlignToText ImageToTextAlignment { get => align; set { align = value; Apply(); } }
         public ImageLocation Location { get => location; set { location = value; Apply(); } }
-        public int ImageToTextIndent { get; set; } = 4;
         public ImageList Images { get => b.ImageList; set => b.ImageList = value; }
         public int ImageIndex { get => b.ImageIndex; set => b.ImageIndex = value; }
         void Apply()
@@ -123,11 +121,8 @@ namespace DevExpress.XtraEditors
             ApplyLook();
         }
         public new AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; }
         public IStyleController StyleController { get; set; }
-        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         void OnSkin(object s, EventArgs e) => ApplyLook();
         /// <summary>As on .NET, the Click handlers run before the button's DialogResult closes the form (Mono closes it first).</summary>
         protected override void OnClick(EventArgs e)
@@ -289,6 +284,5 @@ namespace DevExpress.XtraEditors
             var fmt = dlg.FilterIndex == 2 ? ImageFormat.Jpeg : dlg.FilterIndex == 3 ? ImageFormat.Bmp : ImageFormat.Png;
             image.Save(dlg.FileName, fmt);
         }
-        public void ClearImage() => Image = null;
     }
 }

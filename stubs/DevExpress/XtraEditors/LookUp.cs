@@ -34,8 +34,6 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerEnter() { }
 
         /// <summary>The DataSource row of the current value (null if none).</summary>
-        public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => ListRows.GetValue(GetSelectedDataRow(), fieldName);
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
@@ -226,9 +224,7 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Sets the checked values (a "10, 12" string or a list).</summary>
         public void SetEditValue(object value) { EditValue = value is string s ? (s.Length == 0 ? null : s) : value is IEnumerable e ? Join(e.Cast<object>()) : value; }
-        public void CheckAll() => EditValue = Join(Properties.GetItems().Select(i => i.Key));
         public CheckedPopupContainerForm GetPopupEditForm() => (CheckedPopupContainerForm)PopupWindow;
-        public void RefreshEditValue() => UpdateDisplay();
 
         string Join(IEnumerable<object> values) { var s = string.Join(Properties.SeparatorChar + " ", values.Select(v => Convert.ToString(v))); return s.Length == 0 ? null : s; }
 

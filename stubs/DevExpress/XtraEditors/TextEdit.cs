@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override Control FocusTarget => Box;
-        public TextBox MaskBox => Box;
         bool editing;
 
         public override string Text
@@ -43,7 +42,6 @@ namespace DevExpress.XtraEditors
         public int SelectionStart { get => Box.SelectionStart; set => Box.SelectionStart = value; }
         public int SelectionLength { get => Box.SelectionLength; set => Box.SelectionLength = value; }
         public override void SelectAll() => Box.SelectAll();
-        public void DeselectAll() => Box.SelectionLength = 0;
 
         protected override void OnInnerEnter() { editing = !Properties.ReadOnly; UpdateDisplay(); if (editing) BeginInvoke((Action)Box.SelectAll); }
         protected override void OnInnerLeave() { CommitText(); editing = false; UpdateDisplay(); }

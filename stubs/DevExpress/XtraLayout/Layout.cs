@@ -88,13 +88,10 @@ namespace DevExpress.XtraLayout
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public bool StartNewLine { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool AllowHtmlStringInCaption { get; set; }
-        public string OptionsToolTip { get; set; }
         /// <summary>Where the item was last placed, in the layout control's client coordinates.</summary>
         public Rectangle Bounds { get; internal set; }
         /// <summary>Where its caption was last painted (empty when none).</summary>
         public Rectangle TextBounds { get; internal set; }
-        public bool IsGroup => this is LayoutControlGroup;
         public void BeginInit() { }
         public void EndInit() => Changed();
         protected void Changed() => Owner?.Relayout();
@@ -114,8 +111,6 @@ namespace DevExpress.XtraLayout
         Control control;
         public Control Control { get => control; set { control = value; Changed(); } }
         public ContentAlignment ControlAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public Size ControlMaxSize { get; set; }
-        public Size ControlMinSize { get; set; }
         public override string Text { get => base.Text; set => base.Text = value; }
     }
 
@@ -148,26 +143,15 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get => borders; set { borders = value; Changed(); } }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool AllowDrawBackground { get; set; } = true;
-        public bool ExpandButtonVisible { get; set; }
-        public bool Expanded { get; set; } = true;
         internal bool IsRoot => Owner != null && Owner.Root == this;
         protected override Padding DefaultPadding => GroupBordersVisible ? new Padding(5) : IsRoot ? new Padding(10) : Padding.Empty;
         internal const int CaptionHeight = 22;
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            var last = Items.Cast<BaseLayoutItem>().Select(i => i.Location.Y + i.Size.Height).DefaultIfEmpty(0).Max();
-            var item = new LayoutControlItem { Text = text, Control = control, Location = new Point(0, last), Size = new Size(Math.Max(Size.Width - Padding.Width, 100), control.Height + 4) };
-            Owner?.Controls.Add(control);
-            Items.Add(item);
-            return item;
-        }
     }
 
     public class ReadOnlyItemCollection : ReadOnlyCollectionBase
     {
         public ReadOnlyItemCollection(IEnumerable<BaseLayoutItem> items) { foreach (var i in items) InnerList.Add(i); }
         public BaseLayoutItem this[int index] => (BaseLayoutItem)InnerList[index];
-        public BaseLayoutItem FindByName(string name) => InnerList.Cast<BaseLayoutItem>().FirstOrDefault(i => i.Name == name);
     }
 
     /// <summary>Places its items' controls; also the style controller of its editors.</summary>
@@ -191,8 +175,6 @@ namespace DevExpress.XtraLayout
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         AppearanceObject IStyleController.Appearance => Appearance;
-        public bool AllowCustomizationMenu { get; set; }
-        public LayoutControlGroup HiddenItems => null;
         /// <summary>Every item, groups included, depth first.</summary>
         public ReadOnlyItemCollection Items { get { var l = new List<BaseLayoutItem>(); if (root != null) Collect(root, l); return new ReadOnlyItemCollection(l); } }
         static void Collect(LayoutControlGroup g, List<BaseLayoutItem> l) { foreach (BaseLayoutItem i in g.Items) { l.Add(i); if (i is LayoutControlGroup sub) Collect(sub, l); } }
@@ -201,7 +183,6 @@ namespace DevExpress.XtraLayout
         public void EndInit() { if (lockCount > 0) lockCount--; Relayout(); }
         public void BeginUpdate() => lockCount++;
         public void EndUpdate() => EndInit();
-        public LayoutControlItem GetItemByControl(Control c) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
         public void BestFit() => Relayout();
 
         internal void Relayout() { if (lockCount == 0 && !arranging) { PerformLayout(); Invalidate(); } }
@@ -329,7 +310,5 @@ namespace DevExpress.XtraDataLayout
     public class DataLayoutControl : DevExpress.XtraLayout.LayoutControl
     {
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
-        public bool AutoRetrieveFields { get; set; }
     }
 }

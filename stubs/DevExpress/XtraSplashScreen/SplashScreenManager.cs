@@ -17,7 +17,6 @@ namespace DevExpress.XtraSplashScreen
     {
         static Form waitForm;
         public static bool IsSplashFormVisible => waitForm != null && !waitForm.IsDisposed && waitForm.Visible;
-        public static Form ActiveWaitForm => IsSplashFormVisible ? waitForm : null;
 
         public static void ShowForm(Type type) => ShowForm(null, type, true, true, false);
         public static void ShowForm(Form parentForm, Type type) => ShowForm(parentForm, type, true, true, false);

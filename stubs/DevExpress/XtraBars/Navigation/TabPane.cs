@@ -54,7 +54,6 @@ namespace DevExpress.XtraBars.Navigation
         }
         public NavigationPageCollection Pages { get; }
         public Size RegularSize { get; set; }
-        public bool AllowCollapse { get; set; }
         public event EventHandler SelectedPageChanged;
         public NavigationPageBase SelectedPage
         {
@@ -69,7 +68,6 @@ namespace DevExpress.XtraBars.Navigation
                 SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        public int SelectedPageIndex { get => selected == null ? -1 : Pages.IndexOf(selected); set => SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
         public void BeginInit() { }
         public void EndInit() { if (selected == null && Pages.Count > 0) SelectedPage = Pages[0]; RefreshHeader(); }
 

@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, Delete, Ellipsis, Combo, DropDown, SpinUp, SpinDown, SpinRight, SpinLeft, Search, Clear, Separator }
-    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
     public enum PopupFilterMode { Default, StartsWith, Contains }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
@@ -101,14 +100,12 @@ namespace DevExpress.XtraEditors.Controls
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
         public HorzAlignment Alignment { get; set; }
-        public string GetText(object value) => new FormatInfo { FormatType = FormatType, FormatString = FormatString }.GetDisplayText(value);
     }
 
     public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
     {
         public LookUpColumnInfo this[string fieldName] => Find(c => c.FieldName == fieldName);
         public void AddRange(LookUpColumnInfo[] columns) => base.AddRange(columns);
-        public int VisibleCount => FindAll(c => c.Visible).Count;
     }
 
     public class ComboBoxItemCollection : CollectionBase

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
 
     /// <summary>Input mask: Numeric masks accept numbers only, DateTime masks a date pattern, RegEx a pattern (checked on leaving).</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -18,12 +17,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get => type; set { type = value; owner?.OnChanged(); } }
         public string EditMask { get => editMask; set { editMask = value ?? ""; owner?.OnChanged(); } }
         public bool UseMaskAsDisplayFormat { get => useAsDisplay; set { useAsDisplay = value; owner?.OnChanged(); } }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool BeepOnError { get; set; }
-        public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
     }
 
@@ -43,6 +36,5 @@ namespace DevExpress.XtraEditors.Mask
             else if (name == "mask") mask.EditMask = value as string;
         }
         public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
-        public string MaskExpression { get => mask.EditMask; set => mask.EditMask = value; }
     }
 }

@@ -29,8 +29,6 @@ namespace DevExpress.XtraEditors.Repository
         public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
@@ -138,9 +136,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
         internal void RaiseClosed(object sender) => Closed?.Invoke(sender, EventArgs.Empty);
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ShowPopupShadow { get; set; } = true;
-        public PopupBorderStyles PopupBorderStyle { get; set; }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { protected override ButtonPredefines? DefaultButtonKind => null; }
@@ -152,7 +147,6 @@ namespace DevExpress.XtraEditors.Repository
         public string EditMask { get => Mask.EditMask; set { Mask.EditMask = value; OnChanged(); } }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DefaultBoolean ShowClear { get; set; }
         public string Pattern => !string.IsNullOrEmpty(EditMask) ? EditMask
             : DisplayFormat.FormatType == FormatType.DateTime && !string.IsNullOrEmpty(DisplayFormat.FormatString) ? DisplayFormat.FormatString : "d";
         public override string GetDisplayText(object editValue)
@@ -177,7 +171,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
         public override string EditorTypeName => "SpinEdit";
         protected internal override BaseEdit CreateEditorInstance() => new SpinEdit();
     }
@@ -186,8 +179,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         protected override ButtonPredefines? DefaultButtonKind => null;
         public bool AllowEditDays { get; set; } = true;
-        public bool AllowEditHours { get; set; } = true;
-        public bool AllowEditMinutes { get; set; } = true;
         public bool AllowEditSeconds { get; set; } = true;
         public bool AllowEditMilliseconds { get; set; } = true;
         public override string GetDisplayText(object editValue)
@@ -215,7 +206,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get => caption; set { caption = value ?? ""; OnChanged(); } }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public HorzAlignment GlyphAlignment { get; set; }
         public override string GetDisplayText(object editValue) => Equals(editValue, ValueChecked) ? "Checked" : "Unchecked";
         public override string EditorTypeName => "CheckEdit";
         protected internal override BaseEdit CreateEditorInstance() => new CheckEdit();
@@ -230,7 +220,6 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
         public bool ShowFooter { get; set; }
         public bool ShowHeader { get; set; } = true;
-        public TextEditStyles SearchMode { get; set; }
         public int DropDownRows { get; set; } = 7;
         public BestFitMode BestFitMode { get; set; }
 
@@ -250,11 +239,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             var v = string.IsNullOrEmpty(DisplayMember) ? row : GetRowValue(row, DisplayMember);
             return v == null ? "" : DisplayFormat.GetDisplayText(v);
-        }
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            var row = GetRowByKeyValue(keyValue);
-            return row == null ? null : string.IsNullOrEmpty(DisplayMember) ? row : GetRowValue(row, DisplayMember);
         }
         public override string GetDisplayText(object editValue)
         {
@@ -278,8 +262,6 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get => view ??= new DevExpress.XtraGrid.Views.Grid.GridView(); set => view = value; }
         public DevExpress.XtraGrid.Views.Grid.GridView View { get => PopupView; set => view = value; }
         public bool ImmediatePopup { get; set; }
-        public bool ShowClearButton { get; set; } = true;
-        public bool ShowAddNewButton { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
     }
 
@@ -298,8 +280,6 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
         public IList Rows => ListRows.Get(dataSource);
         /// <summary>(value, text) of every item: the DataSource rows when set, else Items.</summary>
         public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<object, string>> GetItems()
@@ -337,7 +317,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public Color AutomaticColor { get; set; } = Color.Black;
-        public bool ShowColorDialog { get; set; } = true;
         public ColorEditStoreMode StoreColorAsInteger { get; set; }
         public override string GetDisplayText(object editValue)
         {
@@ -369,7 +348,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowScrollBars { get; set; }
         public double ZoomPercent { get; set; } = 100d;
         public System.Drawing.Drawing2D.InterpolationMode PictureInterpolationMode { get; set; }
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public override string GetDisplayText(object editValue) => "";
         public override string EditorTypeName => "PictureEdit";
         protected internal override BaseEdit CreateEditorInstance() => new PictureEdit();
