@@ -98,7 +98,7 @@ namespace NorbeRia.Uc
 			components = new System.ComponentModel.Container();
 			BdgAlerts = new BindingSource(components) { DataSource = typeof(AlertRow) };
 
-			tblHeader = new TableLayoutPanel { Dock = DockStyle.Top, Height = 34, ColumnCount = 3, RowCount = 1 };
+			tblHeader = new TableLayoutPanel { Dock = DockStyle.Top, Height = 34, ColumnCount = 4, RowCount = 1 };
 			foreach (var (text, image, click) in new (string, System.Drawing.Image, EventHandler)[]
 			{
 				("Edit", Resources.editname_16x16, BtnEdit_Click),
@@ -113,6 +113,7 @@ namespace NorbeRia.Uc
 				tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
 				tblHeader.Controls.Add(button);
 			}
+			tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridView1 = new GridView { GridControl = gridControl1 };

@@ -243,9 +243,10 @@ namespace NorbeRia.Uc
 			chkStatus = new DevExpress.XtraEditors.CheckedComboBoxEdit { Dock = DockStyle.Fill };
 			chkStatus.Popup += ChkStatus_Popup;
 
-			tblHeader = new TableLayoutPanel { Dock = DockStyle.Top, Height = 34, ColumnCount = 8, RowCount = 1 };
+			tblHeader = new TableLayoutPanel { Dock = DockStyle.Top, Height = 34, ColumnCount = 9, RowCount = 1 };
 			foreach (var width in new[] { 100, 100, 100, 70, 200, 100, 100, 100 })
 				tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, width));
+			tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 			tblHeader.Controls.AddRange(new Control[] { btnAdd, btnEdit, btnDelete, lblStatus, chkStatus, btnRefresh, btnClearAll, btnClose });
 
 			var ctxTransaction = new ContextMenuStrip(components);
