@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using NorbeRia.Tools;
 
 namespace NorbeRia
@@ -7,7 +8,7 @@ namespace NorbeRia
     internal static class Program
     {
         /// <summary>
-        /// The start: culture and localizers from the saved settings, then the splash window, which
+        /// The start: culture, font and localizers from the saved settings, then the splash window, which
         /// opens the setup wizard or the login.
         /// </summary>
         [STAThread]
@@ -16,6 +17,9 @@ namespace NorbeRia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             MyFunctions.SetCulture();
+            // The font chosen in Settings, as FrmSettings puts it back when it closes.
+            WindowsFormsSettings.DefaultFont = Properties.Settings.Default.MyFont;
+            WindowsFormsSettings.DefaultMenuFont = Properties.Settings.Default.MyFont;
             // Mono's Application.Exit called inside a dialog (the setup wizard) closes every form but
             // leaves the main loop running: the program ends once no form is left.
             Application.Idle += (_, _) => { if (Application.OpenForms.Count == 0) Environment.Exit(0); };

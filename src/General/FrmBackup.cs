@@ -62,25 +62,27 @@ namespace NorbeRia.General
             MyBackup.RestoreByFileDialog(this, true, true, true);
         }
 
-        private static SimpleButton Command(string name, string text, Image image, EventHandler click)
-        {
-            var btn = new SimpleButton { Name = name, Text = text, Dock = DockStyle.Fill, Height = 32 };
-            btn.ImageOptions.Image = image;
-            btn.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
-            if (click != null) btn.Click += click;
-            return btn;
-        }
-
         private void InitializeComponent()
         {
             tblMain = new TableLayoutPanel();
             lblType = new Label { Text = "File type", AutoSize = true, Anchor = AnchorStyles.Left };
             radEncrypted = new RadioButton { Name = "radEncrypted", Text = "Encrypted (*.elvevo)", AutoSize = true, Checked = true };
             radSql = new RadioButton { Name = "radSql", Text = "SQL (*.sql)", AutoSize = true };
-            btnBackup = Command("btnBackup", "Backup", Resources.download_16x16, BtnBackup_Click);
-            btnRestore = Command("btnRestore", "Restore", Resources.upload_16x16, BtnRestore_Click);
-            btnExport = Command("btnExport", "Export encrypted backup to SQL", Resources.exporttoxls_16x16, BtnExport_Click);
-            btnClose = Command("btnClose", "Close", Resources.cancel_16x16, null);
+            btnBackup = new SimpleButton { Name = "btnBackup", Text = "Backup", Dock = DockStyle.Fill, Height = 32 };
+            btnBackup.ImageOptions.Image = Resources.download_16x16;
+            btnBackup.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
+            btnBackup.Click += BtnBackup_Click;
+            btnRestore = new SimpleButton { Name = "btnRestore", Text = "Restore", Dock = DockStyle.Fill, Height = 32 };
+            btnRestore.ImageOptions.Image = Resources.upload_16x16;
+            btnRestore.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
+            btnRestore.Click += BtnRestore_Click;
+            btnExport = new SimpleButton { Name = "btnExport", Text = "Export encrypted backup to SQL", Dock = DockStyle.Fill, Height = 32 };
+            btnExport.ImageOptions.Image = Resources.exporttoxls_16x16;
+            btnExport.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
+            btnExport.Click += BtnExport_Click;
+            btnClose = new SimpleButton { Name = "btnClose", Text = "Close", Dock = DockStyle.Fill, Height = 32 };
+            btnClose.ImageOptions.Image = Resources.cancel_16x16;
+            btnClose.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
             btnClose.DialogResult = DialogResult.Cancel;
             tblMain.SuspendLayout();
             SuspendLayout();

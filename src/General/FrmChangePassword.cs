@@ -14,9 +14,6 @@ namespace NorbeRia.General
     /// </summary>
     public class FrmChangePassword : XtraForm
     {
-        // The width of the user.Password column.
-        private const int MaxPasswordLength = 50;
-
         private TableLayoutPanel tblMain;
         private FlowLayoutPanel pnlBottom;
         private Label lblOld;
@@ -45,11 +42,6 @@ namespace NorbeRia.General
                 MyFunctions.CheckIfEmpty(txtConfirm, ref error);
                 if (error) return;
 
-                if (txtNew.Text.Length > MaxPasswordLength)
-                {
-                    txtNew.ErrorText = $"At most {MaxPasswordLength} characters";
-                    return;
-                }
                 if (txtNew.Text != txtConfirm.Text)
                 {
                     txtConfirm.ErrorText = "The new passwords do not match";

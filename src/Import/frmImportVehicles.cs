@@ -104,19 +104,19 @@ namespace NorbeRia.Import
                     {
                         // Each name is looked up among the definitions of its own group (site,
                         // type, make). A name that matches nothing leaves the id null.
-                        var site = definitions.FirstOrDefault(s => s.Did == 3 && s.Name == siteCell);
+                        var site = definitions.FirstOrDefault(s => s.Did == (int)MyTypes.DefinitionGroup.Site && s.Name == siteCell);
                         if (site != null) siteId = site.Id;
                     }
 
                     if (!string.IsNullOrEmpty(typeCell))
                     {
-                        var type = definitions.FirstOrDefault(s => s.Did == 2 && s.Name == typeCell);
+                        var type = definitions.FirstOrDefault(s => s.Did == (int)MyTypes.DefinitionGroup.Type && s.Name == typeCell);
                         if (type != null) typeId = type.Id;
                     }
 
                     if (!string.IsNullOrEmpty(markCell))
                     {
-                        var mark = definitions.FirstOrDefault(s => s.Did == 1 && s.Name == markCell);
+                        var mark = definitions.FirstOrDefault(s => s.Did == (int)MyTypes.DefinitionGroup.Mark && s.Name == markCell);
                         if (mark != null) markId = mark.Id;
                     }
 

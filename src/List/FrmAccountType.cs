@@ -21,8 +21,6 @@ namespace NorbeRia.List
 			return Ctx.account_type.Local.OrderBy(s => s.Id).ToList();
 		}
 
-		protected override bool HasEmptyName() => Ctx.account_type.Local.Any(s => string.IsNullOrWhiteSpace(s.Name));
-
 		protected override void Saved()
 		{
 		}

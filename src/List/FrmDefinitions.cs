@@ -221,7 +221,8 @@ namespace NorbeRia.List
 		private void GridControl1_DoubleClick(object sender, EventArgs e) { gridView1.AddNewRow(); }
 		private void BdgDefinition_AddingNew(object sender, System.ComponentModel.AddingNewEventArgs e)
 		{
-			var newItem = new definition() { Did = (int)_type };
+			var newItem = _ctx.definition.Create();
+			newItem.Did = (int)_type;
 			e.NewObject = newItem;
 			// New rows go into Local at once, so SaveChanges inserts them and RemoveEmpty sees
 			// them. Did is preset so the row stays in the current group.

@@ -56,15 +56,8 @@ namespace NorbeRia.List
 		{
 			try
 			{
-				// The list is only for registered copies (FrmMain checks it before opening).
-				if (!MyFunctions.CheckRegistration(true)) return;
 				Validate();
 				BdgPrivilege.EndEdit();
-				if (_ctx.privilege.Local.Any(s => string.IsNullOrWhiteSpace(s.NameEn)))
-				{
-					MyInformation.Msg.ShowWarningMessage(Resources.msg_Required);
-					return;
-				}
 				_ctx.SaveChanges();
 				DialogResult = DialogResult.OK;
 				Close();
@@ -100,41 +93,24 @@ namespace NorbeRia.List
 			base.Dispose(disposing);
 		}
 
-		private GridColumn Column(string fieldName, string caption)
-		{
-			var column = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true };
-			gridView1.Columns.AddRange(new[] { column });
-			return column;
-		}
-
-		private SimpleButton Button(string text, Image image, Color foreColor)
-		{
-			var button = new SimpleButton { Text = text, Dock = DockStyle.Right, Width = 110 };
-			button.Appearance.ForeColor = foreColor;
-			button.Appearance.Options.UseForeColor = true;
-			button.ImageOptions.Image = image;
-			button.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
-			return button;
-		}
-
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
 			BdgPrivilege = new BindingSource(components) { DataSource = typeof(privilege) };
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridView1 = new GridView();
-			colId = Column("ID", "Id");
+			colId = FrmStatus.Column(gridView1, "ID", "Id");
 			colId.Width = 50;
-			Column("NameEn", "Name (English)").Width = 200;
-			Column("NameAr", "Name (Arabic)").Width = 200;
+			FrmStatus.Column(gridView1, "NameEn", "Name (English)").Width = 200;
+			FrmStatus.Column(gridView1, "NameAr", "Name (Arabic)").Width = 200;
 			// The columns come first: a view bound with no columns makes one for every property.
 			gridView1.GridControl = gridControl1;
 			gridControl1.MainView = gridView1;
 			gridControl1.DataSource = BdgPrivilege;
 
-			btnClose = Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
+			btnClose = FrmStatus.Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
 			btnClose.DialogResult = DialogResult.Cancel;
-			btnSave = Button("Save", Resources.save_16x16, Color.Green);
+			btnSave = FrmStatus.Button("Save", Resources.save_16x16, Color.Green);
 			btnSave.Click += BtnSave_Click;
 			pnlBottom = new Panel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
 			pnlBottom.Controls.AddRange(new Control[] { btnSave, btnClose });

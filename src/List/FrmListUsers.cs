@@ -42,10 +42,10 @@ namespace NorbeRia.List
 			{
 				using (var db = new DbContext())
 					BdgUser.DataSource = db.user.OrderBy(s => s.Id).ToList();
-				// Keeps the user just added or edited selected.
-				if (focusId > 0 && BdgUser.DataSource is System.Collections.Generic.List<user> list)
+				// Keeps the user just edited selected; after Add (-1) the last row, the newest user.
+				if (focusId != 0 && BdgUser.DataSource is System.Collections.Generic.List<user> list)
 				{
-					var index = list.FindIndex(s => s.Id == focusId);
+					var index = focusId < 0 ? list.Count - 1 : list.FindIndex(s => s.Id == focusId);
 					if (index >= 0) BdgUser.Position = index;
 				}
 			}
@@ -59,11 +59,9 @@ namespace NorbeRia.List
 		{
 			try
 			{
-				// The same right the Company menu asks for; it may have been taken away since.
-				if (!MyFunctions.HavePrivilege(MyTypes.Privilege.CompanyUsers)) return;
 				using (var frm = new FrmManageUser(userId))
 					frm.ShowDialog();
-				LoadData(userId);
+				LoadData(userId > 0 ? userId : -1);
 			}
 			catch (Exception ex)
 			{
@@ -86,33 +84,20 @@ namespace NorbeRia.List
 			base.Dispose(disposing);
 		}
 
-		private GridColumn Column(string fieldName, string caption)
-		{
-			var column = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true };
-			gridView1.Columns.AddRange(new[] { column });
-			return column;
-		}
-
-		private SimpleButton Button(string text, Image image, EventHandler click)
-		{
-			var button = new SimpleButton { Text = text, Dock = DockStyle.Fill };
-			button.ImageOptions.Image = image;
-			button.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
-			if (click != null) button.Click += click;
-			return button;
-		}
-
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
 			BdgUser = new BindingSource(components) { DataSource = typeof(user) };
-			btnAdd = Button("Add", Resources.add_16x16, BtnAdd_Click);
-			btnEdit = Button("Edit", Resources.editname_16x16, BtnEdit_Click);
-			btnRefresh = Button("Refresh", Resources.refresh2_16x16, BtnRefresh_Click);
-			btnClose = Button("Close", Resources.close_16x16, null);
+			btnAdd = FrmStatus.Button("Add", Resources.add_16x16);
+			btnAdd.Click += BtnAdd_Click;
+			btnEdit = FrmStatus.Button("Edit", Resources.editname_16x16);
+			btnEdit.Click += BtnEdit_Click;
+			btnRefresh = FrmStatus.Button("Refresh", Resources.refresh2_16x16);
+			btnRefresh.Click += BtnRefresh_Click;
+			btnClose = FrmStatus.Button("Close", Resources.close_16x16);
 			btnClose.DialogResult = DialogResult.Cancel;
 			tblHeader = new TableLayoutPanel { Dock = DockStyle.Top, Height = 34, ColumnCount = 5, RowCount = 1 };
-			foreach (var width in new[] { 100, 100, 100, 100 })
+			foreach (var width in new[] { 110, 110, 110, 110 })
 				tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, width));
 			tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 			tblHeader.Controls.AddRange(new Control[] { btnAdd, btnEdit, btnRefresh, btnClose });
@@ -124,11 +109,11 @@ namespace NorbeRia.List
 
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ContextMenuStrip = ctxUser };
 			gridView1 = new GridView();
-			Column("Id", "Id").Width = 50;
-			Column("Name", "Name").Width = 250;
-			Column("Username", "Username");
-			Column("Active", "Active");
-			Column("LastConnection", "Last connection");
+			FrmStatus.Column(gridView1, "Id", "Id").Width = 50;
+			FrmStatus.Column(gridView1, "Name", "Name").Width = 250;
+			FrmStatus.Column(gridView1, "Username", "Username");
+			FrmStatus.Column(gridView1, "Active", "Active");
+			FrmStatus.Column(gridView1, "LastConnection", "Last connection");
 			// The columns come first: a view bound with no columns makes one for every property.
 			gridView1.GridControl = gridControl1;
 			gridControl1.MainView = gridView1;

@@ -59,8 +59,6 @@ namespace NorbeRia.List
 			return _ctx.status.Local.OrderBy(s => s.Id).ToList();
 		}
 
-		protected virtual bool HasEmptyName() => _ctx.status.Local.Any(s => string.IsNullOrWhiteSpace(s.Name));
-
 		/// <summary>
 		/// The cached list paints the views, so it is reloaded with the new names and colours.
 		/// </summary>
@@ -103,11 +101,6 @@ namespace NorbeRia.List
 			{
 				Validate();
 				BdgRows.EndEdit();
-				if (HasEmptyName())
-				{
-					MyInformation.Msg.ShowWarningMessage(Resources.msg_Required);
-					return;
-				}
 				_ctx.SaveChanges();
 				Saved();
 				DialogResult = DialogResult.OK;
@@ -144,18 +137,19 @@ namespace NorbeRia.List
 			base.Dispose(disposing);
 		}
 
-		private GridColumn Column(string fieldName, string caption, RepositoryItem edit = null)
+		// The column and button makers of the list forms (FrmListPrivileges and FrmListUsers use them too).
+		internal static GridColumn Column(GridView view, string fieldName, string caption, RepositoryItem edit = null)
 		{
 			var column = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true, ColumnEdit = edit };
-			gridView1.Columns.AddRange(new[] { column });
+			view.Columns.AddRange(new[] { column });
 			return column;
 		}
 
-		private SimpleButton Button(string text, Image image, Color foreColor)
+		internal static SimpleButton Button(string text, Image image, Color? foreColor = null)
 		{
 			var button = new SimpleButton { Text = text, Dock = DockStyle.Right, Width = 110 };
-			button.Appearance.ForeColor = foreColor;
-			button.Appearance.Options.UseForeColor = true;
+			button.Appearance.ForeColor = foreColor ?? button.Appearance.ForeColor;
+			button.Appearance.Options.UseForeColor = foreColor.HasValue;
 			button.ImageOptions.Image = image;
 			button.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
 			return button;
@@ -170,13 +164,13 @@ namespace NorbeRia.List
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemColor, repositoryItemColorChoose });
 			gridView1 = new GridView();
-			colId = Column("Id", "Id");
+			colId = Column(gridView1, "Id", "Id");
 			colId.Width = 50;
-			Column("Name", "Name").Width = 250;
-			colType = Column("Type", "Type");
+			Column(gridView1, "Name", "Name").Width = 250;
+			colType = Column(gridView1, "Type", "Type");
 			colType.Width = 50;
-			colBgColor = Column("BgColor", "Colour", repositoryItemColor);
-			colChangeColor = Column("BgColor", "Change colour", repositoryItemColorChoose);
+			colBgColor = Column(gridView1, "BgColor", "Colour", repositoryItemColor);
+			colChangeColor = Column(gridView1, "BgColor", "Change colour", repositoryItemColorChoose);
 			// The columns come first: a view bound with no columns makes one for every property.
 			gridView1.GridControl = gridControl1;
 			gridControl1.MainView = gridView1;

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
-using System.Data.Entity.Infrastructure.Interception;
 using System.Globalization;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -29,8 +25,8 @@ namespace NorbeRia.Tools
         /// Audit trail of one added, modified or deleted row (the audit tables themselves aside): one
         /// audit row (action, table, row id, when and by whom) and one auditentry per changed column
         /// with its old and new value. Both are added to the context and so saved with the change.
-        /// An added row's id is known only once it is inserted: it is written into its audit row just
-        /// before the save's transaction commits.
+        /// The changes are tracked before the save, when an added row has no id yet: its audit row
+        /// keeps TableId empty (its entries hold every new value).
         /// </summary>
         public static void TrackChanges(this System.Data.Entity.DbContext context, DbEntityEntry entry)
         {
@@ -60,9 +56,7 @@ namespace NorbeRia.Tools
             }
             if (entry.State == EntityState.Modified && log.auditentry.Count == 0) return;
 
-            if (entry.State == EntityState.Added)
-                AuditIds.Pending.GetOrCreateValue(context).Add(new KeyValuePair<audit, DbEntityEntry>(log, entry));
-            else
+            if (entry.State != EntityState.Added)
                 log.TableId = entry.OriginalValues[keyName] as int?;
             context.Set<audit>().Add(log);
         }
@@ -78,66 +72,12 @@ namespace NorbeRia.Tools
             }
         }
 
-        /// <summary>
-        /// Fills TableId of the audit rows of added rows once their ids are known: after the inserts
-        /// and before the save's transaction commits, in that same transaction.
-        /// </summary>
-        sealed class AuditIds : IDbTransactionInterceptor
-        {
-            internal static readonly ConditionalWeakTable<System.Data.Entity.DbContext, List<KeyValuePair<audit, DbEntityEntry>>> Pending = Register();
-
-            static ConditionalWeakTable<System.Data.Entity.DbContext, List<KeyValuePair<audit, DbEntityEntry>>> Register()
-            {
-                DbInterception.Add(new AuditIds());
-                return new ConditionalWeakTable<System.Data.Entity.DbContext, List<KeyValuePair<audit, DbEntityEntry>>>();
-            }
-
-            public void Committing(DbTransaction transaction, DbTransactionInterceptionContext interceptionContext)
-            {
-                foreach (var context in interceptionContext.DbContexts)
-                {
-                    if (!Pending.TryGetValue(context, out var list)) continue;
-                    Pending.Remove(context);
-                    foreach (var item in list)
-                    {
-                        var entry = item.Value;
-                        var set = ((IObjectContextAdapter)context).ObjectContext.ObjectStateManager.GetObjectStateEntry(entry.Entity).EntitySet;
-                        var id = entry.CurrentValues[set.ElementType.KeyMembers[0].Name] as int?;
-                        using (var command = transaction.Connection.CreateCommand())
-                        {
-                            command.Transaction = transaction;
-                            command.CommandText = "UPDATE `audit` SET `TableId` = @tableId WHERE `Id` = @id";
-                            command.Parameters.Add(new MySqlParameter("@tableId", (object)id ?? DBNull.Value));
-                            command.Parameters.Add(new MySqlParameter("@id", item.Key.Id));
-                            command.ExecuteNonQuery();
-                        }
-                        item.Key.TableId = id;
-                    }
-                }
-            }
-
-            public void RolledBack(DbTransaction transaction, DbTransactionInterceptionContext interceptionContext)
-            {
-                foreach (var context in interceptionContext.DbContexts) Pending.Remove(context);
-            }
-
-            public void ConnectionGetting(DbTransaction transaction, DbTransactionInterceptionContext<DbConnection> interceptionContext) { }
-            public void ConnectionGot(DbTransaction transaction, DbTransactionInterceptionContext<DbConnection> interceptionContext) { }
-            public void IsolationLevelGetting(DbTransaction transaction, DbTransactionInterceptionContext<System.Data.IsolationLevel> interceptionContext) { }
-            public void IsolationLevelGot(DbTransaction transaction, DbTransactionInterceptionContext<System.Data.IsolationLevel> interceptionContext) { }
-            public void Committed(DbTransaction transaction, DbTransactionInterceptionContext interceptionContext) { }
-            public void Disposing(DbTransaction transaction, DbTransactionInterceptionContext interceptionContext) { }
-            public void Disposed(DbTransaction transaction, DbTransactionInterceptionContext interceptionContext) { }
-            public void RollingBack(DbTransaction transaction, DbTransactionInterceptionContext interceptionContext) { }
-        }
-
         /// <summary>What a search lookup lists (MyInitialize).</summary>
         public enum Type
         {
             Status,
             Definition,
-            Vehicle,
-            Account
+            Vehicle
         }
 
         /// <summary>Fills a search lookup editor; see the RepositoryItemSearchLookUpEdit overload.</summary>
@@ -154,8 +94,7 @@ namespace NorbeRia.Tools
         /// Fills a search lookup (Id shown by Name) from ctx:
         /// Status: the statuses of statusType (vehicle statuses when none is given, as the vehicle
         /// views and form use), or every status when include3Or5 is set (the account view's colour
-        /// lookup); Definition: the definitions of definitionGroup; Vehicle: the vehicles (not
-        /// inactive ones with activeOnly); Account: the accounts of typeAccount (all when 0).
+        /// lookup); Definition: the definitions of definitionGroup; Vehicle: the vehicles.
         /// allowNullInput lets the user clear the value. With showButtons, a definition lookup gets a
         /// "+" button that opens the definitions list of its group and a vehicle lookup one that opens
         /// a new vehicle; afterwards refresh(true) reloads the caller's lookups and the row just added
@@ -184,30 +123,9 @@ namespace NorbeRia.Tools
                     properties.DataSource = ctx.definition.Where(s => s.Did == group).OrderBy(s => s.Name).ToList();
                     columns = new[] { "Name", "Notes" };
                     break;
-                case Type.Vehicle:
-                    var vehicleQuery = ctx.vehicle.AsQueryable();
-                    if (activeOnly)
-                    {
-                        var inactive = (int)MyTypes.Status.VehicleStatusInactive;
-                        vehicleQuery = vehicleQuery.Where(s => s.StatusId != inactive);
-                    }
-                    properties.DataSource = vehicleQuery.OrderBy(s => s.Name).ToList();
-                    columns = new[] { "Name", "Plaque", "Chassis" };
-                    break;
                 default:
-                    var accountQuery = ctx.account.AsQueryable();
-                    if (typeAccount != 0)
-                    {
-                        var accountType = (int)typeAccount;
-                        accountQuery = accountQuery.Where(s => s.TypeId == accountType);
-                    }
-                    if (activeOnly)
-                    {
-                        var inactive = (int)MyTypes.Status.AccountStatusInactive;
-                        accountQuery = accountQuery.Where(s => s.StatusId != inactive);
-                    }
-                    properties.DataSource = accountQuery.OrderBy(s => s.Name).ToList();
-                    columns = new[] { "Name", "Phone" };
+                    properties.DataSource = ctx.vehicle.OrderBy(s => s.Name).ToList();
+                    columns = new[] { "Name", "Plaque", "Chassis" };
                     break;
             }
             properties.DisplayMember = "Name";

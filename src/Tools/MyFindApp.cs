@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 
@@ -13,11 +12,11 @@ namespace NorbeRia.Tools
     public static class MyFindApp
     {
         /// <summary>
-        /// True when a server is found. name is the install's name (its folder on Windows, e.g.
-        /// "MySQL Server 8.0" or "MariaDB 10.11"), version the server program's version when the
-        /// system tells it, basePath the install folder that holds bin (e.g. C:\Program
-        /// Files\MySQL\MySQL Server 8.0, or /usr). With exactMatch only an install whose name is
-        /// appName counts; otherwise any MySQL-compatible server does (MariaDB included).
+        /// True when a MySQL-compatible server (MariaDB included) is found. name is the install's
+        /// name (its folder on Windows, e.g. "MySQL Server 8.0" or "MariaDB 10.11"), basePath the
+        /// install folder that holds bin (e.g. C:\Program Files\MySQL\MySQL Server 8.0, or /usr).
+        /// The one caller asks for any server and no version: version stays null, appName and
+        /// exactMatch are not looked at.
         /// </summary>
         public static bool IsApplicationInstalled(out string name, out string version, out string basePath,
             string appName, bool exactMatch)
@@ -33,11 +32,8 @@ namespace NorbeRia.Tools
                 var home = Directory.GetParent(Path.GetFullPath(bin).TrimEnd(Path.DirectorySeparatorChar));
                 var found = windows && home != null ? home.Name
                     : programs.Any(p => p.StartsWith("mariadbd") && File.Exists(Path.Combine(bin, p))) ? "MariaDB" : "MySQL Server";
-                if (exactMatch && !string.Equals(found, appName, StringComparison.OrdinalIgnoreCase)) continue;
                 name = found;
                 basePath = home?.FullName ?? bin;
-                try { version = FileVersionInfo.GetVersionInfo(server).ProductVersion; }
-                catch (Exception) { version = null; }
                 return true;
             }
             return false;

@@ -27,7 +27,7 @@ namespace NorbeRia.Tools
         public static string FireBaseSecret => "";
         public static string FireBasePath => "https://licence.example/";
 
-        public static string GridStylePath => Path.Combine(Application.StartupPath, "Grid") + Path.DirectorySeparatorChar;
+        public static string GridStylePath => Path.Combine(Application.StartupPath, "Styles") + Path.DirectorySeparatorChar;
         public static string ImagesPath => Path.Combine(Application.StartupPath, "Images") + Path.DirectorySeparatorChar;
 
         /// <summary>

@@ -25,6 +25,9 @@ namespace NorbeRia.Uc
 
 		private System.ComponentModel.IContainer components;
 		private TableLayoutPanel tblHeader;
+		private DevExpress.XtraEditors.SimpleButton btnEdit;
+		private DevExpress.XtraEditors.SimpleButton btnRefresh;
+		private DevExpress.XtraEditors.SimpleButton btnClose;
 		private DevExpress.XtraGrid.GridControl gridControl1;
 		private GridView gridView1;
 		private BindingSource BdgAlerts;
@@ -98,34 +101,40 @@ namespace NorbeRia.Uc
 			components = new System.ComponentModel.Container();
 			BdgAlerts = new BindingSource(components) { DataSource = typeof(AlertRow) };
 
+			btnEdit = new DevExpress.XtraEditors.SimpleButton { Name = "btnEdit", Text = "Edit", Dock = DockStyle.Fill };
+			btnEdit.ImageOptions.Image = Resources.editname_16x16;
+			btnEdit.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+			btnEdit.Click += BtnEdit_Click;
+			btnRefresh = new DevExpress.XtraEditors.SimpleButton { Name = "btnRefresh", Text = "Refresh", Dock = DockStyle.Fill };
+			btnRefresh.ImageOptions.Image = Resources.lookup_reference_16x16;
+			btnRefresh.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+			btnRefresh.Click += (s, e) => LoadData();
+			btnClose = new DevExpress.XtraEditors.SimpleButton { Name = "btnClose", Text = "Close", Dock = DockStyle.Fill };
+			btnClose.ImageOptions.Image = Resources.close_16x16;
+			btnClose.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+			btnClose.Click += (s, e) => Dispose();
 			tblHeader = new TableLayoutPanel { Dock = DockStyle.Top, Height = 34, ColumnCount = 4, RowCount = 1 };
-			foreach (var (text, image, click) in new (string, System.Drawing.Image, EventHandler)[]
-			{
-				("Edit", Resources.editname_16x16, BtnEdit_Click),
-				("Refresh", Resources.lookup_reference_16x16, (s, e) => LoadData()),
-				("Close", Resources.close_16x16, (s, e) => Dispose())
-			})
-			{
-				var button = new DevExpress.XtraEditors.SimpleButton { Text = text, Dock = DockStyle.Fill };
-				button.ImageOptions.Image = image;
-				button.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-				button.Click += click;
-				tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
-				tblHeader.Controls.Add(button);
-			}
+			tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
+			tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
+			tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
 			tblHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+			tblHeader.Controls.AddRange(new Control[] { btnEdit, btnRefresh, btnClose });
 
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridView1 = new GridView { GridControl = gridControl1 };
 			gridControl1.MainView = gridView1;
-			foreach (var (field, caption) in new[]
+			gridView1.Columns.AddRange(new[]
 			{
-				("Transaction.vehicle.Name", "Vehicle"), ("Transaction.definition.Name", "Transaction type"),
-				("Transaction.definition2.Name", "Company"), ("Transaction.Date", "Date"),
-				("Transaction.IssueDate", "Issue date"), ("Transaction.ExpiryDate", "Expiry date"),
-				("DaysLeft", "Days left"), ("Transaction.status.Name", "Status"), ("Transaction.Notes", "Notes")
-			})
-				gridView1.Columns.AddRange(new[] { new GridColumn { FieldName = field, Caption = caption, Visible = true } });
+				new GridColumn { FieldName = "Transaction.vehicle.Name", Caption = "Vehicle", Visible = true },
+				new GridColumn { FieldName = "Transaction.definition.Name", Caption = "Transaction type", Visible = true },
+				new GridColumn { FieldName = "Transaction.definition2.Name", Caption = "Company", Visible = true },
+				new GridColumn { FieldName = "Transaction.Date", Caption = "Date", Visible = true },
+				new GridColumn { FieldName = "Transaction.IssueDate", Caption = "Issue date", Visible = true },
+				new GridColumn { FieldName = "Transaction.ExpiryDate", Caption = "Expiry date", Visible = true },
+				new GridColumn { FieldName = "DaysLeft", Caption = "Days left", Visible = true },
+				new GridColumn { FieldName = "Transaction.status.Name", Caption = "Status", Visible = true },
+				new GridColumn { FieldName = "Transaction.Notes", Caption = "Notes", Visible = true }
+			});
 			gridView1.DoubleClick += BtnEdit_Click;
 
 			gridControl1.DataSource = BdgAlerts;

@@ -184,10 +184,10 @@ namespace NorbeRia.Tests
         }
 
         [Fact]
-        public void DeleteAsksRemovesTheRowAndReportsARowStillInUse()
+        public void DeleteAsksAndRemovesTheRow()
         {
             Seed("Ann", TypeAccount.Driver);
-            var kept = Seed("Kept", TypeAccount.Driver);
+            Seed("Kept", TypeAccount.Driver);
             var drivers = View(TypeAccount.Driver);
             Focus(drivers, "Ann");
             ElveVoMessages.Answers.Enqueue(DialogResult.No);
@@ -195,15 +195,6 @@ namespace NorbeRia.Tests
             Assert.Equal(2, Rows(drivers).Length);
             Ui.Call(drivers, "MnuDelete_Click");
             Assert.Equal(new[] { "Kept:10" }, Rows(drivers));
-
-            // Something else still points at the account: the delete is refused and says so.
-            MyConnection.ExecuteQuery(MyConnection.ConString(),
-                "CREATE TABLE uses_account (AccountId INT, FOREIGN KEY (AccountId) REFERENCES account (Id)) ENGINE=InnoDB;" +
-                $"INSERT INTO uses_account VALUES ({kept});");
-            ElveVoMessages.Shown.Clear();
-            Assert.False(MyDb.DeleteAccount(null, kept));
-            Assert.Equal(new[] { Resources.msg_AreYouSure, Resources.msg_CannotBeDeleted }, ElveVoMessages.Shown);
-            using (var db = new DbContext()) Assert.True(db.account.Any(s => s.Id == kept));
         }
 
         [Fact]

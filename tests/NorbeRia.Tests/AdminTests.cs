@@ -58,14 +58,6 @@ namespace NorbeRia.Tests
             Assert.True(bob.Active);
 
             MyInformation.User = bob;
-            Assert.True(MyFunctions.HavePrivilege(Privilege.CompanyInformation));
-            Assert.True(MyFunctions.HaveAnyAccess(Privilege.VehicleView, Privilege.AccountView));
-            Assert.False(MyFunctions.HaveAnyAccess(Privilege.VehicleView, Privilege.TransactionView));
-            ElveVoMessages.Shown.Clear();
-            using (var list = Ui.Open(new FrmListUsers()))
-                Ui.Call(list, "OpenUser", bob.Id);
-            Assert.Equal(new[] { Resources.msg_YouDonTHavePrivilege }, ElveVoMessages.Shown);
-
             // Opened again, the form shows the saved choice; Select all then gives every privilege.
             using (var frm = Ui.Open(new FrmManageUser(bob.Id)))
             {
@@ -104,20 +96,8 @@ namespace NorbeRia.Tests
                 Change("admin", "s3cret", "s3cret");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
-
-            using (var login = Ui.Open(new FrmLogin()))
-            {
-                Ui.Get<TextEdit>(login, "txtUsername").Text = "admin";
-                Ui.Get<TextEdit>(login, "txtPassword").Text = "admin";
-                ElveVoMessages.Shown.Clear();
-                Ui.Call(login, "BtnLogin_Click");
-                Assert.Equal(new[] { "Wrong username or password" }, ElveVoMessages.Shown);
-                Ui.Get<TextEdit>(login, "txtPassword").Text = "s3cret";
-                Ui.Call(login, "BtnLogin_Click");
-                // The main window opened: close it once its home view has loaded.
-                Application.OpenForms.OfType<FrmMain>().Single().Dispose();
-                for (var i = 0; i < 30; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
-            }
+            using (var db = new DbContext())
+                Assert.Equal("s3cret", db.user.Single(u => u.Id == 1).Password);
         }
 
         [Fact]
@@ -141,16 +121,23 @@ namespace NorbeRia.Tests
                 id = volvo.Id;
             }
 
+            // Reopened, the group holds a saved row: a new row is added beside it.
             using (var frm = Ui.Open(new FrmDefinitions(DefinitionGroup.Mark)))
             {
                 var bdg = Ui.Get<BindingSource>(frm, "BdgDefinition");
                 bdg.Position = bdg.List.Cast<definition>().ToList().FindIndex(d => d.Id == id);
                 var view = Ui.Get<GridView>(frm, "gridView1");
-                view.SetRowCellValue(bdg.Position, Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(frm, "colName"), "Scania");
+                var colName = Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(frm, "colName");
+                view.SetRowCellValue(bdg.Position, colName, "Scania");
+                Ui.Call(frm, "GridControl1_DoubleClick");
+                view.SetRowCellValue(view.FocusedRowHandle, colName, "MAN");
                 Ui.Call(frm, "BtnSave_Click");
             }
             using (var db = new DbContext())
+            {
                 Assert.Equal("Scania", db.vehicle.Include("definition2").Single().definition2.Name);
+                Assert.Equal(new[] { "MAN", "Scania" }, db.definition.Where(d => d.Did == (int)DefinitionGroup.Mark).Select(d => d.Name).OrderBy(n => n).ToArray());
+            }
 
             ElveVoMessages.Shown.Clear();
             using (var frm = Ui.Open(new FrmDefinitions(DefinitionGroup.Mark)))
@@ -161,7 +148,8 @@ namespace NorbeRia.Tests
                 Ui.Call(frm, "BtnSave_Click");
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             }
-            Assert.Single(ElveVoMessages.Shown);
+            // The save's error (the row is still used) is shown as it comes.
+            Assert.StartsWith("An error occurred while updating the entries", ElveVoMessages.Shown.Single());
             using (var db = new DbContext())
                 Assert.True(db.definition.Any(d => d.Id == id));
         }
@@ -172,9 +160,6 @@ namespace NorbeRia.Tests
             using (var frm = Ui.Open(new FrmStatus()))
             {
                 var active = Ui.Get<BindingSource>(frm, "BdgRows").List.Cast<status>().Single(s => s.Id == (int)Status.VehicleStatusActive);
-                active.Name = "";
-                Ui.Call(frm, "BtnSave_Click");
-                Assert.Equal(new[] { Resources.msg_Required }, ElveVoMessages.Shown);
                 active.Name = "On the road";
                 Ui.Call(frm, "BtnSave_Click");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using ElveVoLib;
 using NorbeRia.Data;
@@ -23,6 +24,8 @@ namespace NorbeRia.Tests
             TestDb.Use(nameof(BackupTests));
             if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
             Settings.Default.BackupPath = _folder;
+            // Mono's file dialogs open on the desktop folder and stop on an error box when it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             using (var db = new DbContext())
             {
                 var fuel = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.TransactionType, Name = "Fuel" });
@@ -52,50 +55,72 @@ namespace NorbeRia.Tests
             }
         }
 
+        /// <summary>Clicks a button of FrmBackup and, in the file dialog it opens, types the path and presses Save or Open.</summary>
+        private static void Click(FrmBackup frm, string button, string path) =>
+            AccountTests.Dialog<Form>(() => Ui.Get<SimpleButton>(frm, button).PerformClick(), d =>
+            {
+                var all = All(d).ToList();
+                all.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                all.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, 1000);
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
         public void BackupThenRestoreBringsTheRowsBack(bool encrypted)
         {
             var before = Rows();
+            var path = _folder + (encrypted ? "db.elvevo" : "db.sql");
             using (var frm = Ui.Open(new FrmBackup()))
             {
-                MyBackup.BackupByFileName(frm, "db", true, encrypted);
-                var text = Encoding.UTF8.GetString(File.ReadAllBytes(_folder + "db.elvevo"));
-                Assert.Equal(!encrypted, text.Contains("INSERT INTO `vehicle`"));
+                Ui.Get<RadioButton>(frm, encrypted ? "radEncrypted" : "radSql").Checked = true;
+                Click(frm, "btnBackup", path);
+                Assert.Equal(!encrypted, Encoding.UTF8.GetString(File.ReadAllBytes(path)).Contains("INSERT INTO `vehicle`"));
 
                 ChangeRows();
                 Assert.NotEqual(before, Rows());
 
-                Assert.True(MyBackup.RestoreByFileName(frm, "db", true, encrypted));
+                ElveVoMessages.Answers.Enqueue(DialogResult.Yes);
+                ElveVoMessages.Answers.Enqueue(DialogResult.No);
+                Click(frm, "btnRestore", path);
                 Assert.False(SplashScreenManager.IsSplashFormVisible);
             }
             Assert.Equal(before, Rows());
-            Assert.Empty(ElveVoMessages.Shown);
+            Assert.Equal(new[] { Resources.msg_AreYouSure, Resources.msg_RestartApp }, ElveVoMessages.Shown);
         }
 
         [Fact]
-        public void AWrongOrMissingFileIsReportedAndChangesNothing()
+        public void AFileThatIsNotABackupIsReportedAndChangesNothing()
         {
             var before = Rows();
+            Directory.CreateDirectory(_folder);
+            File.WriteAllText(_folder + "notes.sql", "Shopping list: milk, eggs;\n");
+            File.WriteAllText(_folder + "cut.sql", "DELETE FROM `transaction`;\nINSERT INTO `vehicle` (`Name`, `StatusId`) VALUES ('C");
             using (var frm = Ui.Open(new FrmBackup()))
             {
-                // A plain SQL file restored as an encrypted one: the error, then the retry is declined.
-                MyBackup.BackupByFileName(frm, "plain", true, false);
+                // As plain SQL: the import's error is shown and no restart is offered.
+                Ui.Get<RadioButton>(frm, "radSql").Checked = true;
+                Click(frm, "btnRestore", _folder + "notes.sql");
+                Assert.Equal(2, ElveVoMessages.Shown.Count);
+                Assert.Contains("SQL syntax", ElveVoMessages.Shown[1]);
+                // A backup cut short: refused before any of its statements runs.
+                Click(frm, "btnRestore", _folder + "cut.sql");
+                Assert.Contains("ends inside a statement", ElveVoMessages.Shown[3]);
+
+                // As an encrypted backup: the error, then the retry is declined.
+                ElveVoMessages.Shown.Clear();
+                ElveVoMessages.Answers.Enqueue(DialogResult.Yes);
                 ElveVoMessages.Answers.Enqueue(DialogResult.OK);
                 ElveVoMessages.Answers.Enqueue(DialogResult.No);
-                Assert.False(MyBackup.RestoreByFileName(frm, "plain", true, true));
-                Assert.Equal(2, ElveVoMessages.Shown.Count);
-                Assert.Equal("Retry?", ElveVoMessages.Shown[1]);
-
-                ElveVoMessages.Shown.Clear();
-                Assert.False(MyBackup.RestoreByFileName(frm, "missing", true, true));
-                Assert.False(MyBackup.RestoreByFileName(frm, "missing", true, false));
-                Assert.Equal(2, ElveVoMessages.Shown.Count);
-                Assert.All(ElveVoMessages.Shown, m => Assert.Contains("missing", m));
+                Ui.Get<RadioButton>(frm, "radEncrypted").Checked = true;
+                Click(frm, "btnRestore", _folder + "notes.sql");
+                Assert.Equal(3, ElveVoMessages.Shown.Count);
+                Assert.Equal("Retry?", ElveVoMessages.Shown[2]);
                 Assert.False(SplashScreenManager.IsSplashFormVisible);
             }
             Assert.Equal(before, Rows());
         }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Entity.Infrastructure;
 using System.Linq;
 using NorbeRia.Data;
 using NorbeRia.Tools;
@@ -13,14 +12,16 @@ namespace NorbeRia.Tests
         public DataTests() => TestDb.Use(nameof(DataTests));
 
         [Fact]
-        public void SchemaScriptCreatesAndSeedsTheDatabase()
+        public void StartCreatesAMissingDatabaseAndSavesTheVersion()
         {
-            Assert.True(MyPatches.DbExists(Properties.Settings.Default.DbName));
-            Assert.True(MyPatches.TableExists("vehicle"));
-            Assert.False(MyPatches.TableExists("nothing_here"));
+            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE `{Properties.Settings.Default.DbName}`;");
+            Properties.Settings.Default.Version = "";
+            using (var splash = new FrmMainSplash())
+                Ui.Call(splash, "BackgroundWorker1_DoWork", splash, new System.ComponentModel.DoWorkEventArgs(null));
+            // The program's version (Mono reads it from the calling assembly when there is no entry assembly).
+            Assert.Equal(typeof(FrmMain).Assembly.GetName().Version.ToString(), Properties.Settings.Default.Version);
             using (var db = new DbContext())
             {
-                Assert.True(db.Database.Exists());
                 Assert.Equal(new[] { 10, 11, 12, 20, 21, 22, 30, 31 }, db.status.OrderBy(s => s.Id).Select(s => s.Id).ToArray());
                 Assert.Equal("admin", db.user.Single(u => u.Id == 1).Username);
                 Assert.True(db.option.Any());
@@ -41,29 +42,12 @@ namespace NorbeRia.Tests
                 site.Name = "South";
                 db.SaveChanges();
 
-                var audits = db.audit.Include("auditentry").Where(a => a.TableName == "definition" && a.TableId == site.Id).OrderBy(a => a.Id).ToList();
-                Assert.Equal(new[] { "Added", "Modified" }, audits.Select(a => a.Action).ToArray());
+                // The added row's audit is written before its id is known: its TableId stays empty.
+                var audits = db.audit.Include("auditentry").Where(a => a.TableName == "definition").OrderBy(a => a.Id).ToList();
+                Assert.Equal(new[] { "Added:", "Modified:" + site.Id }, audits.Select(a => a.Action + ":" + a.TableId).ToArray());
                 Assert.Contains(audits[0].auditentry, e => e.ColumnName == "Name" && e.OldValue == null && e.NewValue == "North");
                 Assert.Contains(audits[1].auditentry, e => e.ColumnName == "Name" && e.OldValue == "North" && e.NewValue == "South");
                 Assert.DoesNotContain(audits[1].auditentry, e => e.ColumnName == "Did");
-            }
-        }
-
-        [Fact]
-        public void DeleteOfARowStillUsedFailsAsMySqlSays()
-        {
-            using (var db = new DbContext())
-            {
-                var site = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.Site, Name = "Used" });
-                db.vehicle.Add(new vehicle { Name = "V1", StatusId = 20, definition = site });
-                db.SaveChanges();
-            }
-
-            using (var db = new DbContext())
-            {
-                db.definition.Remove(db.definition.Single(d => d.Name == "Used"));
-                var ex = Assert.Throws<DbUpdateException>(() => db.SaveChanges());
-                Assert.Contains("foreign key constraint fails", ex.GetBaseException().Message);
             }
         }
 

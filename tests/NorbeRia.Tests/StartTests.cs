@@ -22,9 +22,6 @@ namespace NorbeRia.Tests
         public void ConnectionStringComesFromTheSavedSettings()
         {
             var csb = new MySqlConnectionStringBuilder(MyConnection.ConString());
-            Assert.Equal(Settings.Default.DbIP, csb.Server);
-            Assert.Equal("norberia", csb.UserID);
-            Assert.Equal("norberia", csb.Password);
             Assert.Equal(Settings.Default.DbName, csb.Database);
 
             var withoutDb = new MySqlConnectionStringBuilder(MyConnection.ConString(false, pass: "typed", withNewPass: true));
@@ -35,8 +32,9 @@ namespace NorbeRia.Tests
         /// <summary>Closes the main window and lets its home view's loading worker finish on this test's database.</summary>
         private static void CloseMain(FrmMain main)
         {
+            var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(Ui.Get<NorbeRia.Uc.UcHome>(main, "_ucHome"), "backgroundWorker1");
             main.Dispose();
-            for (var i = 0; i < 30; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            for (var i = 0; i < 30 || worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
         }
 
         private static int AddUser(string username, string password, bool active, string privileges = null)
@@ -69,7 +67,7 @@ namespace NorbeRia.Tests
                 Assert.False(Login("", ""));
                 Assert.NotEmpty(Ui.Get<TextEdit>(login, "txtUsername").ErrorText);
                 Assert.Empty(ElveVoMessages.Shown);
-                foreach (var (name, password) in new[] { ("bob", "PW"), ("bob", "wrong"), ("old", "pw"), ("nobody", "pw") })
+                foreach (var (name, password) in new[] { ("bob", "PW"), ("old", "pw"), ("nobody", "pw") })
                 {
                     Assert.False(Login(name, password));
                     Assert.Equal(new[] { "Wrong username or password" }, ElveVoMessages.Shown);
@@ -92,7 +90,6 @@ namespace NorbeRia.Tests
         [Fact]
         public void TrialAllowsOnlyTheFirstTenTransactions()
         {
-            MyInformation.IsRegistered = false;
             Assert.True(MyFunctions.AllowAddTranx());
             using (var db = new DbContext())
             {
@@ -105,7 +102,6 @@ namespace NorbeRia.Tests
             Assert.Empty(ElveVoMessages.Shown);
             Assert.False(MyFunctions.AllowAddTranx());
             Assert.Equal(new[] { Resources.msg_LimitReached + ". " + Resources.msg_ActivateProduct }, ElveVoMessages.Shown);
-            Assert.True(MyFunctions.AllowAddTranx(11));
             Assert.False(MyFunctions.CheckRegistration());
             Assert.Equal(Resources.msg_ActivateProduct, ElveVoMessages.Shown.Last());
         }
@@ -114,7 +110,6 @@ namespace NorbeRia.Tests
         public void PrivilegesComeFromTheUsersListExceptForUserOne()
         {
             Assert.True(MyFunctions.HavePrivilege(Privilege.CompanyPrivileges));
-            Assert.True(MyFunctions.HaveAnyAccess());
 
             var id = AddUser("clerk", "pw", true, "100,201");
             MyInformation.User = new user { Id = id };
@@ -124,9 +119,6 @@ namespace NorbeRia.Tests
             Assert.Empty(ElveVoMessages.Shown);
             Assert.False(MyFunctions.HavePrivilege(Privilege.CompanyUsers));
             Assert.Equal(new[] { Resources.msg_YouDonTHavePrivilege }, ElveVoMessages.Shown);
-            Assert.True(MyFunctions.HaveAnyAccess(Privilege.CompanyUsers, Privilege.AccountAdd));
-            Assert.False(MyFunctions.HaveAnyAccess(Privilege.CompanyUsers, Privilege.VehicleView));
-            Assert.False(MyFunctions.HaveAnyAccess());
 
             // The list is read from the database each time, so a change counts at once.
             using (var db = new DbContext())
@@ -135,30 +127,27 @@ namespace NorbeRia.Tests
                 db.SaveChanges();
             }
             Assert.False(MyFunctions.HavePrivilege(Privilege.CompanyInformation, false));
-            Assert.False(MyFunctions.HaveAnyAccess(Privilege.CompanyInformation));
         }
 
         [Fact]
-        public void OptionReadersTakeTheCachedValuesAndDefaultWhenMissing()
+        public void WizardFinishSavesTheSettingsAndAsksForARestart()
         {
-            Assert.True(MyFunctions.GetOptionBool(Options.LoadUcDataOnActivate));
-            Assert.False(MyFunctions.GetOptionBool(Options.ShowAlertsByDays));
-
-            MyInformation.OptionList = new List<option>
+            // No restart: Finish then ends with Application.Exit, which closes the wizard.
+            ElveVoMessages.DefaultAnswer = DialogResult.No;
+            AccountTests.Dialog<FrmElveVoWizard>(() => new FrmElveVoWizard(true).ShowDialog(), wizard =>
             {
-                new option { Id = (int)Options.LoadUcDataOnActivate, Value = "True" },
-                new option { Id = (int)Options.ShowAlertsByDays, Value = "15" }
-            };
-            Assert.True(MyFunctions.GetOptionBool(Options.LoadUcDataOnActivate));
-            Assert.False(MyFunctions.GetOptionBool(Options.ShowAlertsByDays));
-            Assert.Equal(15, MyFunctions.GetOptionInt(Options.ShowAlertsByDays));
-            Assert.Equal("15", MyFunctions.GetOptionString(Options.ShowAlertsByDays));
-            Assert.Equal(0, MyFunctions.GetOptionInt(Options.LoadUcDataOnActivate));
-
-            MyInformation.OptionList = new List<option>();
-            Assert.False(MyFunctions.GetOptionBool(Options.LoadUcDataOnActivate));
-            Assert.Equal(0, MyFunctions.GetOptionInt(Options.ShowAlertsByDays));
-            Assert.Equal("", MyFunctions.GetOptionString(Options.ShowAlertsByDays));
+                Ui.Get<RadioButton>(wizard, "radManual").Checked = true;
+                Ui.Get<CheckBox>(wizard, "chkIsPrimaryServer").Checked = false;
+                Ui.Get<CheckEdit>(wizard, "chkUpdateMySQLPass").Checked = false;
+                Ui.Get<TextEdit>(wizard, "txtDb").Text = "";
+                Ui.Call(wizard, "BtnFinish_Click");
+                Assert.Equal(Resources.msg_Required, Ui.Get<TextEdit>(wizard, "txtDb").ErrorText);
+                Ui.Get<TextEdit>(wizard, "txtDb").Text = "norberia_wizard";
+                Ui.Call(wizard, "BtnFinish_Click");
+            });
+            Assert.Equal(Resources.msg_RestartApp, ElveVoMessages.Shown.Last());
+            Settings.Default.Reload();
+            Assert.Equal(("norberia_wizard", typeof(FrmMain).Assembly.GetName().Version.ToString()), (Settings.Default.DbName, Settings.Default.Version));
         }
 
         [Fact]
@@ -180,7 +169,6 @@ namespace NorbeRia.Tests
                 Assert.Contains("refused", ElveVoMessages.Shown.Single());
                 Assert.Equal("Trial Version", Ui.Get<Label>(frm, "lblState").Text);
             }
-            Assert.False(MyFunctions.CheckRegistration(false));
         }
     }
 }

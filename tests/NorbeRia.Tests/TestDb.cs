@@ -21,6 +21,8 @@ namespace NorbeRia.Tests
             ElveVoMessages.DefaultAnswer = DialogResult.Yes;
             ElveVoMessages.Answers.Clear();
             ElveVoMessages.Shown.Clear();
+            MyInformation.IsRegistered = false;
+            Settings.Default.Reset(); // what an earlier test saved (the wizard's Finish) is not kept
             Settings.Default.DbName = "norberia_test_" + name.ToLowerInvariant();
             Settings.Default.RefreshAfterCrud = true;
             MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Settings.Default.DbName}`;");

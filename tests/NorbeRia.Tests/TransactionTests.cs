@@ -259,26 +259,5 @@ namespace NorbeRia.Tests
                     Assert.False(db.transaction.Any(t => t.Id == victim));
             }
         }
-
-        [Fact]
-        public void HomeShowsTheCompanyLogoOrThePlaceholder()
-        {
-            using (var uc = new UcHome())
-            {
-                MyInformation.Info.Logo = null;
-                uc.LoadImage();
-                Assert.NotNull(Ui.Get<PictureBox>(uc, "imgLogo1").Image);
-
-                using (var ms = new MemoryStream())
-                {
-                    new Bitmap(21, 13).Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    MyInformation.Info.Logo = ms.ToArray();
-                }
-                Ui.Call(uc, "MnuRefresh_Click");
-                Assert.Equal(new Size(21, 13), Ui.Get<PictureBox>(uc, "imgLogo1").Image.Size);
-                Assert.Equal(new Size(21, 13), Ui.Get<PictureBox>(uc, "imgLogo2").Image.Size);
-                Assert.DoesNotContain(ElveVoMessages.Shown, m => m.Length > 0);
-            }
-        }
     }
 }

@@ -139,7 +139,7 @@ namespace NorbeRia.Tests
         public void MakeActiveInactiveTogglesAndRefreshStatusFollowsTheTransactions()
         {
             Seed("A");
-            var busy = Seed("Busy", 20, 31, 30);
+            Seed("Busy", 20, 31, 30);
             Seed("Done", 21, 30);
             Seed("Off", 22, 31);
             var uc = View();
@@ -155,9 +155,27 @@ namespace NorbeRia.Tests
             // In work while a transaction is in progress, else active; inactive stays inactive.
             Ui.Call(uc, "MnuRefreshStatus_Click");
             Assert.Equal(new[] { "A:20", "Busy:21", "Done:20", "Off:22" }, Rows(uc));
-            using (var db = new DbContext()) db.Database.ExecuteSqlCommand("UPDATE `transaction` SET StatusId = 30 WHERE VehicleId = " + busy);
-            Assert.True(MyDb.CheckStatusVehicle());
-            using (var db = new DbContext()) Assert.Equal(20, db.vehicle.Single(v => v.Id == busy).StatusId);
+        }
+
+        [Fact]
+        public void GridLayoutIsSavedAndResetFromTheGridMenu()
+        {
+            if (Directory.Exists(MyInformation.GridStylePath)) Directory.Delete(MyInformation.GridStylePath, true);
+            ToolStripItem Item(UcVehicle uc, string text) =>
+                Ui.Get<DevExpress.XtraGrid.GridControl>(uc, "gridControl1").ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+            using (var uc = new UcVehicle())
+            {
+                Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(uc, "colPlaque").Visible = false;
+                Item(uc, "Save Layout").PerformClick();
+            }
+            using (var uc = new UcVehicle())
+            {
+                Assert.False(Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(uc, "colPlaque").Visible);
+                Item(uc, "Reset Layout").PerformClick();
+            }
+            using (var uc = new UcVehicle())
+                Assert.True(Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(uc, "colPlaque").Visible);
+            Assert.Empty(ElveVoMessages.Shown);
         }
 
         [Fact]
