@@ -21,8 +21,6 @@ namespace DevExpress.LookAndFeel
         }
     }
 
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-
     /// <summary>The application's skin: setting SkinName (or SetSkinStyle) repaints every stand-in control.</summary>
     public class UserLookAndFeel
     {
@@ -30,7 +28,6 @@ namespace DevExpress.LookAndFeel
         string skin = SkinManager.DefaultSkinName, palette = "";
         public string SkinName { get => skin; set => SetSkinStyle(value); }
         public string ActiveSvgPaletteName => palette;
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) => SetSkinStyle(skinName, "");
         public void SetSkinStyle(string skinName, string paletteName)
@@ -69,7 +66,6 @@ namespace DevExpress.Skins
     {
         public const string DefaultSkinName = "DevExpress Style";
         public static SkinManager Default { get; } = new SkinManager();
-        public static void EnableFormSkins() { }
         static Color C(int r, int g, int b) => Color.FromArgb(r, g, b);
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection
         {

@@ -8,9 +8,7 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, DateTime }
 
     /// <summary>How a value is turned into text: a .NET format string applied by type.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -35,8 +33,6 @@ namespace DevExpress.Utils
             }
             catch (FormatException) { return Convert.ToString(value, CultureInfo.CurrentCulture); }
         }
-
-        public void Assign(FormatInfo other) { FormatType = other.FormatType; FormatString = other.FormatString; Format = other.Format; }
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -47,18 +43,15 @@ namespace DevExpress.Utils
         public bool UseBorderColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class TextOptions
     {
         readonly AppearanceObject owner;
-        HorzAlignment h; VertAlignment v; WordWrap w;
+        HorzAlignment h;
         public TextOptions(AppearanceObject owner) { this.owner = owner; }
         public HorzAlignment HAlignment { get => h; set { h = value; owner?.SetUse(o => o.UseTextOptions = true); } }
-        public VertAlignment VAlignment { get => v; set { v = value; owner?.SetUse(o => o.UseTextOptions = true); } }
-        public WordWrap WordWrap { get => w; set { w = value; owner?.SetUse(o => o.UseTextOptions = true); } }
 
         /// <summary>The WinForms alignment for this horizontal setting (Default gives <paramref name="def"/>).</summary>
         public static ContentAlignment ToContent(HorzAlignment a, ContentAlignment def = ContentAlignment.MiddleLeft) =>
@@ -88,18 +81,6 @@ namespace DevExpress.Utils
 
         internal void SetUse(Action<AppearanceOptions> a) { a(Options); OnChanged(); }
         protected virtual void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
-
-        public virtual void Assign(AppearanceObject o)
-        {
-            back = o.back; back2 = o.back2; fore = o.fore; border = o.border; font = o.font;
-            Options.UseBackColor = o.Options.UseBackColor; Options.UseForeColor = o.Options.UseForeColor;
-            Options.UseBorderColor = o.Options.UseBorderColor; Options.UseFont = o.Options.UseFont;
-            Options.UseTextOptions = o.Options.UseTextOptions; Options.UseImage = o.Options.UseImage;
-            TextOptions.HAlignment = o.TextOptions.HAlignment; TextOptions.VAlignment = o.TextOptions.VAlignment;
-            Options.UseTextOptions = o.Options.UseTextOptions;
-            OnChanged();
-        }
-        public void Reset() { Assign(new AppearanceObject()); }
 
         /// <summary>Copies the used values onto a WinForms control.</summary>
         public void ApplyTo(System.Windows.Forms.Control c)

@@ -24,7 +24,6 @@ namespace DevExpress.XtraEditors
         /// <summary>The font set on this control, else the current WindowsFormsSettings.DefaultFont.</summary>
         public override Font Font { get => font ?? WindowsFormsSettings.DefaultFont; set { font = value; base.Font = value ?? WindowsFormsSettings.DefaultFont; } }
         public IStyleController StyleController { get => style; set { style = value; OnStyleChanged(); } }
-        public string ToolTip { get; set; }
         protected virtual void OnStyleChanged() { }
     }
 
@@ -51,7 +50,6 @@ namespace DevExpress.XtraEditors
         protected abstract RepositoryItem CreateRepositoryItem();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItem Properties => props;
-        public virtual string EditorTypeName => props.EditorTypeName;
         /// <summary>Makes this editor use the given settings (in-place editors of a grid column).</summary>
         internal void UseProperties(RepositoryItem item) { props = item; item.OwnerEdit = this; OnPropertiesChanged(); }
 
@@ -203,11 +201,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Turns pending typed text into EditValue.</summary>
         protected virtual void CommitText() { }
 
-        public virtual void Reset() => EditValue = null;
-        public virtual void SelectAll() { }
         public virtual void ShowPopup() { }
         public virtual void ClosePopup() { }
-        public virtual void CancelPopup() { }
         public virtual bool IsPopupOpen => false;
 
         protected override void Dispose(bool disposing)

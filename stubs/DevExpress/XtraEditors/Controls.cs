@@ -12,8 +12,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageAlignToText { None, LeftCenter }
+    public enum ImageLocation { Default, MiddleLeft }
 
     /// <summary>Application-wide defaults of the suite: the font new forms and editors start with.</summary>
     public static class WindowsFormsSettings
@@ -29,7 +29,6 @@ namespace DevExpress.XtraEditors
         }
         public static Font DefaultFont { get => font; set => font = value ?? font; }
         public static Font DefaultMenuFont { get => menuFont; set => menuFont = value ?? menuFont; }
-        public static void EnableFormSkins() { }
     }
 
     /// <summary>A form's icon: Icon, or Image turned into the window icon.</summary>
@@ -40,7 +39,6 @@ namespace DevExpress.XtraEditors
         public Icon Icon { get => icon; set { icon = value; if (value != null) form.Icon = value; } }
         public Image Image { get => image; set { image = value; if (icon == null && value is Bitmap b) try { form.Icon = Icon.FromHandle(b.GetHicon()); } catch (Exception) { } } }
         public Image LargeImage { get; set; }
-        public bool ShowIcon { get => form.ShowIcon; set => form.ShowIcon = value; }
     }
 
     /// <summary>A form that takes the default font and the skin's colours.</summary>
@@ -57,7 +55,6 @@ namespace DevExpress.XtraEditors
         }
         public FormIconOptions IconOptions { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
         public override Color BackColor { get => base.BackColor; set { ownBack = true; base.BackColor = value; } }
         void OnSkin(object s, EventArgs e) { if (!ownBack) base.BackColor = SkinStyle.FormBack; ForeColor = SkinStyle.FormFore; }
         /// <summary>Validates the focused editor, so what was typed reaches its bound data (Mono's own Validate does nothing).</summary>
@@ -77,8 +74,6 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl
     {
         public XtraUserControl() { Font = WindowsFormsSettings.DefaultFont; }
-        public new bool Validate() => XtraForm.ValidateFocused(this);
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     /// <summary>Image settings of a SimpleButton.</summary>
@@ -89,19 +84,13 @@ namespace DevExpress.XtraEditors
         public Image Image { get => b.Image; set { b.Image = value; Apply(); } }
         public ImageAlignToText ImageToTextAlignment { get => align; set { align = value; Apply(); } }
         public ImageLocation Location { get => location; set { location = value; Apply(); } }
-        public ImageList Images { get => b.ImageList; set => b.ImageList = value; }
-        public int ImageIndex { get => b.ImageIndex; set => b.ImageIndex = value; }
         void Apply()
         {
-            var a = align.ToString();
             b.TextImageRelation = align == ImageAlignToText.None ? TextImageRelation.Overlay
-                : a.StartsWith("Left") ? TextImageRelation.ImageBeforeText : a.StartsWith("Right") ? TextImageRelation.TextBeforeImage
-                : a.StartsWith("Top") ? TextImageRelation.ImageAboveText : TextImageRelation.TextAboveImage;
+                : TextImageRelation.ImageBeforeText;
             b.ImageAlign = location switch
             {
-                ImageLocation.TopCenter => ContentAlignment.TopCenter, ImageLocation.TopLeft => ContentAlignment.TopLeft, ImageLocation.TopRight => ContentAlignment.TopRight,
-                ImageLocation.MiddleLeft => ContentAlignment.MiddleLeft, ImageLocation.MiddleRight => ContentAlignment.MiddleRight,
-                ImageLocation.BottomCenter => ContentAlignment.BottomCenter, ImageLocation.BottomLeft => ContentAlignment.BottomLeft, ImageLocation.BottomRight => ContentAlignment.BottomRight,
+                ImageLocation.MiddleLeft => ContentAlignment.MiddleLeft,
                 _ => ContentAlignment.MiddleCenter
             };
             if (b.TextImageRelation == TextImageRelation.ImageBeforeText && location == ImageLocation.Default) b.ImageAlign = ContentAlignment.MiddleLeft;
@@ -162,7 +151,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
         protected override Control FocusTarget => box;
         public bool Checked { get => IsChecked(EditValue); set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
-        public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         bool IsChecked(object v) => Equals(v, Properties.ValueChecked) || (v is bool b && b && Properties.ValueChecked is bool);

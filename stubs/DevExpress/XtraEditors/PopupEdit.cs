@@ -68,7 +68,7 @@ namespace DevExpress.XtraEditors
         protected virtual Size PopupSize(Control content) =>
             new Size(Math.Max(Width, content.PreferredSize.Width + 2), content.PreferredSize.Height + 2);
 
-        protected override bool OpensPopup(EditorButton b) => b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown;
+        protected override bool OpensPopup(EditorButton b) => b.Kind == ButtonPredefines.Combo;
         protected override void PressButton(EditorButton eb)
         {
             if (OpensPopup(eb)) { if (IsPopupOpen) ClosePopupCore(false); else if ((DateTime.Now - closedAt).TotalMilliseconds > 250) ShowPopup(); return; }
@@ -112,7 +112,6 @@ namespace DevExpress.XtraEditors
         }
 
         public override void ClosePopup() => ClosePopupCore(true);
-        public override void CancelPopup() => ClosePopupCore(false);
 
         /// <summary>Hides the popup; CloseUp may change the value or refuse it; an accepted value becomes EditValue.</summary>
         protected internal void ClosePopupCore(bool accept)
@@ -248,7 +247,6 @@ namespace DevExpress.XtraEditors
             get => EditValue == null ? -1 : Properties.Items.IndexOf(EditValue) is int i && i >= 0 ? i : IndexOfText(Convert.ToString(EditValue));
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
         }
-        public object SelectedItem { get => SelectedIndex >= 0 ? Properties.Items[SelectedIndex] : null; set => EditValue = value; }
         int IndexOfText(string s) { for (int i = 0; i < Properties.Items.Count; i++) if (Convert.ToString(Properties.Items[i]) == s) return i; return -1; }
 
         protected override void OnEditValueChanged()
@@ -326,7 +324,5 @@ namespace DevExpress.XtraEditors
     public class ColorPickEdit : ColorEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorPickEdit();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public new RepositoryItemColorPickEdit Properties => (RepositoryItemColorPickEdit)base.Properties;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraEditors text editors: TextEdit, MemoEdit, ButtonEdit, SpinEdit, CalcEdit, TimeSpanEdit.
+// Stand-in for DevExpress.XtraEditors text editors: TextEdit, MemoEdit, ButtonEdit, CalcEdit, TimeSpanEdit.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -39,9 +39,6 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
         public string SelectedText { get => Box.SelectedText; set => Box.SelectedText = value; }
-        public int SelectionStart { get => Box.SelectionStart; set => Box.SelectionStart = value; }
-        public int SelectionLength { get => Box.SelectionLength; set => Box.SelectionLength = value; }
-        public override void SelectAll() => Box.SelectAll();
 
         protected override void OnInnerEnter() { editing = !Properties.ReadOnly; UpdateDisplay(); if (editing) BeginInvoke((Action)Box.SelectAll); }
         protected override void OnInnerLeave() { CommitText(); editing = false; UpdateDisplay(); }
@@ -188,7 +185,7 @@ namespace DevExpress.XtraEditors
             int x = 0;
             foreach (var eb in list)
             {
-                var w = eb.Kind == ButtonPredefines.Glyph && eb.Caption.Length > 0 ? TextRenderer.MeasureText(eb.Caption, Font).Width + 10 : 18;
+                var w = 18;
                 var b = new EditorButtonControl(eb) { Enabled = eb.Enabled && !(Properties.ReadOnly && OpensPopup(eb)), Bounds = new Rectangle(x, 0, w, buttons.Height), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left };
                 b.Click += (_, _) => PressButton(eb);
                 buttons.Controls.Add(b);
@@ -201,8 +198,6 @@ namespace DevExpress.XtraEditors
 
         protected virtual bool OpensPopup(EditorButton b) => false;
 
-        /// <summary>Acts as if the user clicked the button.</summary>
-        public void PerformClick(EditorButton button) => PressButton(button);
         protected virtual void PressButton(EditorButton eb)
         {
             var e = new ButtonPressedEventArgs(eb);
@@ -212,7 +207,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>One editor button, painted with its glyph (arrow, ellipsis, plus... or its caption).</summary>
+    /// <summary>One editor button, painted with its glyph (arrow, ellipsis, plus).</summary>
     public class EditorButtonControl : Control
     {
         public EditorButtonControl(EditorButton button) { Button = button; SetStyle(ControlStyles.Selectable, false); SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); Cursor = Cursors.Default; }
@@ -232,43 +227,13 @@ namespace DevExpress.XtraEditors
             using var b = new SolidBrush(fore);
             switch (Button.Kind)
             {
-                case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown:
+                case ButtonPredefines.Combo:
                     g.FillPolygon(b, new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 2) }); break;
-                case ButtonPredefines.Up: case ButtonPredefines.SpinUp:
-                    g.FillPolygon(b, new[] { new Point(cx - 4, cy + 2), new Point(cx + 4, cy + 2), new Point(cx, cy - 2) }); break;
-                case ButtonPredefines.Left: case ButtonPredefines.SpinLeft:
-                    g.FillPolygon(b, new[] { new Point(cx + 2, cy - 4), new Point(cx + 2, cy + 4), new Point(cx - 2, cy) }); break;
-                case ButtonPredefines.Right: case ButtonPredefines.SpinRight:
-                    g.FillPolygon(b, new[] { new Point(cx - 2, cy - 4), new Point(cx - 2, cy + 4), new Point(cx + 2, cy) }); break;
                 case ButtonPredefines.Ellipsis:
                     for (int i = -1; i <= 1; i++) g.FillRectangle(b, cx + i * 4 - 1, cy + 2, 2, 2); break;
                 default:
-                    TextRenderer.DrawText(g, Button.Kind == ButtonPredefines.Glyph ? (Button.Caption.Length > 0 ? Button.Caption : "…") : Button.GlyphText, Font, r, fore, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter); break;
+                    TextRenderer.DrawText(g, Button.GlyphText, Font, r, fore, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter); break;
             }
-        }
-    }
-
-    /// <summary>A number editor with up and down buttons (Properties.Increment, MinValue, MaxValue).</summary>
-    public class SpinEdit : ButtonEdit
-    {
-        public SpinEdit()
-        {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.SpinDown));
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.SpinUp));
-            Properties.Mask.MaskType = MaskType.Numeric;
-            EditValue = 0m;
-        }
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
-        public decimal Value { get => EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); set => EditValue = Clamp(value); }
-        decimal Clamp(decimal v) => Properties.MaxValue > Properties.MinValue ? Math.Min(Properties.MaxValue, Math.Max(Properties.MinValue, v)) : v;
-        protected override void PressButton(EditorButton eb)
-        {
-            if (Properties.ReadOnly) return;
-            if (eb.Kind == ButtonPredefines.SpinUp) Value += Properties.Increment;
-            else if (eb.Kind == ButtonPredefines.SpinDown) Value -= Properties.Increment;
-            else base.PressButton(eb);
         }
     }
 
@@ -280,7 +245,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCalcEdit();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemCalcEdit Properties => (RepositoryItemCalcEdit)base.Properties;
-        public decimal Value { get => EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); set => EditValue = value; }
         protected override Control CreatePopupControl()
         {
             expr = new TextBox { Width = Math.Max(Width, 120) };
@@ -306,7 +270,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeSpanEdit();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemTimeSpanEdit Properties => (RepositoryItemTimeSpanEdit)base.Properties;
-        public TimeSpan TimeSpan { get => EditValue is TimeSpan t ? t : TimeSpan.Zero; set => EditValue = value; }
         protected override string GetEditText() => EditValue is TimeSpan t ? Format(Properties, t) : base.GetEditText();
         protected override object ParseText(string text)
         {

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -16,10 +15,9 @@ using Padding = DevExpress.XtraLayout.Utils.Padding;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutVisibility { Always, Never, OnlyInRuntime }
 
     /// <summary>Inner spacing of a layout item or group (left, right, top, bottom).</summary>
-    [TypeConverter(typeof(PaddingConverter))]
     public struct Padding
     {
         public Padding(int all) : this(all, all, all, all) { }
@@ -28,33 +26,16 @@ namespace DevExpress.XtraLayout.Utils
         public int Right { get; set; }
         public int Top { get; set; }
         public int Bottom { get; set; }
-        public int All { get => Left == Right && Left == Top && Left == Bottom ? Left : -1; set { Left = Right = Top = Bottom = value; } }
         public int Width => Left + Right;
         public int Height => Top + Bottom;
         public static readonly Padding Empty = new Padding(0);
         public override string ToString() => $"{Left}, {Right}, {Top}, {Bottom}";
     }
-
-    /// <summary>Reads and writes a Padding as "left, right, top, bottom" (one number for all four).</summary>
-    public class PaddingConverter : TypeConverter
-    {
-        public override bool CanConvertFrom(ITypeDescriptorContext c, Type t) => t == typeof(string) || base.CanConvertFrom(c, t);
-        public override bool CanConvertTo(ITypeDescriptorContext c, Type t) => t == typeof(string) || base.CanConvertTo(c, t);
-        public override object ConvertFrom(ITypeDescriptorContext c, CultureInfo culture, object value)
-        {
-            if (!(value is string s)) return base.ConvertFrom(c, culture, value);
-            var n = s.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => int.Parse(x.Trim(), CultureInfo.InvariantCulture)).ToArray();
-            return n.Length == 1 ? new Padding(n[0]) : new Padding(n[0], n[1], n[2], n[3]);
-        }
-        public override object ConvertTo(ITypeDescriptorContext c, CultureInfo culture, object value, Type t) =>
-            t == typeof(string) && value is Padding p ? p.ToString() : base.ConvertTo(c, culture, value, t);
-    }
 }
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom }
-    public enum TextLocation { Default, Left, Top, Right, Bottom }
+    public enum SizeConstraintsType { Default, Custom }
 
     /// <summary>Something placed by a layout control: a rectangle (Location/Size relative to its group) with an optional caption.</summary>
     [ToolboxItem(false), DesignTimeVisible(false)]
@@ -64,18 +45,14 @@ namespace DevExpress.XtraLayout
         internal LayoutControl ownerControl;
         protected BaseLayoutItem() { AppearanceItemCaption.Changed += (_, _) => Changed(); }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public string CustomizationFormText { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
         public LayoutControl Owner => Parent?.Owner ?? ownerControl;
         public Point Location { get => location; set { location = value; Changed(); } }
         public Size Size { get => size; set { size = value; Changed(); } }
-        public int Width { get => size.Width; set => Size = new Size(value, size.Height); }
-        public int Height { get => size.Height; set => Size = new Size(size.Width, value); }
         public virtual string Text { get => text; set { text = value ?? ""; Changed(); } }
         public bool TextVisible { get => textVisible; set { textVisible = value; Changed(); } }
         public Size TextSize { get => textSize; set { textSize = value; Changed(); } }
-        public TextLocation TextLocation { get; set; }
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
         public bool Visible => visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime;
         public Padding? PaddingValue;
@@ -119,17 +96,11 @@ namespace DevExpress.XtraLayout
         public EmptySpaceItem() { TextVisible = false; }
     }
 
-    public class SimpleSeparator : BaseLayoutItem { public SimpleSeparator() { TextVisible = false; } }
-
     public class LayoutGroupItemCollection : CollectionBase
     {
         readonly LayoutControlGroup owner;
         public LayoutGroupItemCollection(LayoutControlGroup owner) { this.owner = owner; }
-        public BaseLayoutItem this[int index] => (BaseLayoutItem)List[index];
-        public int Add(BaseLayoutItem item) => List.Add(item);
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) List.Add(i); }
-        public bool Contains(BaseLayoutItem item) => List.Contains(item);
-        public void Remove(BaseLayoutItem item) => List.Remove(item);
         protected override void OnInsertComplete(int index, object value) { ((BaseLayoutItem)value).Parent = owner; owner.Owner?.Relayout(); }
         protected override void OnRemoveComplete(int index, object value) { ((BaseLayoutItem)value).Parent = null; owner.Owner?.Relayout(); }
     }
@@ -151,7 +122,6 @@ namespace DevExpress.XtraLayout
     public class ReadOnlyItemCollection : ReadOnlyCollectionBase
     {
         public ReadOnlyItemCollection(IEnumerable<BaseLayoutItem> items) { foreach (var i in items) InnerList.Add(i); }
-        public BaseLayoutItem this[int index] => (BaseLayoutItem)InnerList[index];
     }
 
     /// <summary>Places its items' controls; also the style controller of its editors.</summary>
@@ -181,9 +151,6 @@ namespace DevExpress.XtraLayout
 
         public void BeginInit() => lockCount++;
         public void EndInit() { if (lockCount > 0) lockCount--; Relayout(); }
-        public void BeginUpdate() => lockCount++;
-        public void EndUpdate() => EndInit();
-        public void BestFit() => Relayout();
 
         internal void Relayout() { if (lockCount == 0 && !arranging) { PerformLayout(); Invalidate(); } }
         protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); Arrange(); }

@@ -9,7 +9,6 @@ namespace DevExpress.XtraSplashScreen
     /// <summary>A "loading" panel shown over a control; closed through SplashScreenManager.CloseOverlayForm.</summary>
     public interface IOverlaySplashScreenHandle : IDisposable
     {
-        bool IsActive { get; }
         void Close();
     }
 
@@ -18,8 +17,6 @@ namespace DevExpress.XtraSplashScreen
         static Form waitForm;
         public static bool IsSplashFormVisible => waitForm != null && !waitForm.IsDisposed && waitForm.Visible;
 
-        public static void ShowForm(Type type) => ShowForm(null, type, true, true, false);
-        public static void ShowForm(Form parentForm, Type type) => ShowForm(parentForm, type, true, true, false);
         public static void ShowForm(Form parentForm, Type type, bool useFadeIn, bool useFadeOut) => ShowForm(parentForm, type, useFadeIn, useFadeOut, false);
 
         /// <summary>Shows a new instance of <paramref name="type"/> without blocking, centred on the parent form (or the screen).</summary>
@@ -57,7 +54,6 @@ namespace DevExpress.XtraSplashScreen
             var f = waitForm; waitForm = null;
             f.Close(); f.Dispose();
         }
-        public static void CloseForm(bool throwExceptionIfAlreadyClosed, int delay, Form parentForm) => CloseForm(throwExceptionIfAlreadyClosed);
 
         /// <summary>Covers <paramref name="owner"/> with a "loading" panel until the handle is closed.</summary>
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) => new OverlayHandle(owner);

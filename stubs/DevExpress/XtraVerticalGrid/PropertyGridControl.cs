@@ -14,7 +14,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 namespace DevExpress.XtraVerticalGrid
 {
     public enum PropertyGridView { Classic, Office }
-    public enum ShowButtonModeEnum { ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowForFocusedRecord, ShowOnlyInEditor }
+    public enum ShowButtonModeEnum { ShowAlways, ShowForFocusedRecord }
 
     public class PGridOptionsView
     {

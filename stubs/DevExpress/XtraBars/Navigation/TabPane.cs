@@ -28,9 +28,7 @@ namespace DevExpress.XtraBars.Navigation
         readonly TabPane owner;
         public NavigationPageCollection(TabPane owner) { this.owner = owner; }
         public NavigationPageBase this[int index] => (NavigationPageBase)List[index];
-        public int Add(NavigationPageBase page) => List.Add(page);
         public void AddRange(NavigationPageBase[] pages) { foreach (var p in pages) List.Add(p); }
-        public int IndexOf(NavigationPageBase page) => List.IndexOf(page);
         protected override void OnInsertComplete(int index, object value)
         {
             var p = (Control)value;

@@ -5,11 +5,11 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum StringId
     {
-        OK, Cancel, Yes, No, Abort, Retry, Ignore, None, CheckChecked, CheckUnchecked, CheckIndeterminate,
-        DateEditToday, DateEditClear, LookUpEditValueIsNull, LookUpEditClear, SearchForColumn, SearchForClear, SearchForFind,
+        OK, Cancel, Yes, No, Abort, Retry, Ignore, None, CheckChecked, CheckUnchecked,
+        DateEditToday, DateEditClear, LookUpEditClear, SearchForColumn, SearchForClear, SearchForFind,
         PictureEditMenuCut, PictureEditMenuCopy, PictureEditMenuPaste, PictureEditMenuDelete, PictureEditMenuLoad, PictureEditMenuSave,
         PictureEditOpenFileTitle, PictureEditSaveFileTitle, PictureEditOpenFileFilter, PictureEditSaveFileFilter,
-        XtraMessageBoxOkButtonText, XtraMessageBoxCancelButtonText, XtraMessageBoxYesButtonText, XtraMessageBoxNoButtonText,
+        XtraMessageBoxCancelButtonText, XtraMessageBoxYesButtonText, XtraMessageBoxNoButtonText,
         InvalidValueText, TextEditMenuCopy, TextEditMenuCut, TextEditMenuPaste, TextEditMenuDelete, TextEditMenuSelectAll, Loading
     }
 
@@ -24,21 +24,15 @@ namespace DevExpress.XtraEditors.Controls
 
         protected override void PopulateStringTable()
         {
-            AddString(StringId.OK, "OK"); AddString(StringId.Cancel, "Cancel"); AddString(StringId.Yes, "Yes"); AddString(StringId.No, "No");
-            AddString(StringId.Abort, "Abort"); AddString(StringId.Retry, "Retry"); AddString(StringId.Ignore, "Ignore"); AddString(StringId.None, "None");
-            AddString(StringId.CheckChecked, "Checked"); AddString(StringId.CheckUnchecked, "Unchecked"); AddString(StringId.CheckIndeterminate, "Indeterminate");
+            AddString(StringId.OK, "OK"); AddString(StringId.Cancel, "Cancel");
             AddString(StringId.DateEditToday, "Today"); AddString(StringId.DateEditClear, "Clear");
-            AddString(StringId.LookUpEditValueIsNull, "[EditValue is null]"); AddString(StringId.LookUpEditClear, "Clear");
-            AddString(StringId.SearchForColumn, "Enter text to search..."); AddString(StringId.SearchForClear, "Clear"); AddString(StringId.SearchForFind, "Find");
+            AddString(StringId.LookUpEditClear, "Clear");
+            AddString(StringId.SearchForColumn, "Enter text to search..."); AddString(StringId.SearchForClear, "Clear");
             AddString(StringId.PictureEditMenuCut, "Cut"); AddString(StringId.PictureEditMenuCopy, "Copy"); AddString(StringId.PictureEditMenuPaste, "Paste");
             AddString(StringId.PictureEditMenuDelete, "Delete"); AddString(StringId.PictureEditMenuLoad, "Load..."); AddString(StringId.PictureEditMenuSave, "Save As...");
             AddString(StringId.PictureEditOpenFileTitle, "Open"); AddString(StringId.PictureEditSaveFileTitle, "Save As");
             AddString(StringId.PictureEditOpenFileFilter, "Image Files (*.bmp;*.gif;*.jpg;*.jpeg;*.png)|*.bmp;*.gif;*.jpg;*.jpeg;*.png|All Files (*.*)|*.*");
             AddString(StringId.PictureEditSaveFileFilter, "PNG (*.png)|*.png|JPEG (*.jpg)|*.jpg|Bitmap (*.bmp)|*.bmp");
-            AddString(StringId.XtraMessageBoxOkButtonText, "OK"); AddString(StringId.XtraMessageBoxCancelButtonText, "Cancel");
-            AddString(StringId.XtraMessageBoxYesButtonText, "Yes"); AddString(StringId.XtraMessageBoxNoButtonText, "No");
-            AddString(StringId.InvalidValueText, "Invalid value"); AddString(StringId.TextEditMenuCopy, "Copy"); AddString(StringId.TextEditMenuCut, "Cut");
-            AddString(StringId.TextEditMenuPaste, "Paste"); AddString(StringId.TextEditMenuDelete, "Delete"); AddString(StringId.TextEditMenuSelectAll, "Select All");
             AddString(StringId.Loading, "Loading...");
         }
     }

@@ -1,11 +1,10 @@
 // Stand-in for DevExpress.XtraEditors.Mask: an editor's input mask settings.
-using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
+    public enum MaskType { None, DateTime, Numeric, RegEx }
 
     /// <summary>Input mask: Numeric masks accept numbers only, DateTime masks a date pattern, RegEx a pattern (checked on leaving).</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -17,24 +16,20 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get => type; set { type = value; owner?.OnChanged(); } }
         public string EditMask { get => editMask; set { editMask = value ?? ""; owner?.OnChanged(); } }
         public bool UseMaskAsDisplayFormat { get => useAsDisplay; set { useAsDisplay = value; owner?.OnChanged(); } }
-        public System.Globalization.CultureInfo Culture { get; set; }
     }
 
     /// <summary>Newer-style mask settings: Set("MaskManagerType", typeof(NumericMaskManager)) and Set("mask", "F").</summary>
     public class MaskSettings
     {
         readonly MaskProperties mask;
-        readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public MaskSettings(MaskProperties mask) { this.mask = mask; }
         public void Set(string name, object value)
         {
-            values[name] = value;
             if (name == "MaskManagerType" && value is System.Type t)
                 mask.MaskType = t == typeof(DevExpress.Data.Mask.NumericMaskManager) ? MaskType.Numeric
                     : t == typeof(DevExpress.Data.Mask.DateTimeMaskManager) ? MaskType.DateTime
                     : t == typeof(DevExpress.Data.Mask.RegExpMaskManager) ? MaskType.RegEx : MaskType.None;
             else if (name == "mask") mask.EditMask = value as string;
         }
-        public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
     }
 }

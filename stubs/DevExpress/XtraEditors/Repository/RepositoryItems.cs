@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public enum ZoomingOperationMode { Default, MouseWheel, ControlMouseWheel }
+    public enum ZoomingOperationMode { Default, MouseWheel }
 
     /// <summary>Settings shared by an editor and by in-place (grid) editors; tells its owner editor when they change.</summary>
     [ToolboxItem(false), DesignTimeVisible(false)]
@@ -26,7 +26,6 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The stand-alone editor these settings belong to (null for a grid's repository item).</summary>
         [Browsable(false)] public BaseEdit OwnerEdit { get; internal set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -54,12 +53,10 @@ namespace DevExpress.XtraEditors.Repository
             if (editValue == null || editValue is DBNull) return NullText;
             return DisplayFormat.GetDisplayText(editValue);
         }
-        public string GetDisplayText(FormatInfo format, object editValue) => GetDisplayText(editValue);
 
         /// <summary>A new stand-alone editor of the matching kind that uses these settings (for in-place editing).</summary>
         public BaseEdit CreateEditor() { var e = CreateEditorInstance(); e.UseProperties(this); return e; }
         protected internal virtual BaseEdit CreateEditorInstance() => new TextEdit();
-        public virtual string EditorTypeName => "BaseEdit";
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -74,7 +71,6 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnChanged(); } }
         public bool ValidateOnEnterKey { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
-        public override string EditorTypeName => "TextEdit";
         protected internal override BaseEdit CreateEditorInstance() => new TextEdit();
 
         public override string GetDisplayText(object editValue)
@@ -90,7 +86,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
-        public override string EditorTypeName => "MemoEdit";
         protected internal override BaseEdit CreateEditorInstance() => new MemoEdit();
     }
 
@@ -120,7 +115,6 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
-        public override string EditorTypeName => "ButtonEdit";
         protected internal override BaseEdit CreateEditorInstance() => new ButtonEdit();
     }
 
@@ -145,8 +139,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         /// <summary>Date pattern used when typing (and showing) a date.</summary>
         public string EditMask { get => Mask.EditMask; set { Mask.EditMask = value; OnChanged(); } }
-        public DateTime MinValue { get; set; } = DateTime.MinValue;
-        public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public string Pattern => !string.IsNullOrEmpty(EditMask) ? EditMask
             : DisplayFormat.FormatType == FormatType.DateTime && !string.IsNullOrEmpty(DisplayFormat.FormatString) ? DisplayFormat.FormatString : "d";
         public override string GetDisplayText(object editValue)
@@ -154,25 +146,12 @@ namespace DevExpress.XtraEditors.Repository
             if (editValue is DateTime d) return d.ToString(DisplayFormat.FormatType == FormatType.DateTime && !string.IsNullOrEmpty(DisplayFormat.FormatString) ? DisplayFormat.FormatString : Pattern);
             return base.GetDisplayText(editValue);
         }
-        public override string EditorTypeName => "DateEdit";
         protected internal override BaseEdit CreateEditorInstance() => new DateEdit();
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase
     {
-        public int Precision { get; set; } = 2;
-        public override string EditorTypeName => "CalcEdit";
         protected internal override BaseEdit CreateEditorInstance() => new CalcEdit();
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        protected override ButtonPredefines? DefaultButtonKind => null;
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1;
-        public override string EditorTypeName => "SpinEdit";
-        protected internal override BaseEdit CreateEditorInstance() => new SpinEdit();
     }
 
     public class RepositoryItemTimeSpanEdit : RepositoryItemButtonEdit
@@ -186,7 +165,6 @@ namespace DevExpress.XtraEditors.Repository
             if (editValue is TimeSpan ts) return TimeSpanEdit.Format(this, ts);
             return base.GetDisplayText(editValue);
         }
-        public override string EditorTypeName => "TimeSpanEdit";
         protected internal override BaseEdit CreateEditorInstance() => new TimeSpanEdit();
     }
 
@@ -195,8 +173,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(this); }
         public ComboBoxItemCollection Items { get; }
         public int DropDownRows { get; set; } = 7;
-        public bool ImmediatePopup { get; set; }
-        public override string EditorTypeName => "ComboBoxEdit";
         protected internal override BaseEdit CreateEditorInstance() => new ComboBoxEdit();
     }
 
@@ -207,7 +183,6 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public override string GetDisplayText(object editValue) => Equals(editValue, ValueChecked) ? "Checked" : "Unchecked";
-        public override string EditorTypeName => "CheckEdit";
         protected internal override BaseEdit CreateEditorInstance() => new CheckEdit();
     }
 
@@ -220,8 +195,6 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
         public bool ShowFooter { get; set; }
         public bool ShowHeader { get; set; } = true;
-        public int DropDownRows { get; set; } = 7;
-        public BestFitMode BestFitMode { get; set; }
 
         /// <summary>The rows of DataSource as a list (BindingSource, DataTable, any IEnumerable).</summary>
         public IList Rows => ListRows.Get(dataSource);
@@ -251,7 +224,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public override string EditorTypeName => "LookUpEdit";
         protected internal override BaseEdit CreateEditorInstance() => new LookUpEdit();
     }
 
@@ -260,28 +232,22 @@ namespace DevExpress.XtraEditors.Repository
         DevExpress.XtraGrid.Views.Grid.GridView view;
         /// <summary>The grid view describing the drop-down's columns (its visible columns are shown); one is made when none is set.</summary>
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get => view ??= new DevExpress.XtraGrid.Views.Grid.GridView(); set => view = value; }
-        public DevExpress.XtraGrid.Views.Grid.GridView View { get => PopupView; set => view = value; }
-        public bool ImmediatePopup { get; set; }
-        public PopupFilterMode PopupFilterMode { get; set; }
     }
 
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
-        public override string EditorTypeName => "SearchLookUpEdit";
         protected internal override BaseEdit CreateEditorInstance() => new SearchLookUpEdit();
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         object dataSource; string displayMember = "", valueMember = "";
-        public RepositoryItemCheckedComboBoxEdit() { Items = new CheckedListBoxItemCollection(); }
-        public CheckedListBoxItemCollection Items { get; }
         public object DataSource { get => dataSource; set { dataSource = value; OnChanged(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
         public char SeparatorChar { get; set; } = ',';
         public IList Rows => ListRows.Get(dataSource);
-        /// <summary>(value, text) of every item: the DataSource rows when set, else Items.</summary>
+        /// <summary>(value, text) of every item: the DataSource rows when set.</summary>
         public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<object, string>> GetItems()
         {
             var list = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<object, string>>();
@@ -292,7 +258,6 @@ namespace DevExpress.XtraEditors.Repository
                     var t = string.IsNullOrEmpty(DisplayMember) ? r : ListRows.GetValue(r, DisplayMember);
                     list.Add(new System.Collections.Generic.KeyValuePair<object, string>(v, Convert.ToString(t)));
                 }
-            else foreach (var i in Items) list.Add(new System.Collections.Generic.KeyValuePair<object, string>(i.Value, i.ToString()));
             return list;
         }
         /// <summary>The values in an edit value such as "10, 12", as text.</summary>
@@ -310,7 +275,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var i in GetItems()) if (chosen.Contains(Convert.ToString(i.Key))) texts.Add(i.Value);
             return texts.Count == 0 ? Convert.ToString(editValue) : string.Join(SeparatorChar + " ", texts);
         }
-        public override string EditorTypeName => "CheckedComboBoxEdit";
         protected internal override BaseEdit CreateEditorInstance() => new CheckedComboBoxEdit();
     }
 
@@ -323,13 +287,11 @@ namespace DevExpress.XtraEditors.Repository
             var c = ColorEdit.ToColor(editValue);
             return c.IsEmpty ? NullText : c.IsNamedColor ? c.Name : $"{c.R}, {c.G}, {c.B}";
         }
-        public override string EditorTypeName => "ColorEdit";
         protected internal override BaseEdit CreateEditorInstance() => new ColorEdit();
     }
 
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
     {
-        public override string EditorTypeName => "ColorPickEdit";
         protected internal override BaseEdit CreateEditorInstance() => new ColorPickEdit();
     }
 
@@ -349,7 +311,6 @@ namespace DevExpress.XtraEditors.Repository
         public double ZoomPercent { get; set; } = 100d;
         public System.Drawing.Drawing2D.InterpolationMode PictureInterpolationMode { get; set; }
         public override string GetDisplayText(object editValue) => "";
-        public override string EditorTypeName => "PictureEdit";
         protected internal override BaseEdit CreateEditorInstance() => new PictureEdit();
     }
 }
