@@ -108,6 +108,8 @@ namespace DevExpress.XtraGrid
             if (keyData == Keys.Escape && View != null && View.CloseInplaceEditor(false)) return true;
             return base.ProcessDialogKey(keyData);
         }
+        // The view opens its menus on the right mouse-up itself: the context menu message (0x7B) must not also reach the control's ContextMenuStrip.
+        protected override void WndProc(ref Message m) { if (m.Msg != 0x7B || View == null) base.WndProc(ref m); }
     }
 
     public class NavigatorButton

@@ -169,7 +169,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 lastMouseDown = e.Location; dragging = false;
                 var hit = dgv.HitTest(e.X, e.Y);
-                dragColumn = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.ColumnHeader ? ColumnAt(hit.ColumnIndex) : null;
+                // Over a header's border the DataGridView shows its sizing cursor and resizes: no column drag starts there.
+                dragColumn = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.ColumnHeader && dgv.Cursor == Cursors.Default ? ColumnAt(hit.ColumnIndex) : null;
             };
             dgv.KeyDown += OnGridKeyDown;
             gc.FindBox.TextChanged += (_, _) => { findTimer ??= NewFindTimer(); findTimer.Stop(); findTimer.Start(); };
