@@ -1,6 +1,5 @@
 // Stand-in for FireSharp (Firebase client used as the online licence server): the server cannot be reached from here, so every call fails as an offline client does.
 using System;
-using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web.Script.Serialization;
@@ -11,7 +10,6 @@ namespace FireSharp.Interfaces
 {
     public interface IFirebaseConfig
     {
-        string AuthSecret { get; set; }
         string BasePath { get; set; }
     }
 
@@ -35,15 +33,14 @@ namespace FireSharp.Response
 {
     public class FirebaseResponse
     {
-        public FirebaseResponse(string body, HttpStatusCode statusCode) { Body = body; StatusCode = statusCode; }
+        public FirebaseResponse(string body) { Body = body; }
         public string Body { get; }
-        public HttpStatusCode StatusCode { get; }
         public T ResultAs<T>() => string.IsNullOrEmpty(Body) || Body == "null" ? default : new JavaScriptSerializer().Deserialize<T>(Body);
     }
 
     public class SetResponse : FirebaseResponse
     {
-        public SetResponse(string body, HttpStatusCode statusCode) : base(body, statusCode) { }
+        public SetResponse(string body) : base(body) { }
     }
 }
 

@@ -124,7 +124,6 @@ namespace DevExpress.XtraGrid
         }
         internal ControlNavigator Owner;
         public bool Visible { get => visible; set { visible = value; Owner.UpdateButtons(); } }
-        public bool Enabled { get => Button.Enabled; set => Button.Enabled = value; }
     }
 
     public class NavigatorButtons

@@ -76,8 +76,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region Export
 
-        public void ExportToXlsx(string filePath) => ExportToXlsx(filePath, new XlsxExportOptionsEx());
-
         /// <summary>Writes the visible columns and the rows shown (as the grid shows them) to an .xlsx file.</summary>
         public void ExportToXlsx(string filePath, XlsxExportOptions options)
         {

@@ -19,7 +19,6 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl gridControl;
         int initCount;
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
         public GridControl GridControl
         {
             get => gridControl;
@@ -195,10 +194,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     using DevExpress.XtraGrid.Views.Base;
 
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-    public enum GridEditingMode { Default, Inplace, EditForm, EditFormInplace }
+    public enum DrawFocusRectStyle { None, RowFocus }
+    public enum GridEditingMode { Default, Inplace }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
-    public enum GridMenuType { User, Summary, Column, Group, Row }
+    public enum GridMenuType { Column, Row }
 
     public class GridOptionsView : ColumnViewOptionsView
     {
@@ -255,7 +254,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class GridView : ColumnView
     {
         public GridView() { OptionsView.Changed = OptionsSelection.Changed = OnOptionsChanged; Appearance.ViewCaption.Changed += (_, _) => OnOptionsChanged(); }
-        public GridView(GridControl control) : this() { control.MainView = this; }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
