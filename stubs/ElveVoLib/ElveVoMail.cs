@@ -14,7 +14,7 @@ namespace ElveVoLib
         private readonly string _host, _user, _password;
         private readonly int _port;
 
-        public ElveVoMail(string smtpHost = "smtp.gmail.com", int port = 587, string user = "", string password = "")
+        public ElveVoMail(string smtpHost = null, int port = 587, string user = "", string password = "")
         {
             _host = smtpHost;
             _port = port;
@@ -22,11 +22,11 @@ namespace ElveVoLib
             _password = password ?? "";
         }
 
-        // Sends ElveVoMessages.LogFile to toEmail; answers InternetError when the mail server
-        // cannot be reached.
+        // Sends ElveVoMessages.LogFile to toEmail; answers InternetError when no mail server is
+        // given (the program gives none) or it cannot be reached.
         public Response SendErrorLogsByEmail(string toEmail, string productName, string companyName)
         {
-            if (!CanReachServer()) return Response.InternetError;
+            if (string.IsNullOrEmpty(_host) || !CanReachServer()) return Response.InternetError;
             var log = ElveVoMessages.LogFile;
             if (!File.Exists(log)) return Response.NoErrorLog;
             try

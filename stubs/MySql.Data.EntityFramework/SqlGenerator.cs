@@ -424,8 +424,6 @@ namespace MySql.Data.EntityFramework
         }
 
         public override object Visit(DbUnionAllExpression e) => SetOp(e, "UNION ALL");
-        public override object Visit(DbIntersectExpression e) => SetOp(e, "INTERSECT");
-        public override object Visit(DbExceptExpression e) => SetOp(e, "EXCEPT");
 
         public override object Visit(DbElementExpression e) => "(" + AsSelect(e.Argument).Sql() + ")";
         public override object Visit(DbIsEmptyExpression e) => "NOT EXISTS (" + AsSelect(e.Argument).Sql() + ")";
@@ -578,48 +576,11 @@ namespace MySql.Data.EntityFramework
             if (f.NamespaceName != "Edm")
                 return (f.BuiltInAttribute ? f.Name : Quote(f.Name)) + "(" + string.Join(", ", a) + ")";
             string Call(string name) => name + "(" + string.Join(", ", a) + ")";
-            string Add(string unit) => $"DATE_ADD({a[0]}, INTERVAL {a[1]} {unit})";
-            string Diff(string unit) => $"TIMESTAMPDIFF({unit}, {a[0]}, {a[1]})";
             switch (f.Name)
             {
                 case "Length": return "CHAR_LENGTH(" + a[0] + ")";
-                case "ToUpper": return Call("UPPER");
-                case "ToLower": return Call("LOWER");
-                case "Trim": case "LTrim": case "RTrim": case "Left": case "Right": case "Replace": case "Reverse":
-                case "Year": case "Month": case "Day": case "Hour": case "Minute": case "Second":
-                case "Abs": case "Floor": case "Power": case "Concat": case "Substring":
+                case "Concat":
                     return Call(f.Name.ToUpperInvariant());
-                case "Ceiling": return Call("CEILING");
-                case "Round": return Call("ROUND");
-                case "Truncate": return Call("TRUNCATE");
-                case "IndexOf": return Call("LOCATE");
-                case "Contains": return $"(LOCATE({a[1]}, {a[0]}) > 0)";
-                case "StartsWith": return $"(LEFT({a[0]}, CHAR_LENGTH({a[1]})) = {a[1]})";
-                case "EndsWith": return $"(RIGHT({a[0]}, CHAR_LENGTH({a[1]})) = {a[1]})";
-                case "Millisecond": return "(MICROSECOND(" + a[0] + ") DIV 1000)";
-                case "DayOfYear": return Call("DAYOFYEAR");
-                case "CurrentDateTime": case "CurrentDateTimeOffset": return "NOW()";
-                case "CurrentUtcDateTime": return "UTC_TIMESTAMP()";
-                case "NewGuid": return "UUID()";
-                case "TruncateTime": return "DATE(" + a[0] + ")";
-                case "CreateDateTime": return $"TIMESTAMP(MAKEDATE({a[0]}, 1) + INTERVAL ({a[1]} - 1) MONTH + INTERVAL ({a[2]} - 1) DAY, MAKETIME({a[3]}, {a[4]}, {a[5]}))";
-                case "AddYears": return Add("YEAR");
-                case "AddMonths": return Add("MONTH");
-                case "AddDays": return Add("DAY");
-                case "AddHours": return Add("HOUR");
-                case "AddMinutes": return Add("MINUTE");
-                case "AddSeconds": return Add("SECOND");
-                case "AddMilliseconds": return $"DATE_ADD({a[0]}, INTERVAL ({a[1]}) * 1000 MICROSECOND)";
-                case "DiffYears": return Diff("YEAR");
-                case "DiffMonths": return Diff("MONTH");
-                case "DiffDays": return Diff("DAY");
-                case "DiffHours": return Diff("HOUR");
-                case "DiffMinutes": return Diff("MINUTE");
-                case "DiffSeconds": return Diff("SECOND");
-                case "BitwiseAnd": return $"({a[0]} & {a[1]})";
-                case "BitwiseOr": return $"({a[0]} | {a[1]})";
-                case "BitwiseXor": return $"({a[0]} ^ {a[1]})";
-                case "BitwiseNot": return $"(~{a[0]})";
                 default: throw new NotSupportedException("Function Edm." + f.Name + " has no MySQL form.");
             }
         }
@@ -640,6 +601,8 @@ namespace MySql.Data.EntityFramework
         public override object Visit(DbEntityRefExpression e) => NotSupported(e);
         public override object Visit(DbRelationshipNavigationExpression e) => NotSupported(e);
         public override object Visit(DbLambdaExpression e) => NotSupported(e);
+        public override object Visit(DbIntersectExpression e) => NotSupported(e);
+        public override object Visit(DbExceptExpression e) => NotSupported(e);
 
         #endregion
     }
