@@ -575,14 +575,8 @@ namespace MySql.Data.EntityFramework
             var a = e.Arguments.Select(Scalar).ToList();
             if (f.NamespaceName != "Edm")
                 return (f.BuiltInAttribute ? f.Name : Quote(f.Name)) + "(" + string.Join(", ", a) + ")";
-            string Call(string name) => name + "(" + string.Join(", ", a) + ")";
-            switch (f.Name)
-            {
-                case "Length": return "CHAR_LENGTH(" + a[0] + ")";
-                case "Concat":
-                    return Call(f.Name.ToUpperInvariant());
-                default: throw new NotSupportedException("Function Edm." + f.Name + " has no MySQL form.");
-            }
+            if (f.Name == "Length") return "CHAR_LENGTH(" + a[0] + ")";
+            throw new NotSupportedException("Function Edm." + f.Name + " has no MySQL form.");
         }
 
         #endregion

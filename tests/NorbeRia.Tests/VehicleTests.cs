@@ -235,7 +235,7 @@ namespace NorbeRia.Tests
                 Ui.Call(f, "BtnSave_Click");
             });
             using (var db = new DbContext())
-                Assert.Equal(new[] { "A:12.5", "C:12.5" }, db.transaction.Where(t => t.TransactionTypeId == oil).Select(t => t.vehicle.Name + ":" + t.Price).OrderBy(s => s).ToArray());
+                Assert.Equal(new[] { "A:12.5", "C:12.5" }, db.transaction.Where(t => t.TransactionTypeId == oil).Select(t => new { t.vehicle.Name, t.Price }).ToList().Select(t => t.Name + ":" + t.Price).OrderBy(s => s).ToArray());
         }
 
         [Fact]
