@@ -148,8 +148,11 @@ namespace NorbeRia.List
 		internal static SimpleButton Button(string text, Image image, Color? foreColor = null)
 		{
 			var button = new SimpleButton { Text = text, Dock = DockStyle.Right, Width = 110 };
-			button.Appearance.ForeColor = foreColor ?? button.Appearance.ForeColor;
-			button.Appearance.Options.UseForeColor = foreColor.HasValue;
+			if (foreColor.HasValue)
+			{
+				button.Appearance.ForeColor = foreColor.Value;
+				button.Appearance.Options.UseForeColor = true;
+			}
 			button.ImageOptions.Image = image;
 			button.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
 			return button;

@@ -208,7 +208,7 @@ namespace DevExpress.XtraEditors
         protected override bool Searchable => true;
     }
 
-    /// <summary>A drop-down of check boxes (DataSource rows or Properties.Items); EditValue is the checked values joined as "10, 12".</summary>
+    /// <summary>A drop-down of check boxes (DataSource rows); EditValue is the checked values joined as "10, 12".</summary>
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
         CheckedListBox list;
