@@ -21,8 +21,9 @@ namespace NorbeRia
             WindowsFormsSettings.DefaultFont = Properties.Settings.Default.MyFont;
             WindowsFormsSettings.DefaultMenuFont = Properties.Settings.Default.MyFont;
             // Mono's Application.Exit called inside a dialog (the setup wizard) closes every form but
-            // leaves the main loop running: the program ends once no form is left.
-            Application.Idle += (_, _) => { if (Application.OpenForms.Count == 0) Environment.Exit(0); };
+            // leaves the main loop running and idle: the program ends once no form is left.
+            var exitCheck = new Timer { Interval = 500, Enabled = true };
+            exitCheck.Tick += (_, _) => { if (Application.OpenForms.Count == 0) Environment.Exit(0); };
             // As on .NET, an error a handler leaves uncaught is shown and the program goes on (Mono
             // would end it).
             Application.ThreadException += (_, e) => MyInformation.Msg.ShowErrorMessageWithLog(e.Exception);
