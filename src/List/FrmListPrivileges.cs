@@ -99,18 +99,18 @@ namespace NorbeRia.List
 			BdgPrivilege = new BindingSource(components) { DataSource = typeof(privilege) };
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridView1 = new GridView();
-			colId = FrmStatus.Column(gridView1, "ID", "Id");
+			colId = MyStyles.Column(gridView1, "ID", "Id");
 			colId.Width = 50;
-			FrmStatus.Column(gridView1, "NameEn", "Name (English)").Width = 200;
-			FrmStatus.Column(gridView1, "NameAr", "Name (Arabic)").Width = 200;
+			MyStyles.Column(gridView1, "NameEn", "Name (English)").Width = 200;
+			MyStyles.Column(gridView1, "NameAr", "Name (Arabic)").Width = 200;
 			// The columns come first: a view bound with no columns makes one for every property.
 			gridView1.GridControl = gridControl1;
 			gridControl1.MainView = gridView1;
 			gridControl1.DataSource = BdgPrivilege;
 
-			btnClose = FrmStatus.Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
+			btnClose = MyStyles.Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
 			btnClose.DialogResult = DialogResult.Cancel;
-			btnSave = FrmStatus.Button("Save", Resources.save_16x16, Color.Green);
+			btnSave = MyStyles.Button("Save", Resources.save_16x16, Color.Green);
 			btnSave.Click += BtnSave_Click;
 			pnlBottom = new Panel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
 			pnlBottom.Controls.AddRange(new Control[] { btnSave, btnClose });

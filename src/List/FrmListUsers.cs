@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NorbeRia.Data;
@@ -7,7 +6,6 @@ using NorbeRia.Manage;
 using NorbeRia.Properties;
 using NorbeRia.Tools;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace NorbeRia.List
@@ -88,13 +86,13 @@ namespace NorbeRia.List
 		{
 			components = new System.ComponentModel.Container();
 			BdgUser = new BindingSource(components) { DataSource = typeof(user) };
-			btnAdd = FrmStatus.Button("Add", Resources.add_16x16);
+			btnAdd = MyStyles.Button("Add", Resources.add_16x16);
 			btnAdd.Click += BtnAdd_Click;
-			btnEdit = FrmStatus.Button("Edit", Resources.editname_16x16);
+			btnEdit = MyStyles.Button("Edit", Resources.editname_16x16);
 			btnEdit.Click += BtnEdit_Click;
-			btnRefresh = FrmStatus.Button("Refresh", Resources.refresh2_16x16);
+			btnRefresh = MyStyles.Button("Refresh", Resources.refresh2_16x16);
 			btnRefresh.Click += BtnRefresh_Click;
-			btnClose = FrmStatus.Button("Close", Resources.close_16x16);
+			btnClose = MyStyles.Button("Close", Resources.close_16x16);
 			btnClose.DialogResult = DialogResult.Cancel;
 			tblHeader = new TableLayoutPanel { Dock = DockStyle.Top, Height = 34, ColumnCount = 5, RowCount = 1 };
 			foreach (var width in new[] { 110, 110, 110, 110 })
@@ -109,11 +107,11 @@ namespace NorbeRia.List
 
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ContextMenuStrip = ctxUser };
 			gridView1 = new GridView();
-			FrmStatus.Column(gridView1, "Id", "Id").Width = 50;
-			FrmStatus.Column(gridView1, "Name", "Name").Width = 250;
-			FrmStatus.Column(gridView1, "Username", "Username");
-			FrmStatus.Column(gridView1, "Active", "Active");
-			FrmStatus.Column(gridView1, "LastConnection", "Last connection");
+			MyStyles.Column(gridView1, "Id", "Id").Width = 50;
+			MyStyles.Column(gridView1, "Name", "Name").Width = 250;
+			MyStyles.Column(gridView1, "Username", "Username");
+			MyStyles.Column(gridView1, "Active", "Active");
+			MyStyles.Column(gridView1, "LastConnection", "Last connection");
 			// The columns come first: a view bound with no columns makes one for every property.
 			gridView1.GridControl = gridControl1;
 			gridControl1.MainView = gridView1;

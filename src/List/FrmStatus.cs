@@ -137,27 +137,6 @@ namespace NorbeRia.List
 			base.Dispose(disposing);
 		}
 
-		// The column and button makers of the list forms (FrmListPrivileges and FrmListUsers use them too).
-		internal static GridColumn Column(GridView view, string fieldName, string caption, RepositoryItem edit = null)
-		{
-			var column = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true, ColumnEdit = edit };
-			view.Columns.AddRange(new[] { column });
-			return column;
-		}
-
-		internal static SimpleButton Button(string text, Image image, Color? foreColor = null)
-		{
-			var button = new SimpleButton { Text = text, Dock = DockStyle.Right, Width = 110 };
-			if (foreColor.HasValue)
-			{
-				button.Appearance.ForeColor = foreColor.Value;
-				button.Appearance.Options.UseForeColor = true;
-			}
-			button.ImageOptions.Image = image;
-			button.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
-			return button;
-		}
-
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
@@ -167,21 +146,21 @@ namespace NorbeRia.List
 			gridControl1 = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
 			gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemColor, repositoryItemColorChoose });
 			gridView1 = new GridView();
-			colId = Column(gridView1, "Id", "Id");
+			colId = MyStyles.Column(gridView1, "Id", "Id");
 			colId.Width = 50;
-			Column(gridView1, "Name", "Name").Width = 250;
-			colType = Column(gridView1, "Type", "Type");
+			MyStyles.Column(gridView1, "Name", "Name").Width = 250;
+			colType = MyStyles.Column(gridView1, "Type", "Type");
 			colType.Width = 50;
-			colBgColor = Column(gridView1, "BgColor", "Colour", repositoryItemColor);
-			colChangeColor = Column(gridView1, "BgColor", "Change colour", repositoryItemColorChoose);
+			colBgColor = MyStyles.Column(gridView1, "BgColor", "Colour", repositoryItemColor);
+			colChangeColor = MyStyles.Column(gridView1, "BgColor", "Change colour", repositoryItemColorChoose);
 			// The columns come first: a view bound with no columns makes one for every property.
 			gridView1.GridControl = gridControl1;
 			gridControl1.MainView = gridView1;
 			gridControl1.DataSource = BdgRows;
 
-			btnClose = Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
+			btnClose = MyStyles.Button("Close", Resources.cancel_16x16, Color.FromArgb(213, 97, 80));
 			btnClose.DialogResult = DialogResult.Cancel;
-			btnSave = Button("Save", Resources.save_16x16, Color.Green);
+			btnSave = MyStyles.Button("Save", Resources.save_16x16, Color.Green);
 			btnSave.Click += BtnSave_Click;
 			pnlBottom = new Panel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
 			pnlBottom.Controls.AddRange(new Control[] { btnSave, btnClose });

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data.Entity;
-using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 using System.Globalization;
 using System.Linq;
@@ -105,7 +103,7 @@ namespace NorbeRia.Tools
             MyTypes.DefinitionGroup definitionGroup = 0, MyTypes.TypeAccount typeAccount = 0, bool include3Or5 = false,
             bool activeOnly = false, MyTypes.StatusType? statusType = null)
         {
-            string[] columns;
+            string[] columns = null;
             switch (type)
             {
                 case Type.Status:
@@ -123,7 +121,7 @@ namespace NorbeRia.Tools
                     properties.DataSource = ctx.definition.Where(s => s.Did == group).OrderBy(s => s.Name).ToList();
                     columns = new[] { "Name", "Notes" };
                     break;
-                default:
+                case Type.Vehicle:
                     properties.DataSource = ctx.vehicle.OrderBy(s => s.Name).ToList();
                     columns = new[] { "Name", "Plaque", "Chassis" };
                     break;

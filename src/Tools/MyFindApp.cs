@@ -12,11 +12,10 @@ namespace NorbeRia.Tools
     public static class MyFindApp
     {
         /// <summary>
-        /// True when a MySQL-compatible server (MariaDB included) is found. name is the install's
-        /// name (its folder on Windows, e.g. "MySQL Server 8.0" or "MariaDB 10.11"), basePath the
-        /// install folder that holds bin (e.g. C:\Program Files\MySQL\MySQL Server 8.0, or /usr).
-        /// The one caller asks for any server and no version: version stays null, appName and
-        /// exactMatch are not looked at.
+        /// True when a MySQL-compatible server (MariaDB included) is found. basePath is the install
+        /// folder that holds bin (e.g. C:\Program Files\MySQL\MySQL Server 8.0, or /usr).
+        /// The one caller asks for any server and reads only basePath: name and version stay null,
+        /// appName and exactMatch are not looked at.
         /// </summary>
         public static bool IsApplicationInstalled(out string name, out string version, out string basePath,
             string appName, bool exactMatch)
@@ -30,9 +29,6 @@ namespace NorbeRia.Tools
                 var server = programs.Select(p => Path.Combine(bin, p)).FirstOrDefault(File.Exists);
                 if (server == null) continue;
                 var home = Directory.GetParent(Path.GetFullPath(bin).TrimEnd(Path.DirectorySeparatorChar));
-                var found = windows && home != null ? home.Name
-                    : programs.Any(p => p.StartsWith("mariadbd") && File.Exists(Path.Combine(bin, p))) ? "MariaDB" : "MySQL Server";
-                name = found;
                 basePath = home?.FullName ?? bin;
                 return true;
             }

@@ -4,6 +4,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
@@ -527,6 +528,27 @@ Date: " + DateTime.Now.ToLongDateString();
             repositoryItemPictureEdit.ZoomPercent = 100d;
             repositoryItemPictureEdit.AllowFocused = false;
             repositoryItemPictureEdit.PictureInterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+        }
+
+        // The column and button makers of the list forms (FrmStatus, FrmListPrivileges, FrmListUsers).
+        public static GridColumn Column(GridView view, string fieldName, string caption, RepositoryItem edit = null)
+        {
+            var column = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true, ColumnEdit = edit };
+            view.Columns.AddRange(new[] { column });
+            return column;
+        }
+
+        public static SimpleButton Button(string text, Image image, Color? foreColor = null)
+        {
+            var button = new SimpleButton { Text = text, Dock = DockStyle.Right, Width = 110 };
+            if (foreColor.HasValue)
+            {
+                button.Appearance.ForeColor = foreColor.Value;
+                button.Appearance.Options.UseForeColor = true;
+            }
+            button.ImageOptions.Image = image;
+            button.ImageOptions.ImageToTextAlignment = ImageAlignToText.LeftCenter;
+            return button;
         }
     }
     /// <summary>

@@ -1,9 +1,7 @@
 // Stand-in for MySqlBackup.NET's MySql.Data build (MySql.Data.MySqlClient.MySqlBackup): hands the work to MySqlBackup.NET.MySqlConnector.
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Text;
 using Mc = MySqlConnector;
 
 namespace MySql.Data.MySqlClient
@@ -24,18 +22,9 @@ namespace MySql.Data.MySqlClient
 
         public void ExportToFile(string filePath) => Run(b => b.ExportToFile(filePath));
         public void ExportToMemoryStream(MemoryStream ms) => Run(b => b.ExportToMemoryStream(ms));
-        public void ImportFromFile(string filePath) => ImportFromString(File.ReadAllText(filePath));
-        public void ImportFromMemoryStream(MemoryStream ms) => ImportFromString(Encoding.UTF8.GetString(ms.ToArray()));
-
-        public void ImportFromString(string sqlDump)
-        {
-            // The import runs only statements that end with the delimiter and drops what is left at
-            // the end; like the mysql client, a text that ends inside a statement (a file that is not
-            // a backup, a backup cut short) is an error, found before anything runs.
-            var last = sqlDump.Split('\n').Select(l => l.Trim()).LastOrDefault(l => l != "" && !l.StartsWith("--"));
-            if (last != null && !last.EndsWith(";")) throw new InvalidDataException("The SQL ends inside a statement: " + last);
-            Run(b => b.ImportFromString(sqlDump));
-        }
+        public void ImportFromFile(string filePath) => Run(b => b.ImportFromFile(filePath));
+        public void ImportFromMemoryStream(MemoryStream ms) => Run(b => b.ImportFromMemoryStream(ms));
+        public void ImportFromString(string sqlDump) => Run(b => b.ImportFromString(sqlDump));
 
         public void Dispose() { }
 

@@ -71,7 +71,7 @@ namespace NorbeRia.Tests
         }
 
         [Fact]
-        public void ChangedPasswordIsTheOneTheNextLoginNeeds()
+        public void PasswordIsChangedOnlyWithTheOldOneAndTwoMatchingNewOnes()
         {
             using (var frm = Ui.Open(new FrmChangePassword()))
             {

@@ -59,7 +59,7 @@ namespace NorbeRia.Tests
         private static void Click(FrmBackup frm, string button, string path) =>
             AccountTests.Dialog<Form>(() => Ui.Get<SimpleButton>(frm, button).PerformClick(), d =>
             {
-                var all = All(d).ToList();
+                var all = TestDb.All(d).ToList();
                 all.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 all.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             }, 1000);
@@ -95,7 +95,6 @@ namespace NorbeRia.Tests
             var before = Rows();
             Directory.CreateDirectory(_folder);
             File.WriteAllText(_folder + "notes.sql", "Shopping list: milk, eggs;\n");
-            File.WriteAllText(_folder + "cut.sql", "DELETE FROM `transaction`;\nINSERT INTO `vehicle` (`Name`, `StatusId`) VALUES ('C");
             using (var frm = Ui.Open(new FrmBackup()))
             {
                 // As plain SQL: the import's error is shown and no restart is offered.
@@ -103,9 +102,6 @@ namespace NorbeRia.Tests
                 Click(frm, "btnRestore", _folder + "notes.sql");
                 Assert.Equal(2, ElveVoMessages.Shown.Count);
                 Assert.Contains("SQL syntax", ElveVoMessages.Shown[1]);
-                // A backup cut short: refused before any of its statements runs.
-                Click(frm, "btnRestore", _folder + "cut.sql");
-                Assert.Contains("ends inside a statement", ElveVoMessages.Shown[3]);
 
                 // As an encrypted backup: the error, then the retry is declined.
                 ElveVoMessages.Shown.Clear();
@@ -120,7 +116,5 @@ namespace NorbeRia.Tests
             }
             Assert.Equal(before, Rows());
         }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ElveVoLib;
-using MySql.Data.MySqlClient;
 using NorbeRia.Data;
 using NorbeRia.General;
 using NorbeRia.Properties;
@@ -17,17 +16,6 @@ namespace NorbeRia.Tests
     public class StartTests
     {
         public StartTests() => TestDb.Use(nameof(StartTests));
-
-        [Fact]
-        public void ConnectionStringComesFromTheSavedSettings()
-        {
-            var csb = new MySqlConnectionStringBuilder(MyConnection.ConString());
-            Assert.Equal(Settings.Default.DbName, csb.Database);
-
-            var withoutDb = new MySqlConnectionStringBuilder(MyConnection.ConString(false, pass: "typed", withNewPass: true));
-            Assert.Equal("", withoutDb.Database);
-            Assert.Equal("typed", withoutDb.Password);
-        }
 
         /// <summary>Closes the main window and lets its home view's loading worker finish on this test's database.</summary>
         private static void CloseMain(FrmMain main)

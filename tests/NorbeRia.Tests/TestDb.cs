@@ -37,5 +37,8 @@ namespace NorbeRia.Tests
                 MyInformation.StatusList = db.status.ToList();
             }
         }
+
+        /// <summary>A control and every control inside it.</summary>
+        public static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }

@@ -222,7 +222,7 @@ namespace NorbeRia.Tests
                 var gv = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "gridView1");
                 var colors = Enumerable.Range(0, gv.RowCount).ToDictionary(h => (int)gv.GetRowCellValue(h, gv.Columns.First(c => c.FieldName == "Id")), h =>
                 {
-                    var e = new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs(h, gv.Columns[1], null, new DevExpress.Utils.AppearanceObject());
+                    var e = new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs(h, gv.Columns[1], new DevExpress.Utils.AppearanceObject());
                     Ui.Call(uc, "GridView1_RowCellStyle", gv, e);
                     return ColorTranslator.ToHtml(e.Appearance.BackColor);
                 });

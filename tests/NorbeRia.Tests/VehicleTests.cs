@@ -70,8 +70,6 @@ namespace NorbeRia.Tests
             }
         }
 
-        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-
         private static void Dialog<T>(Action open, Action<T> act, int wait = 50) where T : Form => AccountTests.Dialog(open, act, wait);
 
         [Fact]
@@ -290,7 +288,7 @@ namespace NorbeRia.Tests
                 {
                     Ui.Get<OpenFileDialog>(form, "ofdExcel").FileName = path;
                     // Mono's file dialog makes thumbnails on a thread of its own: Open is pressed once it is done.
-                    Dialog<Form>(() => Ui.Call(form, "BtnImportFromExcel_Click"), d => All(d).OfType<Button>().Single(b => b.Text == "Open").PerformClick(), 1000);
+                    Dialog<Form>(() => Ui.Call(form, "BtnImportFromExcel_Click"), d => TestDb.All(d).OfType<Button>().Single(b => b.Text == "Open").PerformClick(), 1000);
                     Assert.Empty(ElveVoMessages.Shown);
                     var rows = Ui.Get<BindingSource>(form, "BdgVehicle").List.Cast<vehicle>().ToList();
                     Assert.Equal(new[] { "Truck 1", "Truck 2" }, rows.Select(r => r.Name));

@@ -28,7 +28,6 @@ namespace DevExpress.LookAndFeel
         string skin = SkinManager.DefaultSkinName, palette = "";
         public string SkinName { get => skin; set => SetSkinStyle(value); }
         public string ActiveSvgPaletteName => palette;
-        public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) => SetSkinStyle(skinName, "");
         public void SetSkinStyle(string skinName, string paletteName)
         {
@@ -36,7 +35,6 @@ namespace DevExpress.LookAndFeel
             if (s == null) return;
             skin = s.SkinName; palette = paletteName ?? "";
             SkinStyle.Apply(s);
-            StyleChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

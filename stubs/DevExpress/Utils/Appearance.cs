@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
+    public enum DefaultBoolean { True, False }
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum FormatType { None, Numeric, DateTime }
 

@@ -23,8 +23,7 @@ namespace DevExpress.XtraEditors
         public BaseControl() { base.Font = WindowsFormsSettings.DefaultFont; }
         /// <summary>The font set on this control, else the current WindowsFormsSettings.DefaultFont.</summary>
         public override Font Font { get => font ?? WindowsFormsSettings.DefaultFont; set { font = value; base.Font = value ?? WindowsFormsSettings.DefaultFont; } }
-        public IStyleController StyleController { get => style; set { style = value; OnStyleChanged(); } }
-        protected virtual void OnStyleChanged() { }
+        public IStyleController StyleController { get => style; set => style = value; }
     }
 
     /// <summary>Base of every editor: holds EditValue, raises EditValueChanging/EditValueChanged (so a Binding
@@ -55,7 +54,6 @@ namespace DevExpress.XtraEditors
 
         [Bindable(true), DefaultValue(null)]
         public virtual object EditValue { get => editValue; set => SetEditValue(value, true); }
-        public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
         public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
 
@@ -70,7 +68,6 @@ namespace DevExpress.XtraEditors
             EditValueChanging?.Invoke(this, args);
             props.RaiseEditValueChanging(this, args);
             if (args.Cancel) { UpdateDisplay(); return false; }
-            OldEditValue = editValue;
             editValue = args.NewValue;
             if (!Syncing && !updateDisplay) IsModified = true;
             if (updateDisplay) UpdateDisplay();

@@ -152,7 +152,6 @@ namespace DevExpress.XtraEditors
         protected override Control FocusTarget => box;
         public bool Checked { get => IsChecked(EditValue); set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         bool IsChecked(object v) => Equals(v, Properties.ValueChecked) || (v is bool b && b && Properties.ValueChecked is bool);
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
 
@@ -160,7 +159,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
         protected internal override void UpdateDisplay()
         {

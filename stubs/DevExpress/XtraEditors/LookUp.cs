@@ -118,7 +118,6 @@ namespace DevExpress.XtraEditors
                 grid.Columns.Clear();
                 foreach (var c in cols) grid.Columns.Add(c.Key, c.Value);
             }
-            grid.ColumnHeadersVisible = Properties.ShowHeader;
             shown.Clear();
             var words = (search?.Text ?? "").Trim().ToLowerInvariant().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             int select = -1;

@@ -96,7 +96,7 @@ namespace DevExpress.XtraEditors
             Properties.RaiseQueryPopUp(this, ce);
             if (ce.Cancel) return;
             EnsurePopup();
-            var size = Properties.PopupFormSize.IsEmpty ? PopupSize(popupControl) : Properties.PopupFormSize;
+            var size = PopupSize(popupControl);
             var pt = PointToScreen(new Point(0, Height));
             var scr = Screen.FromControl(this).WorkingArea;
             if (pt.Y + size.Height > scr.Bottom) pt.Y = PointToScreen(Point.Empty).Y - size.Height;
@@ -146,8 +146,6 @@ namespace DevExpress.XtraEditors
             get => EditValue is DateTime d ? d : EditValue is string s && DateTime.TryParse(s, out var p) ? p : DateTime.MinValue;
             set => EditValue = value;
         }
-        public event EventHandler DateTimeChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
         protected override string GetEditText() => EditValue is DateTime d ? d.ToString(Properties.Pattern) : base.GetEditText();
         protected override object ParseText(string text)
         {
@@ -241,7 +239,6 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
         public int SelectedIndex
         {
             get => EditValue == null ? -1 : Properties.Items.IndexOf(EditValue) is int i && i >= 0 ? i : IndexOfText(Convert.ToString(EditValue));
@@ -257,7 +254,6 @@ namespace DevExpress.XtraEditors
             lastIndex = i;
             if (!Typing) Box.SelectAll();
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
         }
         protected override Control CreatePopupControl()
         {
@@ -316,7 +312,7 @@ namespace DevExpress.XtraEditors
             var ok = dlg.ShowDialog(FindForm()) == DialogResult.OK;
             var e = new CloseUpEventArgs(dlg.Color, ok);
             RaiseCloseUp(e);
-            if (e.AcceptValue) { IsModified = true; EditValue = Properties.StoreColorAsInteger == ColorEditStoreMode.Integer && e.Value is Color c ? c.ToArgb() : e.Value; PostEditValue(); }
+            if (e.AcceptValue) { IsModified = true; EditValue = e.Value; PostEditValue(); }
         }
         protected override object ParseText(string text) => text.Length == 0 ? null : FromText(text) is var c && !c.IsEmpty ? c : EditValue;
     }

@@ -73,9 +73,6 @@ namespace DevExpress.XtraEditors
             var p = Properties;
             Box.ReadOnly = p.ReadOnly;
             Box.UseSystemPasswordChar = p.UseSystemPasswordChar;
-            Box.PasswordChar = p.PasswordChar;
-            if (p.MaxLength > 0) Box.MaxLength = p.MaxLength;
-            Box.CharacterCasing = p.CharacterCasing;
             Box.TextAlign = TextOptions.ToHorizontal(p.Appearance.HAlignment, IsNumeric ? HorizontalAlignment.Right : HorizontalAlignment.Left);
             base.OnPropertiesChanged();
         }
@@ -141,13 +138,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        protected internal override void OnPropertiesChanged()
-        {
-            if (Box == null) return;
-            Box.ScrollBars = Properties.ScrollBars;
-            Box.WordWrap = Properties.WordWrap;
-            base.OnPropertiesChanged();
-        }
     }
 
     /// <summary>A text editor with buttons at its right (Properties.Buttons); a click raises ButtonClick.</summary>
@@ -185,11 +175,10 @@ namespace DevExpress.XtraEditors
             int x = 0;
             foreach (var eb in list)
             {
-                var w = 18;
-                var b = new EditorButtonControl(eb) { Enabled = eb.Enabled && !(Properties.ReadOnly && OpensPopup(eb)), Bounds = new Rectangle(x, 0, w, buttons.Height), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left };
+                var b = new EditorButtonControl(eb) { Enabled = eb.Enabled && !(Properties.ReadOnly && OpensPopup(eb)), Bounds = new Rectangle(x, 0, 18, buttons.Height), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left };
                 b.Click += (_, _) => PressButton(eb);
                 buttons.Controls.Add(b);
-                x += w;
+                x += 18;
             }
             buttons.Dock = showText ? DockStyle.Right : DockStyle.Fill;
             buttons.Width = x;

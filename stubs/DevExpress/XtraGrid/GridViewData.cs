@@ -760,7 +760,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var c = ColumnAt(e.ColumnIndex);
             if (c == null) return;
             var app = new AppearanceObject();
-            if (HasRowCellStyle) RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, c, GridDataHelper.GetValue(row, c.FieldName), app));
+            if (HasRowCellStyle) RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, c, app));
             if (c.ColumnEdit is RepositoryItemColorEdit)
             {
                 var color = ColorEdit.ToColor(GridDataHelper.GetValue(row, c.FieldName));

@@ -125,7 +125,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         AppearanceObject CellAppearance(int rowHandle, GridColumn c, object value)
         {
             var app = new AppearanceObject();
-            if (HasRowCellStyle) { try { RaiseRowCellStyle(new RowCellStyleEventArgs(rowHandle, c, value, app)); } catch { } }
+            if (HasRowCellStyle) { try { RaiseRowCellStyle(new RowCellStyleEventArgs(rowHandle, c, app)); } catch { } }
             if (c.ColumnEdit is RepositoryItemColorEdit)
             {
                 var color = DevExpress.XtraEditors.ColorEdit.ToColor(value);

@@ -228,11 +228,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
-        { RowHandle = rowHandle; Column = column; CellValue = cellValue; Appearance = appearance; }
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
+        { RowHandle = rowHandle; Column = column; Appearance = appearance; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
         public AppearanceObject Appearance { get; }
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);

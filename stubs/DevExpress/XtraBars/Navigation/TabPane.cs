@@ -52,7 +52,6 @@ namespace DevExpress.XtraBars.Navigation
         }
         public NavigationPageCollection Pages { get; }
         public Size RegularSize { get; set; }
-        public event EventHandler SelectedPageChanged;
         public NavigationPageBase SelectedPage
         {
             get => selected;
@@ -63,7 +62,6 @@ namespace DevExpress.XtraBars.Navigation
                 foreach (var p in Pages.Cast<NavigationPageBase>()) p.Visible = p == selected;
                 selected?.BringToFront();
                 RefreshHeader();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
         public void BeginInit() { }

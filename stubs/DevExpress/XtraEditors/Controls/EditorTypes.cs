@@ -15,7 +15,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum PictureStoreMode { Default, ByteArray }
     public enum CameraMenuItemVisibility { Auto }
-    public enum ColorEditStoreMode { Default, Integer }
 
     /// <summary>A button at the right of a button editor; its kind chooses the glyph drawn on it.</summary>
     public class EditorButton

@@ -21,13 +21,11 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem()
         {
             Appearance.Changed += (_, _) => OnChanged();
-            AppearanceReadOnly.Changed += (_, _) => OnChanged();
         }
         /// <summary>The stand-alone editor these settings belong to (null for a grid's repository item).</summary>
         [Browsable(false)] public BaseEdit OwnerEdit { get; internal set; }
         public string Name { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
@@ -61,14 +59,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        bool pwd; char pwdChar; int maxLength; CharacterCasing casing;
+        bool pwd;
         public RepositoryItemTextEdit() { Mask = new MaskProperties(this); MaskSettings = new MaskSettings(Mask); }
         public MaskProperties Mask { get; }
         public MaskSettings MaskSettings { get; }
         public bool UseSystemPasswordChar { get => pwd; set { pwd = value; OnChanged(); } }
-        public char PasswordChar { get => pwdChar; set { pwdChar = value; OnChanged(); } }
-        public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
-        public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnChanged(); } }
         public bool ValidateOnEnterKey { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
         protected internal override BaseEdit CreateEditorInstance() => new TextEdit();
@@ -84,8 +79,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
         protected internal override BaseEdit CreateEditorInstance() => new MemoEdit();
     }
 
@@ -129,7 +122,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseQueryPopUp(object sender, CancelEventArgs e) => QueryPopUp?.Invoke(sender, e);
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
         internal void RaiseClosed(object sender) => Closed?.Invoke(sender, EventArgs.Empty);
-        public Size PopupFormSize { get; set; }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { protected override ButtonPredefines? DefaultButtonKind => null; }
@@ -194,7 +186,6 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
         public bool ShowFooter { get; set; }
-        public bool ShowHeader { get; set; } = true;
 
         /// <summary>The rows of DataSource as a list (BindingSource, DataTable, any IEnumerable).</summary>
         public IList Rows => ListRows.Get(dataSource);
@@ -281,7 +272,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public Color AutomaticColor { get; set; } = Color.Black;
-        public ColorEditStoreMode StoreColorAsInteger { get; set; }
         public override string GetDisplayText(object editValue)
         {
             var c = ColorEdit.ToColor(editValue);
