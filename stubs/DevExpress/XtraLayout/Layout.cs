@@ -193,6 +193,8 @@ namespace DevExpress.XtraLayout
             var top = g.GroupBordersVisible && g.TextVisible ? LayoutControlGroup.CaptionHeight : 0;
             var content = new Rectangle(r.X + p.Left, r.Y + top + p.Top, Math.Max(0, r.Width - p.Width), Math.Max(0, r.Height - top - p.Height));
             g.TextBounds = top > 0 ? new Rectangle(r.X, r.Y, r.Width, top) : Rectangle.Empty;
+            // Captions are measured in the current font; those of one group share the widest.
+            var textW = g.Items.OfType<LayoutControlItem>().Where(i => i.Visible && i.TextVisible && i.Text.Length > 0).Select(i => TextRenderer.MeasureText(i.Text, CaptionFont(i)).Width).DefaultIfEmpty(0).Max();
             foreach (BaseLayoutItem item in g.Items)
             {
                 int x1 = (int)Math.Round(item.Location.X * f), x2 = (int)Math.Round((item.Location.X + item.Size.Width) * f);
@@ -201,7 +203,7 @@ namespace DevExpress.XtraLayout
                 var ir = new Rectangle(content.X + x1, content.Y + item.Location.Y, w, item.Size.Height);
                 var vis = visible && item.Visible;
                 if (item is LayoutControlGroup sub) ArrangeGroup(sub, ir, f, vis);
-                else if (item is LayoutControlItem ci) PlaceControl(ci, ir, vis);
+                else if (item is LayoutControlItem ci) PlaceControl(ci, ir, vis, textW);
                 else { item.Bounds = ir; item.TextBounds = Rectangle.Empty; }
             }
         }
@@ -209,7 +211,7 @@ namespace DevExpress.XtraLayout
         /// <summary>Controls whose height is their own (one-line editors, buttons of the suite); others fill the item.</summary>
         static bool KeepsHeight(Control c) => c is SimpleButton || (c is BaseEdit e && e.Properties.AutoHeight && !(c is MemoEdit) && !(c is PictureEdit));
 
-        void PlaceControl(LayoutControlItem item, Rectangle r, bool visible)
+        void PlaceControl(LayoutControlItem item, Rectangle r, bool visible, int groupTextW)
         {
             item.Bounds = r;
             item.TextBounds = Rectangle.Empty;
@@ -220,7 +222,7 @@ namespace DevExpress.XtraLayout
             var inner = new Rectangle(r.X + p.Left, r.Y + p.Top, Math.Max(0, r.Width - p.Width), Math.Max(0, r.Height - p.Height));
             var textW = 0;
             if (item.TextVisible && item.Text.Length > 0 || item.TextVisible && item.TextSize.Width > 0)
-                textW = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, CaptionFont(item)).Width;
+                textW = groupTextW;
             var cx = inner.X + (textW > 0 ? textW + TextToControlDistance : 0);
             var ch = KeepsHeight(c) ? Math.Min(c.Height, Math.Max(inner.Height, c.Height)) : inner.Height;
             if (c.Parent != this) Controls.Add(c);
