@@ -53,8 +53,9 @@ namespace DevExpress.XtraEditors
         /// <summary>Makes this editor use the given settings (in-place editors of a grid column).</summary>
         internal void UseProperties(RepositoryItem item) { props = item; item.OwnerEdit = this; OnPropertiesChanged(); }
 
+        /// <summary>DBNull is kept as null (Mono's Binding shows an empty source as DBNull and cannot write DBNull back to an int?).</summary>
         [Bindable(true), DefaultValue(null)]
-        public virtual object EditValue { get => editValue; set => SetEditValue(value, true); }
+        public virtual object EditValue { get => editValue; set => SetEditValue(value is DBNull ? null : value, true); }
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
         public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }

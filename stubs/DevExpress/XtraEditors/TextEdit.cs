@@ -187,6 +187,7 @@ namespace DevExpress.XtraEditors
             {
                 var w = 18;
                 var b = new EditorButtonControl(eb) { Enabled = eb.Enabled && !(Properties.ReadOnly && OpensPopup(eb)), Bounds = new Rectangle(x, 0, w, buttons.Height), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left };
+                b.MouseDown += (_, _) => Focus();
                 b.Click += (_, _) => PressButton(eb);
                 buttons.Controls.Add(b);
                 x += w;
