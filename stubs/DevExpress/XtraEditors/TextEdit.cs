@@ -176,6 +176,7 @@ namespace DevExpress.XtraEditors
             foreach (var eb in list)
             {
                 var b = new EditorButtonControl(eb) { Enabled = eb.Enabled && !(Properties.ReadOnly && OpensPopup(eb)), Bounds = new Rectangle(x, 0, 18, buttons.Height), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left };
+                b.MouseDown += (_, _) => Focus();
                 b.Click += (_, _) => PressButton(eb);
                 buttons.Controls.Add(b);
                 x += 18;
