@@ -37,6 +37,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(EmbeddedNavigator.Panel);
             Grid.Dock = DockStyle.Fill;
             Size = new Size(400, 200);
+            Font = DevExpress.XtraEditors.WindowsFormsSettings.DefaultFont;
             // A double click on an editable cell goes to its editor, as in the original grid.
             Grid.DoubleClick += (_, e) => { if (!((mainView as GridView)?.EditsAtLastMouseDown ?? false)) OnDoubleClick(e); };
             Grid.MouseDoubleClick += (_, e) => { if (!((mainView as GridView)?.EditsAt(e.Location) ?? false)) OnMouseDoubleClick(Translate(e)); };
@@ -94,7 +95,8 @@ namespace DevExpress.XtraGrid
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); (mainView as GridView)?.OnControlCreated(); }
 
-        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); Grid.Font = Font; }
+        // Mono's DataGridView keeps the font it was made with in its cell styles: they take the new one too.
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); Grid.Font = Grid.DefaultCellStyle.Font = Grid.ColumnHeadersDefaultCellStyle.Font = Font; }
     }
 
     /// <summary>A DataGridView with double buffering.</summary>

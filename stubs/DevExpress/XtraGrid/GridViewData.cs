@@ -155,7 +155,26 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.DataError += (_, e) => { e.ThrowException = false; MessageBox.Show(e.Exception?.Message ?? L.GetLocalizedString(GridStringId.InvalidValue)); };
             dgv.CurrentCellChanged += (_, _) => OnCurrentCellChanged();
             dgv.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
-            dgv.ColumnWidthChanged += (_, e) => { if (!building && e.Column.Tag is GridColumn c && !OptionsView.ColumnAutoWidth) { building = true; c.Width = e.Column.Width; building = false; } };
+            dgv.ColumnWidthChanged += (_, e) =>
+            {
+                if (building || !(e.Column.Tag is GridColumn c) || (OptionsView.ColumnAutoWidth && !dgv.Capture)) return;
+                building = true;
+                if (!OptionsView.ColumnAutoWidth) c.Width = e.Column.Width;
+                // A border dragged in auto width (the mouse still captured): Fill mode sizes the columns by FillWeight, so the
+                // new width goes into the weights, the next column giving or taking the difference (the last column keeps
+                // filling); setting AutoSizeMode (Fill either way) makes Mono lay the columns out again.
+                else
+                {
+                    if (e.Column.Index + 1 < dgv.ColumnCount)
+                    {
+                        var next = dgv.Columns[e.Column.Index + 1];
+                        float perWeight = next.Width / next.FillWeight, d = Math.Min(e.Column.Width - e.Column.FillWeight * perWeight, next.Width - next.MinimumWidth) / perWeight;
+                        e.Column.FillWeight += d; next.FillWeight -= d;
+                    }
+                    e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+                }
+                building = false;
+            };
             dgv.MouseMove += (_, e) =>
             {
                 if (dragColumn == null || e.Button != MouseButtons.Left || Math.Abs(e.X - lastMouseDown.X) < 8) return;
