@@ -58,7 +58,6 @@ namespace DevExpress.XtraEditors
                 RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None,
             };
-            grid.CellDoubleClick += (_, e) => { if (e.RowIndex >= 0) ClosePopupCore(true); };
             grid.CellClick += (_, e) => { if (e.RowIndex >= 0) ClosePopupCore(true); };
             grid.KeyDown += (_, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; ClosePopupCore(true); } };
             panel.Controls.Add(grid);
