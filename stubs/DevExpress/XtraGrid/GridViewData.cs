@@ -162,7 +162,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!OptionsView.ColumnAutoWidth) c.Width = e.Column.Width;
                 // A border dragged in auto width (the mouse still captured): Fill mode sizes the columns by FillWeight, so the
                 // new width goes into the weights, the next column giving or taking the difference (the last column keeps
-                // filling); setting AutoSizeMode (Fill either way) makes Mono lay the columns out again.
+                // filling); setting AutoSizeMode (Fill either way) makes Mono lay the columns out again. The laid-out widths go
+                // back into the GridColumns, which a rebuild turns into the weights again and a saved layout keeps.
                 else
                 {
                     if (e.Column.Index + 1 < dgv.ColumnCount)
@@ -172,6 +173,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                         e.Column.FillWeight += d; next.FillWeight -= d;
                     }
                     e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+                    foreach (DataGridViewColumn x in dgv.Columns) if (x.Tag is GridColumn g) g.Width = x.Width;
                 }
                 building = false;
             };

@@ -133,6 +133,7 @@ namespace DevExpress.XtraLayout
         public LayoutControl()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.Selectable, false); // a click on blank space leaves the focus where it was
             Font = WindowsFormsSettings.DefaultFont;
             BackColor = SkinStyle.FormBack;
             SkinStyle.Changed += OnSkin;
