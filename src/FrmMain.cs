@@ -545,7 +545,9 @@ public partial class FrmMain : XtraForm, IElveVoUpdater
         Settings.Default.CultureUI = language;
         Settings.Default.Save();
 
-        // InitializeComponent attaches all event handlers again on the same form.
+        // InitializeComponent attaches all event handlers again on the same form, so the form's own
+        // ones are detached first.
+        FormClosing -= FrmMain_FormClosing; Load -= FrmMain_Load; KeyDown -= FrmMain_KeyDown;
         InitializeComponent();
         ShowHideOptions();
 

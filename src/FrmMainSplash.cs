@@ -23,6 +23,9 @@ namespace NorbeRia
 
         private int _percentage;
 
+        /// <summary>The version saved before this start; the worker saves the new one before LoadInfo runs.</summary>
+        private readonly string _savedVersion = Settings.Default.Version;
+
         /// <summary>
         /// Fills the shared company, option, status and currency data that later screens read; any
         /// failure ends the app.
@@ -36,7 +39,7 @@ namespace NorbeRia
                     string viewCachePath = Application.StartupPath + @"\" + Application.ProductName.Replace(" ", "") + ".xml";
                     // After a version change the cached view file is deleted and a new cache
                     // factory is attached to this context.
-                    if (Settings.Default.Version != Application.ProductVersion)
+                    if (_savedVersion != Application.ProductVersion)
                     {
                         if (System.IO.File.Exists(viewCachePath))
                             System.IO.File.Delete(viewCachePath);
@@ -104,17 +107,18 @@ namespace NorbeRia
         private void imgDownloadSetup_Click(object sender, EventArgs e)
         {
             // The countdown pauses while the question is open so login cannot open behind it, and
-            // it resumes on either answer.
+            // it resumes on either answer, unless the schema work still runs: its completion starts it.
             timer1.Stop();
             var dialog = MyInformation.Msg.ShowQuestionMessage("Download?");
             if (dialog == DialogResult.Yes)
                 Process.Start("http://downloads.example/Apps/MachineRentals_Setup.msi");
-            timer1.Start();
+            if (!backgroundWorker1.IsBusy) timer1.Start();
         }
 
         private void imgSendErrors_Click(object sender, EventArgs e)
         {
-            // The finally block restarts the countdown even when sending the logs fails.
+            // The finally block restarts the countdown even when sending the logs fails, unless the
+            // schema work still runs: its completion starts it.
             timer1.Stop();
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -128,7 +132,7 @@ namespace NorbeRia
             finally
             {
                 Cursor.Current = Cursors.Default;
-                timer1.Start();
+                if (!backgroundWorker1.IsBusy) timer1.Start();
             }
         }
 

@@ -106,7 +106,7 @@ namespace NorbeRia.General
 
         private void BtnAbout_Click(object sender, EventArgs e)
         {
-            var frm = new FrmAbout();
+            using var frm = new FrmAbout();
             frm.ShowDialog();
         }
 
@@ -117,7 +117,7 @@ namespace NorbeRia.General
 
         private void BtnBrowseMySQLManual_Click(object sender, EventArgs e)
         {
-            string selectedPath = "";
+            string selectedPath = rtxMySQLPath.Text;
             var dialog = new FolderBrowserDialog();
             // FolderBrowserDialog needs an STA thread, so the dialog runs on its own STA thread.
             // Join blocks the UI thread until the dialog closes, so selectedPath is final when it
@@ -132,7 +132,7 @@ namespace NorbeRia.General
             th.SetApartmentState(ApartmentState.STA);
             th.Start();
             th.Join();
-            // A cancelled dialog leaves selectedPath empty, so Cancel clears the path box.
+            // A cancelled dialog leaves selectedPath as it was, so Cancel keeps the path box.
             rtxMySQLPath.Text = selectedPath;
         }
 
@@ -165,7 +165,7 @@ namespace NorbeRia.General
 
                 if (chkIsPrimaryServer.Checked)
                 {
-                    if (Settings.Default.DbIP != @"localhost" && Settings.Default.DbIP != @"127.0.0.1")
+                    if (txtIp.Text != @"localhost" && txtIp.Text != @"127.0.0.1")
                     {
                         txtIp.Text = @"127.0.0.1";
                     }
@@ -278,7 +278,7 @@ namespace NorbeRia.General
         {
             try
             {
-                var pingSender = new Ping();
+                using var pingSender = new Ping();
                 // Waits at most 2000 ms for a reply.
                 var reply = pingSender.Send(txtIp.Text, 2000);
                 if (reply == null)

@@ -132,7 +132,7 @@ namespace NorbeRia.General
                 // below are current. The EditValue calls throw if a combo box is empty; the catch
                 // then shows the error and the dialog stays open.
                 Validate();
-                Properties.Settings.Default.MyFont = fntFont.Font;
+                Properties.Settings.Default.MyFont = fontDialog1.Font;
                 Properties.Settings.Default.LabelAlign = cbxLabelAlign.EditValue.ToString();
                 Properties.Settings.Default.DateFormat = cbxDateFormat.EditValue.ToString();
                 Properties.Settings.Default.CloseOnEsc = chkCloseOnEsc.Checked;
