@@ -53,13 +53,13 @@ namespace NorbeRia.General
                 {
                     var id = MyInformation.User.Id;
                     var user = db.user.First(u => u.Id == id);
-                    if (user.Password != txtOld.Text)
+                    if (!MyFunctions.CheckPassword(txtOld.Text, user.Password))
                     {
                         txtOld.ErrorText = "Wrong password";
                         MyInformation.Msg.ShowWarningMessage("Wrong password");
                         return;
                     }
-                    user.Password = txtNew.Text;
+                    user.Password = MyFunctions.HashPassword(txtNew.Text);
                     db.SaveChanges();
                     MyInformation.User.Password = user.Password;
                 }

@@ -52,11 +52,10 @@ namespace NorbeRia.General
                 using (var db = new DbContext())
                 {
                     var username = txtUsername.Text.Trim();
-                    // Passwords are stored as typed (the seed row in MyConnection.Query() holds
-                    // 'admin' and FrmManageUser saves the text box as it is), so they are compared
-                    // as plain text, case-sensitively; only active users may sign in.
+                    // Passwords are stored hashed (MyFunctions.HashPassword), and case-sensitive;
+                    // only active users may sign in.
                     var user = db.user.Where(u => u.Username == username).ToList()
-                        .FirstOrDefault(u => u.Active && u.Password == txtPassword.Text);
+                        .FirstOrDefault(u => u.Active && MyFunctions.CheckPassword(txtPassword.Text, u.Password));
                     if (user == null)
                     {
                         txtPassword.ErrorText = "Wrong username or password";
@@ -68,6 +67,8 @@ namespace NorbeRia.General
                     // The user is set before saving: SaveChanges stamps UpdatedBy with it.
                     MyInformation.User = user;
                     user.LastConnection = DateTime.Now;
+                    // A password saved before passwords were hashed is stored hashed from now on.
+                    if (user.Password == txtPassword.Text) user.Password = MyFunctions.HashPassword(user.Password);
                     db.SaveChanges();
                 }
 

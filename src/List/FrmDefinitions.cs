@@ -148,8 +148,8 @@ namespace NorbeRia.List
 						// Both columns bind to BgColor, so both cells are set. ToHtml gives a
 						// known colour's name, e.g. "Red", and "#FF8000" for FromArgb(255, 128,
 						// 0).
-						gridView1.SetRowCellValue(BdgDefinition.Position, colBgColor, System.Drawing.ColorTranslator.ToHtml((System.Drawing.Color)args.Value));
-						gridView1.SetRowCellValue(BdgDefinition.Position, colChangeColor, System.Drawing.ColorTranslator.ToHtml((System.Drawing.Color)args.Value));
+						gridView1.SetRowCellValue(gridView1.FocusedRowHandle, colBgColor, System.Drawing.ColorTranslator.ToHtml((System.Drawing.Color)args.Value));
+						gridView1.SetRowCellValue(gridView1.FocusedRowHandle, colChangeColor, System.Drawing.ColorTranslator.ToHtml((System.Drawing.Color)args.Value));
 					}
 					catch (Exception ex)
 					{
@@ -260,6 +260,7 @@ namespace NorbeRia.List
 			{
 				components.Dispose();
 			}
+			if (disposing) _ctx?.Dispose();
 			base.Dispose(disposing);
 		}
 

@@ -104,7 +104,7 @@ namespace NorbeRia.Manage
 
                 // Only a new record is added to the tracked set, so SaveChanges inserts it; an
                 // existing record is already tracked by the Load above.
-                if (_transactionId <= 0)
+                if (trans.Id <= 0)
                 {
                     _ctx.transaction.Local.Add(trans);
                 }
@@ -247,7 +247,7 @@ namespace NorbeRia.Manage
                         MyInformation.Msg.ShowOkMessage();
                 }
 
-                _transactionId = _ctx.transaction.Local[0].Id;
+                _transactionId = _ctx.transaction.Local.Select(s => s.Id).FirstOrDefault();
 
                 MyInformation.FrmMain.RefreshData(transactions: true, alerts: true);
             }

@@ -80,7 +80,8 @@ namespace NorbeRia.Manage
 					{
 						StatusId = 31,
 						Date = DateTime.Today,
-						VehicleId = _vehicleId
+						VehicleId = _vehicleId,
+						TransactionTypeId = _transactionTypeId
 					};
 					_ctx.transaction.Local.Add(v);
 				}
@@ -207,7 +208,7 @@ namespace NorbeRia.Manage
 					return;
 				}
 
-				var frmManageTransaction = new FrmManageTransaction(currentTransaction.Id, 0);
+				using var frmManageTransaction = new FrmManageTransaction(currentTransaction.Id, 0);
 				frmManageTransaction.ShowDialog();
 			}
 			catch (Exception ex)

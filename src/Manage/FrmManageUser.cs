@@ -74,7 +74,7 @@ namespace NorbeRia.Manage
                     else if (privilege.ID.ToString().StartsWith("4"))
                         flwTransactions.Controls.Add(chk);
                     else
-                        flwAccounts.Controls.Add(chk);
+                        flwReports.Controls.Add(chk);
                 }
 
                 if (_userId <= 0)
@@ -169,7 +169,8 @@ namespace NorbeRia.Manage
 
                 _list = new List<int>();
                 GetSelected(tblAllPrivileges);
-                if (_userId <= 0)
+                // A save that failed has already added the new user; a second click saves that one.
+                if (_userId <= 0 && _user == null)
                 {
                     _user = new user { Active = true };
                     _ctx.user.Add(_user);
@@ -178,7 +179,8 @@ namespace NorbeRia.Manage
                 if (_user != null)
                 {
                     _user.Username = txtUsername.Text;
-                    _user.Password = txtPassword.Text;
+                    // The box holds the stored hash until a new password is typed into it.
+                    if (_user.Password != txtPassword.Text) _user.Password = MyFunctions.HashPassword(txtPassword.Text);
                     _user.Name = txtName.Text;
                     _user.Privileges = _userId == 1 ? "" : string.Join(",", _list);
                     _user.Active = chkActive.Checked;
@@ -197,6 +199,7 @@ namespace NorbeRia.Manage
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing) _ctx?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -79,8 +79,8 @@ namespace NorbeRia.Manage
                     db.StatusId = 20;
                 }
                 var entity = db;
-                // Only an id of zero or below adds the entity, so SaveChanges inserts it.
-                if (_vehicleId <= 0)
+                // Only a new vehicle (id zero) is added, so SaveChanges inserts it.
+                if (entity.Id <= 0)
                     _ctx.vehicle.Local.Add(entity);
 
                 // Binding to the local set means editor changes land on tracked entities and are
@@ -139,7 +139,7 @@ namespace NorbeRia.Manage
                 else
                     MyInformation.Msg.ShowOkMessage();
 
-                _vehicleId = _ctx.vehicle.Local[0].Id;
+                _vehicleId = _ctx.vehicle.Local.Select(s => s.Id).FirstOrDefault();
 
                 MyInformation.FrmMain.RefreshData(false, true);
             }

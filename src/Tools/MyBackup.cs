@@ -199,9 +199,7 @@ namespace NorbeRia.Tools
                     // with today's date, and nothing is imported into the database.
                     if (exportEncryptedFile)
                     {
-                        // Double quotes are turned into backticks before the text is written out;
-                        // the retry path in the catch block does the same.
-                        string content = System.Text.Encoding.UTF8.GetString(encryptedBytes).Replace("\"", "`");
+                        string content = System.Text.Encoding.UTF8.GetString(encryptedBytes);
                         string desktop = $@"{System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop)}\{DateTime.Now:yyyy-MM-dd}.sql";
                         File.WriteAllText(desktop, content);
                         MyInformation.Msg.ShowInfoMessage("File saved to desktop");
@@ -246,7 +244,7 @@ namespace NorbeRia.Tools
                     {
                         if (res == DialogResult.No) return false;
                         Cursor.Current = Cursors.WaitCursor;
-                        string content = System.Text.Encoding.UTF8.GetString(encryptedBytes).Replace("\"", "`");
+                        string content = System.Text.Encoding.UTF8.GetString(encryptedBytes);
                         using (var cn =
                                new MySqlConnection(MyConnection.ConString(true, "", "", "", "", false)))
                         {

@@ -51,10 +51,10 @@ namespace NorbeRia.Tools
                 {
                     var sqlQuery = @"SELECT AUTO_INCREMENT FROM INFORMATION_SCHEMA.TABLES
 							WHERE TABLE_SCHEMA = @schemaName AND TABLE_NAME = @tableName";
-                    var res = db.Database.SqlQuery<int>(sqlQuery,
+                    var res = db.Database.SqlQuery<ulong>(sqlQuery,
                         new MySqlParameter("@schemaName", Properties.Settings.Default.DbName),
                         new MySqlParameter("@tableName", tableName)).ToList();
-                    return res.FirstOrDefault();
+                    return (int)res.FirstOrDefault();
                 }
             }
             catch
@@ -74,10 +74,8 @@ namespace NorbeRia.Tools
             try
             {
                 Console.WriteLine($"Line {lineNumber} ({caller})");
-                // This connection is never closed or disposed here, so it stays open until it is
-                // collected.
-                MySqlConnection conn = new MySqlConnection(connection);
-                MySqlCommand myCommand = new MySqlCommand(query, conn) { CommandTimeout = 120 };
+                using MySqlConnection conn = new MySqlConnection(connection);
+                using MySqlCommand myCommand = new MySqlCommand(query, conn) { CommandTimeout = 120 };
                 if (conn.State != System.Data.ConnectionState.Open) conn.Open();
                 return myCommand.ExecuteNonQuery();
             }
@@ -115,15 +113,15 @@ namespace NorbeRia.Tools
             catch (Exception ex)
             {
                 // The rollback is tried on the same connection, reopening it if it has dropped.
-                // Only a System.Data.SqlClient.SqlException from this step is caught here. Any
-                // other exception from Rollback leaves the method and skips the message below,
-                // although finally still closes the connection.
+                // Only a MySqlException from this step is caught here. Any other exception from
+                // Rollback leaves the method and skips the message below, although finally still
+                // closes the connection.
                 try
                 {
                     if (conn.State != System.Data.ConnectionState.Open) conn.Open();
                     myTrans.Rollback();
                 }
-                catch (System.Data.SqlClient.SqlException ex2)
+                catch (MySqlException ex2)
                 {
                     // A rollback error is reported only while the transaction still holds a
                     // connection. Otherwise control falls through and the original error is
@@ -151,8 +149,7 @@ namespace NorbeRia.Tools
         {
             try
             {
-                // The test connection is left open and is not disposed here.
-                MySqlConnection conn = new MySqlConnection(ConString(withDb, ip, db, user, pass, withNewPass));
+                using MySqlConnection conn = new MySqlConnection(ConString(withDb, ip, db, user, pass, withNewPass));
                 if (conn.State != System.Data.ConnectionState.Open) conn.Open();
                 return true;
             }
@@ -521,7 +518,7 @@ CREATE TABLE IF NOT EXISTS `user`  (
 -- ----------------------------
 -- Records of user
 -- ----------------------------
-INSERT IGNORE INTO `user` VALUES (1, 'Admin', 'admin', 'admin', '2022-03-15 17:31:51', NULL, b'1', NULL, NULL, NULL, NULL);
+INSERT IGNORE INTO `user` VALUES (1, 'Admin', 'admin', 'ej6RxNIIW/YenCegtNVjj60BIhWMEp7tPDsRm8N2CY+Ts6SN', '2022-03-15 17:31:51', NULL, b'1', NULL, NULL, NULL, NULL);
 
 -- ----------------------------
 -- Table structure for vehicle

@@ -64,7 +64,7 @@ namespace NorbeRia.Tools
                     return;
 
                 var xDoc = new XmlDocument();
-                var fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+                using var fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                 xDoc.Load(fs);
                 var columns = xDoc.GetElementsByTagName("column");
 
@@ -91,8 +91,6 @@ namespace NorbeRia.Tools
                         dgv.Columns[name].Visible = visible;
                     }
                 }
-                // The stream is closed only on success; if an exception is thrown above, the file
-                // handle stays open until collection.
                 fs.Close();
             }
             catch (Exception ex)
@@ -117,7 +115,7 @@ namespace NorbeRia.Tools
                 if (!Directory.Exists(folderPath))
                     Directory.CreateDirectory(folderPath);
 
-                var xmlTextWriter = new XmlTextWriter(filePath, Encoding.UTF8);
+                using var xmlTextWriter = new XmlTextWriter(filePath, Encoding.UTF8);
                 xmlTextWriter.WriteStartDocument();
                 xmlTextWriter.WriteStartElement(dgv.Name);
 
@@ -618,8 +616,8 @@ namespace NorbeRia.Tools
             // set to null.
             foreach (var item in layoutControl.Items)
             {
-                if (item.GetType() == typeof(LayoutControl))
-                    ClearMyFields(layoutControl);
+                if (item is LayoutControlItem { Control: LayoutControl nested })
+                    ClearMyFields(nested);
                 else if (item.GetType() == typeof(LayoutControlItem))
                 {
                     if (!(item is LayoutControlItem layoutControlItem) || !(layoutControlItem.Control is BaseEdit baseEdit)) continue;
@@ -650,9 +648,32 @@ namespace NorbeRia.Tools
             return result.ToString();
         }
 
+        /// <summary>
+        /// A password as user.Password stores it: a random 16-byte salt and the 20-byte PBKDF2 key
+        /// of the password, in Base64 (48 characters, within the column's 50).
+        /// </summary>
+        public static string HashPassword(string password, byte[] salt = null)
+        {
+            if (salt == null)
+                using (var crypto = new RNGCryptoServiceProvider()) crypto.GetBytes(salt = new byte[16]);
+            using (var pbkdf2 = new Rfc2898DeriveBytes(password, salt, 10000))
+                return Convert.ToBase64String(salt.Concat(pbkdf2.GetBytes(20)).ToArray());
+        }
+
+        /// <summary>
+        /// Whether the password matches the stored one. A stored value that HashPassword did not
+        /// make was saved before passwords were hashed, and is compared as typed.
+        /// </summary>
+        public static bool CheckPassword(string password, string stored)
+        {
+            if (stored == null || !System.Text.RegularExpressions.Regex.IsMatch(stored, "^[A-Za-z0-9+/]{48}$"))
+                return password == stored;
+            return HashPassword(password, Convert.FromBase64String(stored).Take(16).ToArray()) == stored;
+        }
+
         public static DialogResult InputDate(string promptText, ref DateTime value)
         {
-            var form = new Form();
+            using var form = new Form();
             var label = new Label();
             var dateTimePicker = new DevExpress.XtraEditors.DateEdit();
             var buttonOk = new Button();
@@ -696,7 +717,7 @@ namespace NorbeRia.Tools
 
         public static DialogResult InputBox(string title, string promptText, ref string value, bool isPassword = false)
         {
-            var form = new Form();
+            using var form = new Form();
             var label = new Label();
             var textBox = new TextBox();
             var buttonOk = new Button();

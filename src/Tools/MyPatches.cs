@@ -78,10 +78,10 @@ namespace NorbeRia.Tools
                 using (DbContext context = new DbContext())
                 {
                     // Backticks in the database name are doubled so the name stays inside the
-                    // quoted identifier. The table name is passed to LIKE as a parameter, so % and
-                    // _ in it act as wildcards.
+                    // quoted identifier. The table name is passed to LIKE as a parameter, with its
+                    // % and _ escaped so that they match only themselves.
                     string sql = $"USE `{Settings.Default.DbName?.Replace("`", "``")}`; SHOW TABLES LIKE @tableName;";
-                    string[] exists = context.Database.SqlQuery<string>(sql, new MySqlParameter("@tableName", tableName ?? "")).ToArray();
+                    string[] exists = context.Database.SqlQuery<string>(sql, new MySqlParameter("@tableName", (tableName ?? "").Replace(@"\", @"\\").Replace("%", @"\%").Replace("_", @"\_"))).ToArray();
                     return exists.Length != 0;
                 }
             }

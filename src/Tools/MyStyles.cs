@@ -459,10 +459,9 @@ Date: " + DateTime.Now.ToLongDateString();
             {
                 // Nested data layout controls are walked recursively so editors at any depth get
                 // the same treatment.
-                if (item.GetType() == typeof(DevExpress.XtraDataLayout.DataLayoutControl))
+                if (item is DevExpress.XtraLayout.LayoutControlItem { Control: DevExpress.XtraDataLayout.DataLayoutControl nested })
                 {
-                    var layout = (DevExpress.XtraDataLayout.DataLayoutControl)item;
-                    SetMyLayoutControlTextEditTextAlign(layout);
+                    SetMyLayoutControlTextEditTextAlign(nested);
                 }
                 else if (item.GetType() == typeof(DevExpress.XtraLayout.LayoutControlItem))
                 {

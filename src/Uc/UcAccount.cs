@@ -60,12 +60,13 @@ namespace NorbeRia.Uc
         {
             try
             {
+                using var ctx = new DbContext();
                 MyExtensions.MyInitialize(repositoryItemSearchLookUpColor, MyExtensions.Type.Status,
-                    new DbContext(), include3Or5: true);
+                    ctx, include3Or5: true);
                 repositoryItemSearchLookUpColor.DisplayMember = "BgColor";
 
                 chkStatus.Properties.DataSource =
-                    new DbContext().status.Where(s => s.Type == 1).ToList();
+                    ctx.status.Where(s => s.Type == 1).ToList();
                 chkStatus.Properties.DisplayMember = "Name";
                 chkStatus.Properties.ValueMember = "Id";
 

@@ -33,11 +33,9 @@ namespace NorbeRia.Uc
                 }
                 else
                 {
-                    using (MemoryStream ms = new MemoryStream(Tools.MyInformation.Info.Logo))
-                    {
-                        imgLogo1.Image = System.Drawing.Image.FromStream(ms);
-                        imgLogo2.Image = System.Drawing.Image.FromStream(ms);
-                    }
+                    // Each image reads its own stream, which stays open as long as the image.
+                    imgLogo1.Image = System.Drawing.Image.FromStream(new MemoryStream(Tools.MyInformation.Info.Logo));
+                    imgLogo2.Image = System.Drawing.Image.FromStream(new MemoryStream(Tools.MyInformation.Info.Logo));
                 }
             }
             catch (Exception ex)
@@ -51,12 +49,12 @@ namespace NorbeRia.Uc
             imgLoading1.Show();
             imgLoading2.Show();
 
+            // If a load is already running, the charts are not cleared and no new one starts. That
+            // run fills them.
+            if (backgroundWorker1.IsBusy) return;
             chartTopVehicleByTransactions.Series[0].Points.Clear();
             chartTopTransactionsByVehicle.Series[0].Points.Clear();
-
-            // If a load is already running, no new one starts. That run refills the just-cleared
-            // charts.
-            if (!backgroundWorker1.IsBusy) backgroundWorker1.RunWorkerAsync();
+            backgroundWorker1.RunWorkerAsync();
         }
 
 
@@ -90,10 +88,10 @@ namespace NorbeRia.Uc
                 System.Threading.Thread.Sleep(500);
                 using (DbContext db = new DbContext())
                 {
-                    // One bar per definition name with its transaction count, for the transactions
-                    // chart.
+                    // One bar per definition name with its transaction count, most first, at most
+                    // 10, for the transactions chart.
                     List<CountData> Chart1list = db.transaction.GroupBy(s => s.definition.Name)
-                        .Select(s => new CountData() { Name = s.Key, Count = s.Count() }).Take(10)
+                        .Select(s => new CountData() { Name = s.Key, Count = s.Count() }).OrderByDescending(s => s.Count).Take(10)
                         .ToList();
                     // DoWork runs on a worker thread, so the charts are not touched directly here.
                     Tools.MyFunctions.SetDataSource(this, chartTopTransactionsByVehicle, Chart1list);

@@ -64,15 +64,16 @@ namespace NorbeRia.Uc
             try
             {
                 // Status lookup
+                using var ctx = new DbContext();
                 MyExtensions.MyInitialize(
                   repositoryItemSearchLookUpColor,
                 MyExtensions.Type.Status,
-                  new DbContext()
+                  ctx
                   );
                 repositoryItemSearchLookUpColor.DisplayMember = "BgColor";
 
                 // Status checkbox (Filter)
-                chkStatus.Properties.DataSource = new DbContext().status.Where(s => s.Type == 2).ToList();
+                chkStatus.Properties.DataSource = ctx.status.Where(s => s.Type == 2).ToList();
                 chkStatus.Properties.DisplayMember = "Name";
                 chkStatus.Properties.ValueMember = "Id";
                 // The saved filter is applied before LoadData so the first load already uses it.

@@ -56,6 +56,8 @@ namespace NorbeRia.Tests
                 bob = db.user.Single(u => u.Username == "bob");
             Assert.Equal("100,200", bob.Privileges);
             Assert.True(bob.Active);
+            Assert.NotEqual("pw", bob.Password);
+            Assert.True(MyFunctions.CheckPassword("pw", bob.Password));
 
             MyInformation.User = bob;
             // Opened again, the form shows the saved choice; Select all then gives every privilege.
@@ -91,13 +93,17 @@ namespace NorbeRia.Tests
                 Change("admin", "", "");
                 Assert.Equal(Resources.msg_Required, Ui.Get<TextEdit>(frm, "txtNew").ErrorText);
                 using (var db = new DbContext())
-                    Assert.Equal("admin", db.user.Single(u => u.Id == 1).Password);
+                    Assert.True(MyFunctions.CheckPassword("admin", db.user.Single(u => u.Id == 1).Password));
 
                 Change("admin", "s3cret", "s3cret");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             using (var db = new DbContext())
-                Assert.Equal("s3cret", db.user.Single(u => u.Id == 1).Password);
+            {
+                var stored = db.user.Single(u => u.Id == 1).Password;
+                Assert.NotEqual("s3cret", stored);
+                Assert.True(MyFunctions.CheckPassword("s3cret", stored));
+            }
         }
 
         [Fact]
@@ -204,7 +210,7 @@ namespace NorbeRia.Tests
                         item.PropertyDescriptor.SetValue(grid.SelectedObject, true);
                         Ui.Call(pgc, "OnPropertyValueChanged", grid, new PropertyValueChangedEventArgs(item, false));
                         // A font picked in the font dialog is previewed as the default font; then OK.
-                        WindowsFormsSettings.DefaultFont = new Font(FontFamily.GenericSerif, 10f);
+                        Ui.Get<FontDialog>(frm, "fontDialog1").Font = WindowsFormsSettings.DefaultFont = new Font(FontFamily.GenericSerif, 10f);
                         Ui.Call(Ui.Get<SimpleButton>(frm, "btnOk"), "OnClick", EventArgs.Empty);
                     };
                     Assert.Equal(DialogResult.OK, frm.ShowDialog());

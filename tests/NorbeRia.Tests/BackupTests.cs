@@ -87,6 +87,19 @@ namespace NorbeRia.Tests
             }
             Assert.Equal(before, Rows());
             Assert.Equal(new[] { Resources.msg_AreYouSure, Resources.msg_RestartApp }, ElveVoMessages.Shown);
+            if (!encrypted) return;
+
+            // Exported to SQL on the desktop and restored from there, it brings the same rows back.
+            ChangeRows();
+            using (var frm = Ui.Open(new FrmBackup()))
+            {
+                Click(frm, "btnExport", path);
+                Ui.Get<RadioButton>(frm, "radSql").Checked = true;
+                ElveVoMessages.Answers.Enqueue(DialogResult.Yes);
+                ElveVoMessages.Answers.Enqueue(DialogResult.No);
+                Click(frm, "btnRestore", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), $"{DateTime.Now:yyyy-MM-dd}.sql"));
+            }
+            Assert.Equal(before, Rows());
         }
 
         [Fact]

@@ -23,8 +23,28 @@ namespace NorbeRia.Tests
             using (var db = new DbContext())
             {
                 Assert.Equal(new[] { 10, 11, 12, 20, 21, 22, 30, 31 }, db.status.OrderBy(s => s.Id).Select(s => s.Id).ToArray());
-                Assert.Equal("admin", db.user.Single(u => u.Id == 1).Username);
+                var admin = db.user.Single(u => u.Id == 1);
+                Assert.Equal("admin", admin.Username);
+                Assert.NotEqual("admin", admin.Password);
+                Assert.True(MyFunctions.CheckPassword("admin", admin.Password));
                 Assert.True(db.option.Any());
+            }
+
+            // While the worker runs, the download and send-errors icons leave the countdown to it.
+            ElveVoLib.ElveVoMessages.DefaultAnswer = System.Windows.Forms.DialogResult.No;
+            using (var splash = new FrmMainSplash())
+            using (var gate = new System.Threading.ManualResetEventSlim())
+            {
+                var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(splash, "backgroundWorker1");
+                var timer = Ui.Get<System.Windows.Forms.Timer>(splash, "timer1");
+                worker.DoWork += (_, _) => gate.Wait();
+                worker.RunWorkerAsync();
+                Ui.Call(splash, "imgDownloadSetup_Click");
+                Ui.Call(splash, "imgSendErrors_Click");
+                Assert.False(timer.Enabled);
+                gate.Set();
+                for (var i = 0; i < 100 && !timer.Enabled; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                Assert.True(timer.Enabled);
             }
         }
 
@@ -63,6 +83,14 @@ namespace NorbeRia.Tests
                 db.vehicle.Add(new vehicle { Name = "Unused", StatusId = 20 });
                 foreach (var (v, type) in new[] { (a, fuel), (b, fuel), (b, oil), (b, fuel) })
                     db.transaction.Add(new transaction { Date = DateTime.Today, vehicle = v, definition = type, StatusId = 30 });
+                // Eleven types in all: the one with the fewest transactions is left out.
+                var c = db.vehicle.Add(new vehicle { Name = "C", StatusId = 20 });
+                for (var i = 1; i <= 9; i++)
+                {
+                    var z = db.definition.Add(new definition { Did = (int)MyTypes.DefinitionGroup.TransactionType, Name = "Z" + i });
+                    for (var n = 0; n < 2; n++)
+                        db.transaction.Add(new transaction { Date = DateTime.Today, vehicle = c, definition = z, StatusId = 30 });
+                }
                 db.SaveChanges();
             }
 
@@ -71,8 +99,8 @@ namespace NorbeRia.Tests
                 Ui.Call(uc, "BackgroundWorker1_DoWork", uc, new System.ComponentModel.DoWorkEventArgs(null));
                 var byType = (System.Collections.Generic.List<UcHome.CountData>)Ui.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(uc, "chartTopTransactionsByVehicle").DataSource;
                 var byVehicle = (System.Collections.Generic.List<UcHome.CountData>)Ui.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(uc, "chartTopVehicleByTransactions").DataSource;
-                Assert.Equal(new[] { "Fuel:3", "Oil:1" }, byType.Select(c => c.Name + ":" + c.Count).OrderBy(s => s).ToArray());
-                Assert.Equal(new[] { "B:3", "A:1" }, byVehicle.Select(c => c.Name + ":" + c.Count).ToArray());
+                Assert.Equal(new[] { "Fuel:3" }.Concat(Enumerable.Range(1, 9).Select(i => "Z" + i + ":2")), byType.Select(c => c.Name + ":" + c.Count).OrderBy(s => s).ToArray());
+                Assert.Equal(new[] { "C:18", "B:3", "A:1" }, byVehicle.Select(c => c.Name + ":" + c.Count).ToArray());
             }
         }
     }
