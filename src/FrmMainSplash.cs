@@ -107,7 +107,8 @@ namespace NorbeRia
         private void imgDownloadSetup_Click(object sender, EventArgs e)
         {
             // The countdown pauses while the question is open so login cannot open behind it, and
-            // it resumes on either answer, unless the schema work still runs: its completion starts it.
+            // it resumes on either answer, unless the schema work still runs: its completion
+            // starts it.
             timer1.Stop();
             var dialog = MyInformation.Msg.ShowQuestionMessage("Download?");
             if (dialog == DialogResult.Yes)

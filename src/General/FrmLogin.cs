@@ -52,8 +52,8 @@ namespace NorbeRia.General
                 using (var db = new DbContext())
                 {
                     var username = txtUsername.Text.Trim();
-                    // Passwords are stored hashed (MyFunctions.HashPassword), and case-sensitive;
-                    // only active users may sign in.
+                    // Passwords are stored hashed and checked by MyFunctions.CheckPassword,
+                    // case-sensitively; only active users may sign in.
                     var user = db.user.Where(u => u.Username == username).ToList()
                         .FirstOrDefault(u => u.Active && MyFunctions.CheckPassword(txtPassword.Text, u.Password));
                     if (user == null)
