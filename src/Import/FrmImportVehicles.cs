@@ -129,7 +129,7 @@ namespace NorbeRia.Import
                         TypeId = typeId,
                         MarkId = markId,
                         Notes = row.Cells[6].Value?.ToString(),
-                        StatusId = 20
+                        StatusId = (int)MyTypes.Status.VehicleStatusActive
                     };
 
                     // Adding to Local rather than saving keeps imported rows editable in the grid
@@ -183,9 +183,9 @@ namespace NorbeRia.Import
                         MyInformation.Msg.ShowWarningMessage($"{colName.Caption} {Resources.Required_msg}");
                         return;
                     }
-                    // Rows with no status, or zero or less, get the same default 20 used by the
-                    // import.
-                    if (!(record.StatusId > 0)) record.StatusId = 20;
+                    // Rows with no status, or zero or less, get the same default (active) used by
+                    // the import.
+                    if (!(record.StatusId > 0)) record.StatusId = (int)MyTypes.Status.VehicleStatusActive;
                 }
 
                 _ctx.SaveChanges();

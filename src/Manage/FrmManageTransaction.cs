@@ -96,7 +96,7 @@ namespace NorbeRia.Manage
                 {
                     trans = new transaction
                     {
-                        StatusId = 31,
+                        StatusId = (int)Status.TransactionStatusProgress,
                         Date = DateTime.Today,
                         VehicleId = _vehicleId
                     };

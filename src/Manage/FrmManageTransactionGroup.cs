@@ -78,7 +78,7 @@ namespace NorbeRia.Manage
 				{
 					var v = new Data.transaction
 					{
-						StatusId = 31,
+						StatusId = (int)MyTypes.Status.TransactionStatusProgress,
 						Date = DateTime.Today,
 						VehicleId = _vehicleId,
 						TransactionTypeId = _transactionTypeId

@@ -73,10 +73,10 @@ namespace NorbeRia.Manage
                 var db = _ctx.vehicle.Local.FirstOrDefault(s => s.Id == _vehicleId);
                 if (db == null)
                 {
-                    // No matching row gives a fresh vehicle with StatusId preset to 20; the status
-                    // editor is read-only.
+                    // No matching row gives a fresh vehicle with StatusId preset to active; the
+                    // status editor is read-only.
                     db = new vehicle();
-                    db.StatusId = 20;
+                    db.StatusId = (int)Status.VehicleStatusActive;
                 }
                 var entity = db;
                 // Only a new vehicle (id zero) is added, so SaveChanges inserts it.

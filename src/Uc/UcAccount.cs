@@ -66,7 +66,7 @@ namespace NorbeRia.Uc
                 repositoryItemSearchLookUpColor.DisplayMember = "BgColor";
 
                 chkStatus.Properties.DataSource =
-                    ctx.status.Where(s => s.Type == 1).ToList();
+                    ctx.status.Where(s => s.Type == (int)MyTypes.StatusType.AccountStatus).ToList();
                 chkStatus.Properties.DisplayMember = "Name";
                 chkStatus.Properties.ValueMember = "Id";
 
@@ -214,9 +214,9 @@ namespace NorbeRia.Uc
             try
             {
                 if (!(BdgAccount.Current is Data.account account)) return;
-                // Only statuses 10 and 12 can be toggled. Any other status returns without a
-                // prompt.
-                if (account.StatusId != 10 && account.StatusId != 12) return;
+                // Only the active and inactive statuses can be toggled. Any other status returns
+                // without a prompt.
+                if (account.StatusId != (int)MyTypes.Status.AccountStatusActive && account.StatusId != (int)MyTypes.Status.AccountStatusInactive) return;
 
                 var dResult = MyInformation.Msg
                     .ShowQuestionMessage(Resources.msg_AreYouSure, System.Windows.Forms.MessageBoxButtons.YesNo);
@@ -231,11 +231,11 @@ namespace NorbeRia.Uc
                     // just read from the database.
                     switch (account.StatusId)
                     {
-                        case 10:
-                            upd.StatusId = 12;
+                        case (int)MyTypes.Status.AccountStatusActive:
+                            upd.StatusId = (int)MyTypes.Status.AccountStatusInactive;
                             break;
-                        case 12:
-                            upd.StatusId = 10;
+                        case (int)MyTypes.Status.AccountStatusInactive:
+                            upd.StatusId = (int)MyTypes.Status.AccountStatusActive;
                             break;
                     }
 

@@ -73,7 +73,7 @@ namespace NorbeRia.Uc
                 repositoryItemSearchLookUpColor.DisplayMember = "BgColor";
 
                 // Status checkbox (Filter)
-                chkStatus.Properties.DataSource = ctx.status.Where(s => s.Type == 2).ToList();
+                chkStatus.Properties.DataSource = ctx.status.Where(s => s.Type == (int)MyTypes.StatusType.VehicleStatus).ToList();
                 chkStatus.Properties.DisplayMember = "Name";
                 chkStatus.Properties.ValueMember = "Id";
                 // The saved filter is applied before LoadData so the first load already uses it.
@@ -276,7 +276,7 @@ namespace NorbeRia.Uc
                 var v = BdgVehicle.Current as vehicle;
                 if (v == null) return;
                 // active or inactive
-                if (v.StatusId != 20 && v.StatusId != 22) return;
+                if (v.StatusId != (int)MyTypes.Status.VehicleStatusActive && v.StatusId != (int)MyTypes.Status.VehicleStatusInactive) return;
 
                 // confirm
                 confirm = MyInformation.Msg.ShowQuestionMessage(Resources.msg_AreYouSure);
@@ -288,11 +288,11 @@ namespace NorbeRia.Uc
                     var r = db.vehicle.FirstOrDefault(s => s.Id == v.Id);
                     if (r == null) return;
                     // The branch tests the grid copy's status, so the new value is the opposite of
-                    // what the user saw: 20 becomes 22 and 22 becomes 20.
-                    if (v.StatusId == 20)
-                        r.StatusId = 22;
+                    // what the user saw: active becomes inactive and inactive becomes active.
+                    if (v.StatusId == (int)MyTypes.Status.VehicleStatusActive)
+                        r.StatusId = (int)MyTypes.Status.VehicleStatusInactive;
                     else
-                        r.StatusId = 20;
+                        r.StatusId = (int)MyTypes.Status.VehicleStatusActive;
 
                     db.SaveChanges();
 
