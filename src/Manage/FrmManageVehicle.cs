@@ -70,18 +70,17 @@ namespace NorbeRia.Manage
                 // entity is the one the context tracks and saves.
                 _ctx.vehicle.Where(s => s.Id == _vehicleId).Load();
 
-                var db = _ctx.vehicle.Local.FirstOrDefault(s => s.Id == _vehicleId);
-                if (db == null)
+                var vehicle = _ctx.vehicle.Local.FirstOrDefault(s => s.Id == _vehicleId);
+                if (vehicle == null)
                 {
                     // No matching row gives a fresh vehicle with StatusId preset to active; the
                     // status editor is read-only.
-                    db = new vehicle();
-                    db.StatusId = (int)Status.VehicleStatusActive;
+                    vehicle = new vehicle();
+                    vehicle.StatusId = (int)Status.VehicleStatusActive;
                 }
-                var entity = db;
                 // Only a new vehicle (id zero) is added, so SaveChanges inserts it.
-                if (entity.Id <= 0)
-                    _ctx.vehicle.Local.Add(entity);
+                if (vehicle.Id <= 0)
+                    _ctx.vehicle.Local.Add(vehicle);
 
                 // Binding to the local set means editor changes land on tracked entities and are
                 // written by _ctx.SaveChanges.
