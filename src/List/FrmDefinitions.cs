@@ -100,9 +100,9 @@ namespace NorbeRia.List
 				// Queries the database rather than Local, so only saved rows count. This also runs
 				// on Close and Cancel. On failure or an empty group, LastId keeps its earlier
 				// value.
-				var id = _ctx.definition.Where(s => s.Did == (int)_type).OrderByDescending(s => s.Id).FirstOrDefault();
-				if (id != null)
-					LastId = id.Id;
+				var last = _ctx.definition.Where(s => s.Did == (int)_type).OrderByDescending(s => s.Id).FirstOrDefault();
+				if (last != null)
+					LastId = last.Id;
 			}
 			catch
 			{

@@ -230,9 +230,9 @@ namespace NorbeRia.Manage
                         // the old name back.
                         ImageTextEdit.EditValue = imageName;
 
-                        foreach (var fInspec in _ctx.transaction.Local)
+                        foreach (var trans in _ctx.transaction.Local)
                         {
-                            fInspec.Image = imageName;
+                            trans.Image = imageName;
                         }
                     }
 

@@ -76,14 +76,14 @@ namespace NorbeRia.Manage
 				// the header editors have something to bind to.
 				if (!(_ctx.transaction.Local.Count > 0))
 				{
-					var v = new Data.transaction
+					var newTransaction = new Data.transaction
 					{
 						StatusId = (int)MyTypes.Status.TransactionStatusProgress,
 						Date = DateTime.Today,
 						VehicleId = _vehicleId,
 						TransactionTypeId = _transactionTypeId
 					};
-					_ctx.transaction.Local.Add(v);
+					_ctx.transaction.Local.Add(newTransaction);
 				}
 
 				// Both binding sources share the one Local collection, so the header editors bind

@@ -90,19 +90,19 @@ namespace NorbeRia.Uc
                 {
                     // One bar per definition name with its transaction count, most first, at most
                     // 10, for the transactions chart.
-                    List<CountData> Chart1list = db.transaction.GroupBy(s => s.definition.Name)
+                    List<CountData> transactionTypeCounts = db.transaction.GroupBy(s => s.definition.Name)
                         .Select(s => new CountData() { Name = s.Key, Count = s.Count() }).OrderByDescending(s => s.Count).Take(10)
                         .ToList();
                     // DoWork runs on a worker thread, so the charts are not touched directly here.
-                    Tools.MyFunctions.SetDataSource(this, chartTopTransactionsByVehicle, Chart1list);
+                    Tools.MyFunctions.SetDataSource(this, chartTopTransactionsByVehicle, transactionTypeCounts);
 
                     // Only vehicles with at least one transaction, most first, at most 10. For
                     // example, counts 7, 0 and 3 give bars 7 and 3.
-                    List<CountData> Chart2list = db.vehicle.Where(s => s.transaction.Count > 0)
+                    List<CountData> vehicleCounts = db.vehicle.Where(s => s.transaction.Count > 0)
                         .OrderByDescending(s => s.transaction.Count)
                         .Select(s => new CountData() { Name = s.Name, Count = s.transaction.Count }).Take(10)
                         .ToList();
-                    Tools.MyFunctions.SetDataSource(this, chartTopVehicleByTransactions, Chart2list);
+                    Tools.MyFunctions.SetDataSource(this, chartTopVehicleByTransactions, vehicleCounts);
                 }
             }
             catch (Exception ex)

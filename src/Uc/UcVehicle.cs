@@ -175,11 +175,11 @@ namespace NorbeRia.Uc
                         }
 
                         // add transaction to vehicle number in list
-                        FrmManageMultipleTransaction fa = new FrmManageMultipleTransaction
+                        FrmManageMultipleTransaction frm = new FrmManageMultipleTransaction
                         {
                             VehiclesList = vehiclesList
                         };
-                        fa.ShowDialog();
+                        frm.ShowDialog();
                     }
                 }
                 // add one vehicle
