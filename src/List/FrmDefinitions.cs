@@ -93,7 +93,7 @@ namespace NorbeRia.List
 			}
 		}
 
-		private void FrmLists_FormClosing(object sender, FormClosingEventArgs e)
+		private void FrmDefinitions_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			try
 			{
@@ -110,18 +110,18 @@ namespace NorbeRia.List
 			}
 		}
 
-		private void FrmLists_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
+		private void FrmDefinitions_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			MyInformation.Msg.ShowInfoMessage("Shortcuts: Ctrl+S : Save");
 		}
 
-		private void FrmLists_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FrmDefinitions_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Ctrl+S runs the full save, which also closes the dialog on success.
 			if (e.Control && e.KeyCode == System.Windows.Forms.Keys.S) BtnSave_Click(sender, e);
 		}
 
-		private void FrmLists_Load(object sender, EventArgs e)
+		private void FrmDefinitions_Load(object sender, EventArgs e)
 		{
 			try
 			{
@@ -168,7 +168,7 @@ namespace NorbeRia.List
 			}
 		}
 
-		private void FrmLists_Shown(object sender, EventArgs e)
+		private void FrmDefinitions_Shown(object sender, EventArgs e)
 		{
 			cbxGroups.EditValue = (int)_type;
 			_shown = true;
@@ -468,11 +468,11 @@ namespace NorbeRia.List
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FrmDefinitions";
-			this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.FrmLists_HelpButtonClicked);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmLists_FormClosing);
-			this.Load += new System.EventHandler(this.FrmLists_Load);
-			this.Shown += new System.EventHandler(this.FrmLists_Shown);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmLists_KeyDown);
+			this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.FrmDefinitions_HelpButtonClicked);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmDefinitions_FormClosing);
+			this.Load += new System.EventHandler(this.FrmDefinitions_Load);
+			this.Shown += new System.EventHandler(this.FrmDefinitions_Shown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmDefinitions_KeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.BdgDefinition)).EndInit();
 			this.tblHeader.ResumeLayout(false);
 			this.tblHeader.PerformLayout();
