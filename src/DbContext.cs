@@ -42,9 +42,7 @@ namespace NorbeRia
                 this.TrackChanges(entry);
             }
 
-            var result = base.SaveChanges();
-
-            return result;
+            return base.SaveChanges();
         }
     }
 }

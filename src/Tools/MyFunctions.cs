@@ -220,8 +220,7 @@ namespace NorbeRia.Tools
         {
             try
             {
-                var strHostName = Dns.GetHostName();
-                return strHostName;
+                return Dns.GetHostName();
             }
             catch
             {
