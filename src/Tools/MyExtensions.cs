@@ -81,17 +81,17 @@ namespace NorbeRia.Tools
         /// <summary>Fills a search lookup editor; see the RepositoryItemSearchLookUpEdit overload.</summary>
         public static void MyInitialize(this SearchLookUpEdit edit, Type type, DbContext ctx, bool isRefresh = false,
             Func<bool, int> refresh = null, bool allowNullInput = false, bool showButtons = true,
-            MyTypes.DefinitionGroup definitionGroup = 0, MyTypes.TypeAccount typeAccount = 0, bool include3Or5 = false,
+            MyTypes.DefinitionGroup definitionGroup = 0, MyTypes.TypeAccount typeAccount = 0, bool allStatuses = false,
             bool activeOnly = false, MyTypes.StatusType? statusType = null)
         {
             edit.Properties.MyInitialize(type, ctx, isRefresh, refresh, allowNullInput, showButtons, definitionGroup,
-                typeAccount, include3Or5, activeOnly, statusType);
+                typeAccount, allStatuses, activeOnly, statusType);
         }
 
         /// <summary>
         /// Fills a search lookup (Id shown by Name) from ctx:
         /// Status: the statuses of statusType (vehicle statuses when none is given, as the vehicle
-        /// views and form use), or every status when include3Or5 is set (the account view's colour
+        /// views and form use), or every status when allStatuses is set (the account view's colour
         /// lookup); Definition: the definitions of definitionGroup; Vehicle: the vehicles.
         /// allowNullInput lets the user clear the value. With showButtons, a definition lookup gets a
         /// "+" button that opens the definitions list of its group and a vehicle lookup one that opens
@@ -100,7 +100,7 @@ namespace NorbeRia.Tools
         /// </summary>
         public static void MyInitialize(this RepositoryItemSearchLookUpEdit properties, Type type, DbContext ctx,
             bool isRefresh = false, Func<bool, int> refresh = null, bool allowNullInput = false, bool showButtons = true,
-            MyTypes.DefinitionGroup definitionGroup = 0, MyTypes.TypeAccount typeAccount = 0, bool include3Or5 = false,
+            MyTypes.DefinitionGroup definitionGroup = 0, MyTypes.TypeAccount typeAccount = 0, bool allStatuses = false,
             bool activeOnly = false, MyTypes.StatusType? statusType = null)
         {
             string[] columns = null;
@@ -108,7 +108,7 @@ namespace NorbeRia.Tools
             {
                 case Type.Status:
                     var statusQuery = ctx.status.AsQueryable();
-                    if (!include3Or5)
+                    if (!allStatuses)
                     {
                         var st = (int)(statusType ?? MyTypes.StatusType.VehicleStatus);
                         statusQuery = statusQuery.Where(s => s.Type == st);

@@ -62,7 +62,7 @@ namespace NorbeRia.Uc
             {
                 using var ctx = new DbContext();
                 MyExtensions.MyInitialize(repositoryItemSearchLookUpColor, MyExtensions.Type.Status,
-                    ctx, include3Or5: true);
+                    ctx, allStatuses: true);
                 repositoryItemSearchLookUpColor.DisplayMember = "BgColor";
 
                 chkStatus.Properties.DataSource =
