@@ -65,41 +65,40 @@ namespace NorbeRia.Tools
 
                 #region Context Menu
 
-                var ms1 = new ToolStripMenuItem
+                var exportItem = new ToolStripMenuItem
                 {
                     Image = Properties.Resources.exporttoxls_16x16,
                     Text = @"Export to Excel",
                     ImageScaling = ToolStripItemImageScaling.None
                 };
-                ms1.Click += delegate { gridView.OpenInExcel(); };
+                exportItem.Click += delegate { gridView.OpenInExcel(); };
 
-                var ms2 = new ToolStripMenuItem
+                var saveItem = new ToolStripMenuItem
                 {
                     Image = Properties.Resources.savetheme_16x16,
                     Text = @"Save Layout",
                     ImageScaling = ToolStripItemImageScaling.None
                 };
-                ms2.Click += delegate { MyFunctions.WriteGridViewSetting(gridView, fileName); };
+                saveItem.Click += delegate { MyFunctions.WriteGridViewSetting(gridView, fileName); };
 
-                var ms3 = new ToolStripMenuItem
+                var resetItem = new ToolStripMenuItem
                 {
                     Image = Properties.Resources.resetmodeldifferences_16x16,
                     Text = @"Reset Layout",
                     ImageScaling = ToolStripItemImageScaling.None
                 };
-                ms3.Click += delegate { File.Delete(Application.StartupPath + @"\Grid\" + fileName + ".xml"); };
+                resetItem.Click += delegate { File.Delete(Application.StartupPath + @"\Grid\" + fileName + ".xml"); };
 
                 // A menu already on the grid is kept and the new items follow a separator.
                 if (gridView.ContextMenuStrip == null)
                 {
-                    var ms = new ContextMenuStrip();
-                    gridView.ContextMenuStrip = ms;
+                    gridView.ContextMenuStrip = new ContextMenuStrip();
                 }
                 else { gridView.ContextMenuStrip.Items.Add(new ToolStripSeparator()); }
-                gridView.ContextMenuStrip.Items.Add(ms1);
+                gridView.ContextMenuStrip.Items.Add(exportItem);
                 gridView.ContextMenuStrip.Items.Add(new ToolStripSeparator());
-                gridView.ContextMenuStrip.Items.Add(ms2);
-                gridView.ContextMenuStrip.Items.Add(ms3);
+                gridView.ContextMenuStrip.Items.Add(saveItem);
+                gridView.ContextMenuStrip.Items.Add(resetItem);
 
                 #endregion
             }
@@ -222,11 +221,11 @@ namespace NorbeRia.Tools
             // and order win over them.
             if (hasStyle) gridView.RestoreLayoutFromXml(stylePath);
 
-            var ms1 = new ToolStripMenuItem { Image = Properties.Resources.exporttoxls_16x16, Text = @"Export to Excel" };
-            ms1.Click += delegate { MyFunctions.ExportToExcel(caption, gridView); };
+            var exportItem = new ToolStripMenuItem { Image = Properties.Resources.exporttoxls_16x16, Text = @"Export to Excel" };
+            exportItem.Click += delegate { MyFunctions.ExportToExcel(caption, gridView); };
 
-            var ms2 = new ToolStripMenuItem { Image = Properties.Resources.printer_16x16, Text = @"Print" };
-            ms2.Click += delegate
+            var printItem = new ToolStripMenuItem { Image = Properties.Resources.printer_16x16, Text = @"Print" };
+            printItem.Click += delegate
             {
                 // The current layout is saved before the print-only changes below, so that hiding
                 // columns and switching on AutoWidth for the printout can be undone once the
@@ -250,18 +249,18 @@ Date: " + DateTime.Now.ToLongDateString();
                 gridView.RestoreLayoutFromXml("tempLayout.xml");
             };
 
-            var ms4 = new ToolStripMenuItem { Image = Properties.Resources.columnautowidth_16x16, Text = "Fit columns" };
-            ms4.Click += delegate
+            var fitItem = new ToolStripMenuItem { Image = Properties.Resources.columnautowidth_16x16, Text = "Fit columns" };
+            fitItem.Click += delegate
             {
-                var x = MyInformation.Msg.ShowQuestionMessage("Wide screen width?", MessageBoxButtons.YesNo);
+                var answer = MyInformation.Msg.ShowQuestionMessage("Wide screen width?", MessageBoxButtons.YesNo);
                 // Answering Yes turns auto width off so columns keep their best-fit widths and may
                 // scroll sideways; No fits them into the visible grid width.
-                gridView.OptionsView.ColumnAutoWidth = x == DialogResult.No;
+                gridView.OptionsView.ColumnAutoWidth = answer == DialogResult.No;
                 gridView.Columns.ToList().ForEach(s => { s.BestFit(); });
             };
 
-            var ms5 = new ToolStripMenuItem { Image = Properties.Resources.savetheme_16x16, Text = "Save Layout" };
-            ms5.Click += delegate
+            var saveItem = new ToolStripMenuItem { Image = Properties.Resources.savetheme_16x16, Text = "Save Layout" };
+            saveItem.Click += delegate
             {
                 // The folder is created first so that saving the layout does not fail on a fresh
                 // install.
@@ -269,26 +268,25 @@ Date: " + DateTime.Now.ToLongDateString();
                 gridView.SaveLayoutToXml(stylePath);
             };
 
-            var ms6 = new ToolStripMenuItem { Image = Properties.Resources.resetmodeldifferences_16x16, Text = "Reset Layout" };
+            var resetItem = new ToolStripMenuItem { Image = Properties.Resources.resetmodeldifferences_16x16, Text = "Reset Layout" };
             // The saved file is removed only; the layout on screen stays until the grid is built
             // again.
-            ms6.Click += delegate { if (File.Exists(stylePath)) File.Delete(stylePath); };
+            resetItem.Click += delegate { if (File.Exists(stylePath)) File.Delete(stylePath); };
 
             // An existing context menu is kept and the grid items are appended after a separator,
             // so menus set up elsewhere are not lost.
             if (gridView.GridControl.ContextMenuStrip == null)
             {
-                var ms = new ContextMenuStrip();
-                gridView.GridControl.ContextMenuStrip = ms;
+                gridView.GridControl.ContextMenuStrip = new ContextMenuStrip();
             }
             else { gridView.GridControl.ContextMenuStrip.Items.Add(new ToolStripSeparator()); }
-            gridView.GridControl.ContextMenuStrip.Items.Add(ms1);
+            gridView.GridControl.ContextMenuStrip.Items.Add(exportItem);
             // The Print item is only added when the printing library is available on this machine.
-            if (gridView.GridControl.IsPrintingAvailable) gridView.GridControl.ContextMenuStrip.Items.Add(ms2);
+            if (gridView.GridControl.IsPrintingAvailable) gridView.GridControl.ContextMenuStrip.Items.Add(printItem);
             gridView.GridControl.ContextMenuStrip.Items.Add(new ToolStripSeparator());
-            gridView.GridControl.ContextMenuStrip.Items.Add(ms4);
-            gridView.GridControl.ContextMenuStrip.Items.Add(ms5);
-            gridView.GridControl.ContextMenuStrip.Items.Add(ms6);
+            gridView.GridControl.ContextMenuStrip.Items.Add(fitItem);
+            gridView.GridControl.ContextMenuStrip.Items.Add(saveItem);
+            gridView.GridControl.ContextMenuStrip.Items.Add(resetItem);
             #endregion
         }
 
