@@ -357,7 +357,7 @@ Date: " + DateTime.Now.ToLongDateString();
         {
             // The item starts checked only when the column is already fixed to the left, so the
             // tick always shows the column's current state.
-            DXMenuCheckItem item = new DXMenuCheckItem(caption, column.Fixed == FixedStyle.Left, image, OnCanMoveItemClick);
+            DXMenuCheckItem item = new DXMenuCheckItem(caption, column.Fixed == FixedStyle.Left, image, OnFreezeItemClick);
             // The column travels in the Tag so that the shared static click handler knows which
             // column to change.
             item.Tag = new MenuColumnInfo(column);
@@ -367,7 +367,7 @@ Date: " + DateTime.Now.ToLongDateString();
         /// <summary>
         /// Freeze column
         /// </summary>
-        private static void OnCanMoveItemClick(object sender, EventArgs e)
+        private static void OnFreezeItemClick(object sender, EventArgs e)
         {
             DXMenuCheckItem item = sender as DXMenuCheckItem;
             // Returns without a change if the handler is hooked to anything other than a check
