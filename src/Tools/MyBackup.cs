@@ -265,10 +265,10 @@ namespace NorbeRia.Tools
                         MyInformation.Msg.ShowOkMessage();
                         return true;
                     }
-                    catch (Exception exx)
+                    catch (Exception retryEx)
                     {
                         Cursor.Current = Cursors.Default;
-                        MyInformation.Msg.ShowErrorMessageWithLog(exx);
+                        MyInformation.Msg.ShowErrorMessageWithLog(retryEx);
                     }
                 }
 
