@@ -193,12 +193,11 @@ namespace NorbeRia.Tools
                 var propertyType = properties.Find(binding.BindingMemberInfo.BindingField, true)?.PropertyType;
                 if (propertyType != null && (!propertyType.IsValueType || Nullable.GetUnderlyingType(propertyType) != null))
                     binding.DataSourceNullValue = null;
-                var b = binding;
                 edit.EditValueChanged += (_, _) =>
                 {
                     try
                     {
-                        b.WriteValue();
+                        binding.WriteValue();
                         bindingSource.EndEdit();
                     }
                     catch (Exception)
