@@ -55,7 +55,7 @@ public partial class FrmMain : XtraForm, IElveVoUpdater
     };
 
     //-------------------------------------------------
-    private UcAccount _ucCustomers;
+    private UcAccount _ucDrivers;
     private UcHome _ucHome;
     private UcAccount _ucWorkers;
     private UcVehicle _ucVehicles;
@@ -151,7 +151,7 @@ public partial class FrmMain : XtraForm, IElveVoUpdater
         if (!Settings.Default.RefreshAfterCrud) return;
         // The account flag reloads both the drivers view and the workers view, because both are
         // UcAccount instances.
-        if (pnlMain.Controls.Contains(_ucCustomers) && account) _ucCustomers.LoadData();
+        if (pnlMain.Controls.Contains(_ucDrivers) && account) _ucDrivers.LoadData();
         if (pnlMain.Controls.Contains(_ucWorkers) && account) _ucWorkers.LoadData();
         if (pnlMain.Controls.Contains(_ucVehicles) && vehicles) _ucVehicles.LoadData();
         if (pnlMain.Controls.Contains(_ucTransaction) && transactions) _ucTransaction.LoadData();
@@ -295,22 +295,22 @@ public partial class FrmMain : XtraForm, IElveVoUpdater
     {
         // Drivers and workers share the AccountView privilege.
         if (!MyFunctions.HavePrivilege(Privilege.AccountView)) return;
-        if (_ucCustomers == null || _ucCustomers.IsDisposed)
+        if (_ucDrivers == null || _ucDrivers.IsDisposed)
         {
-            _ucCustomers = new UcAccount(TypeAccount.Driver);
+            _ucDrivers = new UcAccount(TypeAccount.Driver);
         }
 
-        if (!pnlMain.Controls.Contains(_ucCustomers))
+        if (!pnlMain.Controls.Contains(_ucDrivers))
         {
-            pnlMain.Controls.Add(_ucCustomers);
-            _ucCustomers.Dock = DockStyle.Fill;
+            pnlMain.Controls.Add(_ucDrivers);
+            _ucDrivers.Dock = DockStyle.Fill;
         }
         else
         {
-            if (MyFunctions.GetOptionBool(Options.LoadUcDataOnActivate)) _ucCustomers.LoadData();
+            if (MyFunctions.GetOptionBool(Options.LoadUcDataOnActivate)) _ucDrivers.LoadData();
         }
 
-        _ucCustomers.BringToFront();
+        _ucDrivers.BringToFront();
     }
 
     private void TlVehicles_Click(object sender, EventArgs e)

@@ -36,7 +36,7 @@ namespace NorbeRia.Tests
         private UcAccount View(TypeAccount type)
         {
             Ui.Call(_main, type == TypeAccount.Driver ? "TlDrivers_Click" : "TlWorkers_Click");
-            var uc = Ui.Get<UcAccount>(_main, type == TypeAccount.Driver ? "_ucCustomers" : "_ucWorkers");
+            var uc = Ui.Get<UcAccount>(_main, type == TypeAccount.Driver ? "_ucDrivers" : "_ucWorkers");
             Ui.Call(uc, "UcAccount_Load");
             return uc;
         }
