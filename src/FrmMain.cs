@@ -165,14 +165,14 @@ public partial class FrmMain : XtraForm, IElveVoUpdater
         {
             // This runs at load and again after dialogs that may change settings or company data,
             // so every step here must be safe to repeat.
-            var params1 = Settings.Default;
+            var settings = Settings.Default;
 
-            if (!string.IsNullOrEmpty(params1.SkinName))
+            if (!string.IsNullOrEmpty(settings.SkinName))
             {
-                if (!string.IsNullOrEmpty(params1.Palette))
-                    UserLookAndFeel.Default.SetSkinStyle(params1.SkinName, params1.Palette);
+                if (!string.IsNullOrEmpty(settings.Palette))
+                    UserLookAndFeel.Default.SetSkinStyle(settings.SkinName, settings.Palette);
                 else
-                    UserLookAndFeel.Default.SetSkinStyle(params1.SkinName);
+                    UserLookAndFeel.Default.SetSkinStyle(settings.SkinName);
             }
 
             //إعدادات الخاصة بالبرنامج
@@ -190,7 +190,7 @@ public partial class FrmMain : XtraForm, IElveVoUpdater
             cbxStyle.Items.Clear();
             foreach (SkinContainer skin in SkinManager.Default.Skins) cbxStyle.Items.Add(skin.SkinName);
             // Setting Text can raise SelectedIndexChanged, which reapplies the saved skin.
-            cbxStyle.Text = params1.SkinName;
+            cbxStyle.Text = settings.SkinName;
 
             // The home view is matched by its control Name, so renaming that control would stop
             // the image reload.
@@ -216,10 +216,10 @@ public partial class FrmMain : XtraForm, IElveVoUpdater
         if (e.CloseReason != CloseReason.UserClosing) return;
         //حفظ نمط الاستايل الخاص بالبرنامج
         //----------------------------------------------
-        var params1 = Settings.Default;
-        params1.SkinName = UserLookAndFeel.Default.SkinName;
-        params1.Palette = UserLookAndFeel.Default.ActiveSvgPaletteName;
-        params1.Save();
+        var settings = Settings.Default;
+        settings.SkinName = UserLookAndFeel.Default.SkinName;
+        settings.Palette = UserLookAndFeel.Default.ActiveSvgPaletteName;
+        settings.Save();
 
         // On No the close is cancelled, but the skin settings above have already been saved.
         if (Exit())
