@@ -93,7 +93,7 @@ namespace NorbeRia.General
                         // The row field name is the option Id as text, for example "42".
                         // CellValueChanged parses it back to find the entity, so the two must stay
                         // in step.
-                        var unboundCarType = new UnboundRow(item.Id.ToString(), t, item.Value)
+                        var optionRow = new UnboundRow(item.Id.ToString(), t, item.Value)
                         {
                             MyDisplayName = item.Key,
                             MyDescription = item.Notes
@@ -101,8 +101,8 @@ namespace NorbeRia.General
                         // A Bool row needs a real bool, not the stored text. Both "1" and "True"
                         // count as checked, and any other text shows as unchecked. Saving a
                         // checked row writes back "True".
-                        if (type == MyTypes.OptionType.Bool) unboundCarType.MyValue = (item.Value.Equals("1") || item.Value.Equals("True"));
-                        pgrid.AddUnboundRow(unboundCarType);
+                        if (type == MyTypes.OptionType.Bool) optionRow.MyValue = (item.Value.Equals("1") || item.Value.Equals("True"));
+                        pgrid.AddUnboundRow(optionRow);
                     }
 
                     propertyGridControl1.RetrieveFields();
