@@ -10,7 +10,8 @@ namespace NorbeRia.General
 {
     /// <summary>
     /// The signed-in user changes their own password: the old one must match, the new one is typed
-    /// twice. It is stored as plain text, the way FrmLogin reads it and FrmManageUser writes it.
+    /// twice. It is stored hashed (MyFunctions.HashPassword), the way FrmLogin checks it and
+    /// FrmManageUser writes it.
     /// </summary>
     public class FrmChangePassword : XtraForm
     {
